@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using velveTo.Entity;
 using velveTo.Enum;
 using velveTo.Public;
-using XMComponent.Event;
 
 namespace velveTo.Extentions
 {

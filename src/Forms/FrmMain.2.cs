@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using XMComponent;
 using obbeRa;
 using velveTo.Entity;
 using velveTo.Enum;
 using velveTo.Extentions;
 using velveTo.Helper;
 using velveTo.Public;
-using velveTo.RequestInterface;
 using velveTo.Threads;
 using XMUtils.Utils;
 namespace velveTo.Forms

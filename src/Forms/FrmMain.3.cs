@@ -12,12 +12,9 @@ using velveTo.Entities;
 using System.Security.Cryptography;
 using velveTo.Threads;
 using velveTo.Entity;
-using velveTo.Other;
 using velveTo.Public;
-using velveTo.Persistence;
 using velveTo.MemEntity;
 using System.Web;
-using XMComponent;
 
 
 

@@ -5,9 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using MyExtender;
-using velveTo.Controls;
-using velveTo.EventArgers;
 using velveTo.Helper;
 using velveTo.MemEntity;
 using velveTo.Public;
@@ -987,9 +984,9 @@ namespace velveTo.Forms
             // them first, so they do not run twice.
             this.notifyIcon.Icon = this.m_IconOnline;
             Thread_commWithRemote t1 = new Thread_commWithRemote();
-            MiscUtil.startThread(this.m_thdSub_commWithRemote, t1.run);
+            this.m_thdSub_commWithRemote = MiscUtil.startThread(this.m_thdSub_commWithRemote, t1.run);
             Thread_processLocalMsg t2 = new Thread_processLocalMsg();
-            MiscUtil.startThread(this.m_thdSub_processLocalMsg, t2.run);
+            this.m_thdSub_processLocalMsg = MiscUtil.startThread(this.m_thdSub_processLocalMsg, t2.run);
         }
 
         public delegate void forcedDisconnectHandler(velveTo.Enum.DisconnectReason reason);

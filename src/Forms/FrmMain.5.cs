@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.Media;
-using XMUtils.Net;
 using XMUtils.Utils;
 using velveTo.Enum;
 using velveTo.Extentions;
@@ -14,7 +13,6 @@ using velveTo.Entity;
 using velveTo.Entities;
 using velveTo.Public;
 using velveTo.Helper;
-using velveTo.Controls;
 using velveTo.Threads;
 using obbeRa;
 

@@ -6,9 +6,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-using XMUtils;
 using XMUtils.Utils;
-using velveTo.UserControls;
 using velveTo.Enum;
 using velveTo.Helper;
 using velveTo.Public;
@@ -16,7 +14,6 @@ using velveTo.Entities;
 using velveTo.Threads;
 using velveTo.Forms;
 using obbeRa;
-using velveTo.Components;
 
 namespace velveTo.Forms
 {

@@ -1,16 +1,20 @@
 #region using using
 
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using velveTo.Entities;
 using velveTo.Entity;
 using velveTo.Enum;
 using velveTo.Extentions;
 using velveTo.Helper;
 using velveTo.MemEntity;
 using velveTo.Public;
+using velveTo.Threads;
 using obbeRa;
 using XMUtils.Utils;
 using System.Web.Services.Protocols;
@@ -21,6 +25,133 @@ namespace velveTo.Forms
 {
     public partial class FrmMain : Form
     {
+        public bool m_isOffLineUse;
+        public bool m_isUserOnline;
+        private bool m_closeWnd;
+        private bool m_blink_flag;
+        private bool runningFullScreenApp;
+        private bool dontBotherMe;
+        private int uCallBackMsg;
+        private object selectedObj;
+        private TreeNode dragNode;
+        private TreeNode tempDropNode;
+        private List<ListViewItem> dragItems;
+        private Icon m_IconOnline;
+        private Icon m_IconOffline;
+        private Icon m_IconBlank;
+        private Image m_ImageBusy;
+        private Image m_ImageReady;
+        private Font regularFont;
+        private Font boldFont;
+        private List<FrmChat> m_frmChats;
+        private SynchronizationContext m_synchronizationContext;
+        private Thread m_thdSub_processBookmark;
+        private Thread m_thdSub_processLocalMsg;
+        private Thread m_thdSub_commWithRemote;
+        private Thread m_thdSub_loadRssData;
+        private Thread m_thdSub_loadNotes;
+        private FrmProcess frmProcess;
+        private ProxyHelper proxyHelper;
+
+        public FrmMain()
+        {
+            InitializeComponent();
+            // The root wraps no folder (data stays null); in Firefox it stands for the bookmarks menu, id 2.
+            this._memPriFoldersRoot = new MemPriFolder(null);
+            this._memPriFoldersRoot.Firefox_innerID = 2;
+            this.m_frmChats = new List<FrmChat>();
+            this.m_thdSub_getWebThumbnails = new Thread[Configuration.maxSnapThreads];
+            this.frmProcess = new FrmProcess();
+            this.regularFont = new Font("NSimSun", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.boldFont = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
+            // The art is missing: blank placeholders stand in for the icons and images.
+            this.m_IconOnline = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
+            this.m_IconOffline = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
+            this.m_IconBlank = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
+            this.m_ImageBusy = new Bitmap(16, 16);
+            this.m_ImageReady = new Bitmap(16, 16);
+            for (int i = 0; i < 15; i++)
+            {
+                this.imageList.Images.Add(new Bitmap(16, 16));
+            }
+            for (int i = 0; i < 3; i++)
+            {
+                this.imageList_large.Images.Add(new Bitmap(48, 48));
+            }
+            this.timer_blink.Interval = MultiUtils.IconBlink_Interval;
+
+            // The engine saved in the configuration (by item text) is checked; the first one otherwise.
+            SearchEngine[] engines = new SearchEngine[] {
+                new SearchEngine { _name = "百度", _preurl = "http://www.baidu.com/s?wd=" },
+                new SearchEngine { _name = "谷歌", _preurl = "http://www.google.com/search?q=" } };
+            ToolStripMenuItem selected = null;
+            foreach (SearchEngine engine in engines)
+            {
+                ToolStripMenuItem seItem = new ToolStripMenuItem(engine._name);
+                seItem.Tag = engine;
+                seItem.CheckOnClick = true;
+                this.btn_search.DropDownItems.Add(seItem);
+                if (selected == null || engine._name == Configuration.searchEngine)
+                {
+                    selected = seItem;
+                }
+            }
+            selected.Checked = true;
+            this.currentSearchEngine = (SearchEngine)selected.Tag;
+            this.txt_wordToSearch.Text = this.currentSearchEngine._name;
+            // Wired after the initial check so that starting up does not save the configuration.
+            foreach (ToolStripMenuItem seItem in this.btn_search.DropDownItems)
+            {
+                seItem.CheckedChanged += new EventHandler(this.seMenuItem_CheckedChanged);
+            }
+        }
+
+        private void FrmMain_Load(object sender, EventArgs e)
+        {
+            // Runs after Program has set m_isOffLineUse and Program.currentUser.
+            this.m_synchronizationContext = SynchronizationContext.Current;
+            if (this.m_isOffLineUse)
+            {
+                this.btnLoadRemote.Enabled = false;
+                this.btnUpdateRemote.Enabled = false;
+            }
+            initPrivateBookmarkTab();
+            fixComponentSize();
+            setBackgroundBusy(false);
+            this.notifyIcon.Icon = this.m_IconOffline;
+            this.notifyIcon.Visible = true;
+            if (!this.m_isOffLineUse)
+            {
+                setOnline();
+                this.m_thdSub_loadNotes = MiscUtil.startThread(this.m_thdSub_loadNotes, new ThreadStart(new Thread_refreshNoteList().run));
+                MiscUtil.startThread(null, new ThreadStart(new Thread_refreshFriendList().run));
+                this.txt_status.Text = Program.currentUser.status;
+                updateWndTitle();
+            }
+            // Offline the thread loads the public groups only.
+            MiscUtil.startThread(null, new ThreadStart(new Thread_refreshRssNavTree().run));
+            RegisterAppBar(true);
+        }
+
+        private void updateWndTitle()
+        {
+            string title = "星星码 - " + Program.currentUser.name;
+            if (!String.IsNullOrWhiteSpace(Program.currentUser.status))
+            {
+                title += "(" + Program.currentUser.status.Trim() + ")";
+            }
+            this.Text = MiscUtil.getLeftSubString(title, MultiUtils.TitleTextMaxLength);
+        }
+
+        // Frees the hot keys, one id per Configuration.hotkeys slot (the slot index).
+        private void UnregisterHotkeys()
+        {
+            for (int i = 0; i < Configuration.hotkeys.Length; i++)
+            {
+                APIWrapper.UnregisterHotKey(this.Handle, i);
+            }
+        }
+
         //全背景忙闲显示
         public delegate void setBackgroundBusyHandler(bool busy);
         public void setBackgroundBusy(bool busy)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using XMComponent.Tree;
 using velveTo.Entity;
 using System.Drawing;
 using velveTo.Enum;

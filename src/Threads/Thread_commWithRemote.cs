@@ -7,7 +7,6 @@ using velveTo.Public;
 using XMUtils.Utils;
 using obbeRa;
 using System.Web.Services.Protocols;
-using XMComponent;
 using velveTo.Enum;
 
 namespace velveTo.Threads

@@ -1,6 +1,5 @@
 using System;
 using velveTo.Forms;
-using XMComponent.Calendar_NotesMark;
 using XMUtils.Utils;
 using velveTo.Public;
 

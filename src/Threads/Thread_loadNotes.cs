@@ -58,7 +58,7 @@ namespace velveTo.Threads
                 // A failed remote call is only logged. The mutex release below still runs because
                 // the exception is caught first.
                 PrivateNote[] notes = Program.getProxy().getPrivateNotesByTime(begin, end, Program.key);               
-                if (dataUsage==DataUsage.browser)
+                if (dataUsage==DataUsage.display)
                 {
                     Program.frmMain.refreshNoteList(notes);
                 }
@@ -200,7 +200,7 @@ namespace velveTo.Threads
                     notes = Program.getProxy().searchNotesByTitle(keywords, Program.key);
                 }
 
-                if (dataUsage == DataUsage.browser)
+                if (dataUsage == DataUsage.display)
                 {
                     Program.frmMain.refreshNoteList(notes);
                 }

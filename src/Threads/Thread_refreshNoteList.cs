@@ -1,6 +1,5 @@
 using System;
 using velveTo.Entity;
-using XMUtils.DataTypes;
 using velveTo.Public;
 using XMUtils.Utils;
 

@@ -1,0 +1,16 @@
+#!/bin/sh
+# Builds everything (program, stand-ins, tests) and runs every test under Mono and Xvfb.
+# The tests start the service stand-in (bin/server/server.exe) themselves on 127.0.0.1.
+cd "$(dirname "$0")"
+dotnet build velveTo.slnx -nologo -v q || exit 1
+if [ -z "$DISPLAY" ]; then
+    Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+    XVFB=$!
+    export DISPLAY=:97
+    sleep 2
+fi
+export MONO_IOMAP=all
+mono bin/tests/xunit.console.exe bin/tests/velveTo.Tests.dll -noshadow -parallel none -xml bin/tests/results.xml "$@"
+rc=$?
+[ -n "$XVFB" ] && kill $XVFB
+exit $rc

@@ -1,0 +1,90 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using obbeRa;
+using velveTo.DataEntity;
+using velveTo.Enum;
+using velveTo.Public;
+using XMUtils.Utils;
+
+namespace velveTo.Forms
+{
+    /// <summary>
+    /// 与一位好友的聊天窗口：收到的消息由FrmMain.showMsgInChatForm写入txt_history，发送由本窗口完成
+    /// </summary>
+    public partial class FrmChat : Form
+    {
+        public User _chater;
+
+        public FrmChat(User chater, string remark)
+        {
+            InitializeComponent();
+            _chater = chater;
+            this.Text = "与 " + (String.IsNullOrEmpty(remark) ? chater.name : remark) + " 聊天中";
+        }
+
+        private void btn_send_Click(object sender, EventArgs e)
+        {
+            if (txt_input.Text.Trim() == "")
+                return;
+            obbeRa.Message msg = new obbeRa.Message();
+            msg.type = (int)MsgType.Common;
+            msg.sender_id = Program.currentUser.id;
+            msg.target_id = _chater.id;
+            msg.content = txt_input.Text;
+            msg.create_time = DateTime.Now;
+            try
+            {
+                Program.getProxy().addMessageAsync(msg, Program.key);
+            }
+            catch (Exception ex)
+            {
+                Logger.log("发送消息失败：" + ex.Message);
+                MessageBox.Show("发送消息失败", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // 与FrmMain.showMsgInChatForm相同的格式，但标题行是自己的名字
+            txt_history.SelectionStart = txt_history.TextLength;
+            txt_history.Font = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            txt_history.SelectionColor = Color.OrangeRed;
+            txt_history.SelectionIndent = 5;
+            txt_history.AppendText(Program.currentUser.name + " " + msg.create_time.ToShortDateString() + " " +
+                                   msg.create_time.ToShortTimeString() + "\r\n");
+            txt_history.SelectionStart = txt_history.TextLength;
+            txt_history.SelectionColor = Color.Black;
+            txt_history.SelectionIndent = 20;
+            txt_history.AppendText(msg.content + "\r\n");
+            txt_history.SelectionStart = txt_history.TextLength;
+            txt_history.ScrollToCaret();
+            txt_input.Clear();
+        }
+
+        private void txt_input_KeyDown(object sender, KeyEventArgs e)
+        {
+            // 发送键由系统设置决定：Enter、Ctrl+Enter或Ctrl+S
+            bool send = false;
+            switch (Configuration.msgSendType)
+            {
+                case Msg_Send_Type.Enter:
+                    send = (e.KeyCode == Keys.Enter && e.Modifiers == Keys.None);
+                    break;
+                case Msg_Send_Type.Ctrl_Enter:
+                    send = (e.KeyCode == Keys.Enter && e.Modifiers == Keys.Control);
+                    break;
+                case Msg_Send_Type.Ctrl_S:
+                    send = (e.KeyCode == Keys.S && e.Modifiers == Keys.Control);
+                    break;
+            }
+            if (send)
+            {
+                e.SuppressKeyPress = true;
+                btn_send.PerformClick();
+            }
+        }
+
+        private void FrmChat_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Program.frmMain.delChatForm(this);
+        }
+    }
+}

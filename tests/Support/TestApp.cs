@@ -1,0 +1,168 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using obbeRa;
+using velveTo;
+using velveTo.Forms;
+using velveTo.Public;
+using XMUtils.Utils;
+
+namespace velveTo.Tests.Support
+{
+    /// <summary>
+    /// Runs the program's own parts the way Program.Main joins them: one service stand-in for the
+    /// whole run, and FrmMain on a UI thread of its own with a message loop.
+    /// </summary>
+    public static class TestApp
+    {
+        static readonly object locker = new object();
+        static Process server;
+        public static string ServerUrl;
+        static Thread uiThread;
+        static int userCount;
+
+        public static string Dir { get { return Application.StartupPath; } }
+
+        /// <summary>
+        /// Starts the stand-in once, points dorbevo.conf's serverUrl at it, and reads the config.
+        /// </summary>
+        public static void StartServer()
+        {
+            lock (locker)
+            {
+                if (server != null)
+                    return;
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                string exe = Path.GetFullPath(Path.Combine(Dir, "..", "server", "server.exe"));
+                server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+                server.OutputDataReceived += (s, e) => { };
+                server.BeginOutputReadLine();
+                AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { server.Kill(); } catch { } };
+                ServerUrl = "http://127.0.0.1:" + port + "/";
+                WaitFor(() => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch { return false; } }, 20000);
+                File.Delete(Path.Combine(Dir, MultiUtils.CONFIG_FILE));
+                Configuration.init();
+                Configuration.serverUrl = ServerUrl;
+                Configuration.saveToCfgFile();
+            }
+        }
+
+        /// <summary>
+        /// A new name for each user a test registers.
+        /// </summary>
+        public static string NewUserName(string prefix)
+        {
+            return prefix + Process.GetCurrentProcess().Id % 1000 + "x" + Interlocked.Increment(ref userCount);
+        }
+
+        /// <summary>
+        /// Registers a user through the proxy and logs in as that user (Program.currentUser).
+        /// </summary>
+        public static User RegisterAndLogin(string name, string password)
+        {
+            StartServer();
+            string hex = EncryptHelper.MD5Hex(password);
+            Program.currentUser = new User { name = name, passwd = hex };
+            Program.getProxy().register(new User { name = name, passwd = hex, nick = name });
+            Program.key = DateTime.Now.ToFileTime().ToString();
+            Program.currentUser = Program.getProxy().login();
+            return Program.currentUser;
+        }
+
+        /// <summary>
+        /// Opens a new FrmMain on its own UI thread, as Program.Main does after the login dialog.
+        /// </summary>
+        public static FrmMain OpenMain(bool offline)
+        {
+            CloseMain();
+            FrmMain frm = null;
+            ManualResetEvent shown = new ManualResetEvent(false);
+            uiThread = new Thread(() =>
+            {
+                frm = new FrmMain();
+                Program.frmMain = frm;
+                frm.m_isOffLineUse = offline;
+                frm.Shown += (s, e) => shown.Set();
+                Application.Run(frm);
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            if (!shown.WaitOne(30000))
+                throw new TimeoutException("FrmMain did not show");
+            return frm;
+        }
+
+        /// <summary>
+        /// Ends the current FrmMain's message loop without the exit job (no logout).
+        /// </summary>
+        public static void CloseMain()
+        {
+            FrmMain frm = Program.frmMain;
+            if (frm == null || uiThread == null)
+                return;
+            try { frm.Invoke(new MethodInvoker(() => { frm.Visible = false; Application.ExitThread(); })); } catch { }
+            uiThread.Join(10000);
+            uiThread = null;
+        }
+
+        /// <summary>
+        /// Runs the action on FrmMain's UI thread and waits for it.
+        /// </summary>
+        public static void Ui(Action action)
+        {
+            Program.frmMain.Invoke(new MethodInvoker(action));
+        }
+
+        public static T Ui<T>(Func<T> func)
+        {
+            T result = default(T);
+            Program.frmMain.Invoke(new MethodInvoker(() => result = func()));
+            return result;
+        }
+
+        /// <summary>
+        /// Calls a private member of FrmMain (an event handler, say) on the UI thread.
+        /// </summary>
+        public static object Call(string method, params object[] args)
+        {
+            return Ui(() => typeof(FrmMain).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(Program.frmMain, args));
+        }
+
+        /// <summary>
+        /// A private field of FrmMain (a control, say).
+        /// </summary>
+        public static T Field<T>(string name)
+        {
+            return (T)typeof(FrmMain).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(Program.frmMain);
+        }
+
+        public static bool WaitFor(Func<bool> condition, int timeoutMs = 15000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < timeoutMs)
+            {
+                if (condition())
+                    return true;
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        /// <summary>
+        /// Waits until FrmMain's background work (thread_status) is idle again.
+        /// </summary>
+        public static void WaitIdle(int timeoutMs = 20000)
+        {
+            Thread.Sleep(300);
+            WaitFor(() => Ui(() => Field<ToolStripStatusLabel>("thread_status").Text) == "就绪", timeoutMs);
+        }
+    }
+}
