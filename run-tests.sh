@@ -4,9 +4,11 @@
 cd "$(dirname "$0")"
 dotnet build velveTo.slnx -nologo -v q || exit 1
 if [ -z "$DISPLAY" ]; then
-    Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
+    N=97
+    while [ -e /tmp/.X$N-lock ]; do N=$((N+1)); done
+    Xvfb :$N -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 &
     XVFB=$!
-    export DISPLAY=:97
+    export DISPLAY=:$N
     sleep 2
 fi
 export MONO_IOMAP=all

@@ -61,7 +61,7 @@ namespace velveTo.Forms
                 {
                     mi_openWithIE.Enabled = false;
                     mi_openWithFF.Enabled = false;
-                    mi_openWithChrome.Enabled = true;
+                    mi_openWithChrome.Enabled = false;
                     mi_openWithSysDefault.Enabled = false;
                     mi_delInList.Enabled = false;
                     mi_shareBookmark.Enabled = false;
@@ -273,12 +273,12 @@ namespace velveTo.Forms
                     new_mb.status[i] = Syn_status.Need_New;
                 }
                 ListViewItem lvi = lv_bookmark.Items.Add(new_mb._data.name);
-                lvi.ImageIndex = 2;
-                this.setObjStyle(lvi);
-                // Adds an empty column 1 and puts the address in column 2.
-                lvi.SubItems.Add("");
-                lvi.SubItems.Add(new_mb._data.url);
+                lvi.ImageIndex = 1;
                 lvi.Tag = new_mb;
+                this.setObjStyle(lvi);
+                // Column 1 holds the address and column 2 the remark, as in the folder listing.
+                lvi.SubItems.Add(new_mb._data.url);
+                lvi.SubItems.Add(new_mb._data.remark);
                 displayObjInfo(selectedObj);
             }
         }

@@ -421,7 +421,6 @@ namespace velveTo.Forms
                         Process.Start(searchWord);
                         break;
                 }
-                XMUtils.Utils.APIWrapper.WinExec(searchWord, 5);
                 return;
             }
             base.OnKeyDown(e);

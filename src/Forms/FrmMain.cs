@@ -133,7 +133,7 @@ namespace velveTo.Forms
             RegisterAppBar(true);
         }
 
-        private void updateWndTitle()
+        public void updateWndTitle()
         {
             string title = "星星码 - " + Program.currentUser.name;
             if (!String.IsNullOrWhiteSpace(Program.currentUser.status))

@@ -56,7 +56,10 @@ namespace velveTo.Forms
             cur.remark = user.remark;
             cur.status = user.status;
             if (statusChanged)
+            {
                 Program.frmMain.txt_status.Text = user.status;
+                Program.frmMain.updateWndTitle();
+            }
             MessageBox.Show("个人信息已保存", "提示");
         }
 

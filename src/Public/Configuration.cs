@@ -391,17 +391,20 @@ namespace velveTo.Public
             }
 
             APIWrapper.GetPrivateProfileString("Message", "msgSendType", null, sb, MultiUtils.MAX_PARA_LENGTH, configFileInfo.FullName);
-            // Only "enter", "ctrl+enter" and "ctrl+s" are recognised, in any case and with
-            // surrounding spaces trimmed. Every other value means Enter.
+            // Only "enter", "ctrl+enter" and "ctrl+s" (or "ctrl_enter" and "ctrl_s", as
+            // saveToCfgFile writes them) are recognised, in any case and with surrounding spaces
+            // trimmed. Every other value means Enter.
             switch (sb.ToString().Trim().ToLower())
             {
                 case "enter":
                     msgSendType = Msg_Send_Type.Enter;
                     break;
                 case "ctrl+enter":
+                case "ctrl_enter":
                     msgSendType = Msg_Send_Type.Ctrl_Enter;
                     break;
                 case "ctrl+s":
+                case "ctrl_s":
                     msgSendType = Msg_Send_Type.Ctrl_S;
                     break;
                 default:

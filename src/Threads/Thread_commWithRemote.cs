@@ -107,10 +107,13 @@ namespace velveTo.Threads
 				{
 					Logger.log(ex.Message);
 				}
-
-				// Released before sleeping so other remote calls can run during the interval.
-				Program.mutexCallRemote.ReleaseMutex();
-				Logger.log("Thread_commWithRemote released the mutex");
+				finally
+				{
+					// Released before sleeping so other remote calls can run during the interval,
+					// and also when needReconnect aborts this thread inside forcedDisconnect.
+					Program.mutexCallRemote.ReleaseMutex();
+					Logger.log("Thread_commWithRemote released the mutex");
+				}
 
 				System.Threading.Thread.Sleep(MultiUtils.CommReomte_Interval);
 			}

@@ -50,6 +50,9 @@ namespace velveTo.Tests.Support
                 File.Delete(Path.Combine(Dir, MultiUtils.CONFIG_FILE));
                 Configuration.init();
                 Configuration.serverUrl = ServerUrl;
+                // What Program.Main sets up before the login dialog.
+                typeof(Program).GetField("header", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, new XMSoapHeader());
+                Program.key = DateTime.Now.ToFileTime().ToString();
                 Configuration.saveToCfgFile();
             }
         }
