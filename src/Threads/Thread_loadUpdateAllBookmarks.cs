@@ -26,47 +26,19 @@ namespace velveTo.Threads
                 MemPriFolder root = Program.frmMain._memPriFoldersRoot;
                 if (Configuration.useIE)
                 {
-                    try
-                    {
-                        IEUtil.loadData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("读取IE收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
+                    runStore(delegate { IEUtil.loadData(root); }, "读取IE收藏夹出错", MessageBoxIcon.Asterisk);
                 }
                 if (Configuration.useFirefox)
                 {
-                    try
-                    {
-                        FirefoxUtil.loadData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("读取Firefox收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
+                    runStore(delegate { FirefoxUtil.loadData(root); }, "读取Firefox收藏夹出错", MessageBoxIcon.Asterisk);
                 }
                 if (Configuration.useChrome)
                 {
-                    try
-                    {
-                        ChromeUtil.loadData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("读取Chrome收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    }
+                    runStore(delegate { ChromeUtil.loadData(root); }, "读取Chrome收藏夹出错", MessageBoxIcon.Information);
                 }
                 if (!Program.frmMain.m_isOffLineUse && Configuration.useRemote)
                 {
-                    try
-                    {
-                        RemoteUtil.loadData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("读取远程收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
+                    runStore(delegate { RemoteUtil.loadData(root); }, "读取远程收藏夹出错", MessageBoxIcon.Asterisk);
                 }
             }
 
@@ -85,14 +57,7 @@ namespace velveTo.Threads
                 MemPriFolder root = Program.frmMain._memPriFoldersRoot;
                 if (Configuration.useIE)
                 {
-                    try
-                    {
-                        IEUtil.updateData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("更新IE收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
+                    runStore(delegate { IEUtil.updateData(root); }, "更新IE收藏夹出错", MessageBoxIcon.Asterisk);
                 }
                 if (Configuration.useFirefox)
                 {
@@ -123,31 +88,29 @@ namespace velveTo.Threads
                 }
                 if (Configuration.useChrome)
                 {
-                    try
-                    {
-                        ChromeUtil.updateData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("更新Chrome收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    }
+                    runStore(delegate { ChromeUtil.updateData(root); }, "更新Chrome收藏夹出错", MessageBoxIcon.Information);
                 }
                 if (!Program.frmMain.m_isOffLineUse && Configuration.useRemote)
                 {
-                    try
-                    {
-                        RemoteUtil.updateData(root);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(LanguageUtil.translate("更新远程收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
+                    runStore(delegate { RemoteUtil.updateData(root); }, "更新远程收藏夹出错", MessageBoxIcon.Asterisk);
                 }
             }
 
             Program.frmMain.updatePrivateFolderTree();
             Program.frmMain.updateShowAllBookmarksMenu();
             Program.frmMain.hideProcessDlg();
+        }
+
+        private static void runStore(MethodInvoker store, string errorText, MessageBoxIcon icon)
+        {
+            try
+            {
+                store();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(LanguageUtil.translate(errorText) + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, icon);
+            }
         }
     }
 }
