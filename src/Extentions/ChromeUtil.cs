@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json;
 using velveTo.Public;
 using XMUtils.Utils;
@@ -221,6 +222,11 @@ namespace velveTo.Extentions
                             createFolderIfNotExist(traceRoute, bookmark_bar);
                         }
                         moveFolder(subFolder.Chrome_traceRoute, traceRoute, bookmark_bar);
+                        // The routes stored for items in the moved node (some may since have moved
+                        // elsewhere in memory) still start with the old route.
+                        MemPriFolder top = subFolder;
+                        while (top.parent != null) top = top.parent;
+                        reRoute(top, subFolder.Chrome_traceRoute, traceRoute);
                         subFolder.Chrome_traceRoute = traceRoute;
                         subFolder.status[3] = Enum.Syn_status.Synchronized;
                         break;
@@ -353,6 +359,27 @@ namespace velveTo.Extentions
             // A rename with no move ends up with the same parent, so the node is removed, appended
             // at the end, and renamed.
             folder_exist.name = newTraceRoute[newTraceRoute.Count - 1];
+        }
+
+        /// <summary>
+        /// Gives every stored route below oldRoute, anywhere under folder, newRoute as its start.
+        /// </summary>
+        private static void reRoute(MemPriFolder folder, List<string> oldRoute, List<string> newRoute)
+        {
+            foreach (MemPriFolder f in folder.subFolders)
+            {
+                f.Chrome_traceRoute = reRoute(f.Chrome_traceRoute, oldRoute, newRoute);
+                reRoute(f, oldRoute, newRoute);
+            }
+            foreach (MemBookmark b in folder.bookmarks)
+                b.Chrome_traceRoute = reRoute(b.Chrome_traceRoute, oldRoute, newRoute);
+        }
+
+        private static List<string> reRoute(List<string> route, List<string> oldRoute, List<string> newRoute)
+        {
+            if (route == null || route.Count <= oldRoute.Count || !route.Take(oldRoute.Count).SequenceEqual(oldRoute))
+                return route;
+            return newRoute.Concat(route.Skip(oldRoute.Count)).ToList();
         }
 
         /// <summary>

@@ -558,9 +558,10 @@ namespace velveTo.Extentions
                 sqlite_datareader.Close();
                 int place_id = getOrCreatePlaceByUrl(new_url, new_title, sqlite_connection);
                 SQLiteCommand sqlite_cmd2 = sqlite_connection.CreateCommand();
-                // Only the place link and the parent change. The title of the bookmark row is not
-                // updated here.
-                sqlite_cmd2.CommandText = "update moz_bookmarks set fk=:fk, parent=:parent where id=:id";
+                // The place link, the parent and the title change.
+                sqlite_cmd2.CommandText = "update moz_bookmarks set fk=:fk, parent=:parent, title=:title where id=:id";
+                sqlite_cmd2.Parameters.Add("title", System.Data.DbType.String);
+                sqlite_cmd2.Parameters["title"].Value = new_title;
                 sqlite_cmd2.Parameters.Add("id", System.Data.DbType.Int32);
                 sqlite_cmd2.Parameters["id"].Value = id;
                 sqlite_cmd2.Parameters.Add("fk", System.Data.DbType.Int32);

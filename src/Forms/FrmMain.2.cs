@@ -126,11 +126,12 @@ namespace velveTo.Forms
                     MemPriFolder mf = (MemPriFolder)lvi.Tag;
                     try
                     {
+                        // A folder renamed in the list also has a node in the tree, so both labels
+                        // are updated to stay in sync. The node is found by the old name, before
+                        // the rename.
+                        TreeNode tn = getTreeNodeOfFolder(mf);
                         MemUtil.modifyFolder(mf, name, remark);
                         lvi.Text = name;
-                        // A folder renamed in the list also has a node in the tree, so both labels
-                        // are updated to stay in sync.
-                        TreeNode tn = getTreeNodeOfFolder(mf);
                         tn.Text = name;
                         setObjStyle(tn);
                     }
@@ -152,16 +153,16 @@ namespace velveTo.Forms
                     try
                     {
                         MemUtil.modifyBookmark(mb, name, url, remark);
+                        // Column 1 holds the address and column 2 the remark, so the two columns
+                        // must stay in this order. A refused edit leaves the row as stored.
+                        lvi.Text = name;
+                        lvi.SubItems[1].Text = url;
+                        lvi.SubItems[2].Text = remark;
                     }
                     catch (System.Exception ex)
                     {
                         MessageBox.Show(LanguageUtil.translate("修改书签出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    // Column 1 holds the address and column 2 the remark, so the two columns must
-                    // stay in this order.
-                    lvi.Text = name;
-                    lvi.SubItems[1].Text = url;
-                    lvi.SubItems[2].Text = remark;
                 }
                 setObjStyle(lvi);
             }
@@ -358,10 +359,11 @@ namespace velveTo.Forms
                 Program.frmMain.Invoke(new hideProcessDlgHandler(hideProcessDlg), null);
                 return;
             }
-            // Setting Visible to false ends the modal ShowDialog started in showProcessDlg.
+            // Setting DialogResult ends the modal ShowDialog started in showProcessDlg (hiding it with
+            // Visible = false leaves this window disabled under Mono).
             if (frmProcess.Visible)
             {
-                frmProcess.Visible = false;
+                frmProcess.DialogResult = DialogResult.OK;
             }
         }
 

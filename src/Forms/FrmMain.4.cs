@@ -437,13 +437,14 @@ namespace velveTo.Forms
         {
             TreeNode test_node, private_rss_nodes;
             // Walks up the parent chain until it reaches the private root, so any group or channel
-            // at any depth under Nodes[0] counts as private.
+            // at any depth under Nodes[0] counts as private. Offline Nodes[0] is the public root
+            // (tag 1), so nothing counts as private.
             private_rss_nodes = tv_rss.Nodes[0];
 
             test_node = node;
             while (test_node != null)
             {
-                if (test_node == private_rss_nodes)
+                if (test_node == private_rss_nodes && private_rss_nodes.Tag.Equals(0))
                     return true;
                 else
                     test_node = test_node.Parent;

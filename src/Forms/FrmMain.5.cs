@@ -212,6 +212,9 @@ namespace velveTo.Forms
                 case Browser_type.Firefox:
                     XMUtils.Utils.APIWrapper.WinExec(Configuration.FFExePath + " " + quoteCommandLineArgument(bookmark._data.url), 5);
                     break;
+                case Browser_type.Chrome:
+                    XMUtils.Utils.APIWrapper.WinExec(Configuration.chromeExePath + " " + quoteCommandLineArgument(bookmark._data.url), 5);
+                    break;
                 default:
                     try
                     {

@@ -666,8 +666,9 @@ namespace velveTo.Forms
                 return;
             }
             // A null label means the edit was cancelled, and a blank name is ignored. In both
-            // cases the old text stays.
+            // cases the edit is cancelled, so the old text stays.
             if (e.Label == null || e.Label.Trim() == "") {
+                e.CancelEdit = true;
                 this.tv_bookmarkNav.LabelEdit = false;
                 return;
             }
@@ -682,6 +683,8 @@ namespace velveTo.Forms
                 this.tv_bookmarkNav.LabelEdit = false;
             }
             catch (Exception ex) {
+                // Cancelled, or the tree would still take the refused label as the node text.
+                e.CancelEdit = true;
                 MessageBox.Show(LanguageUtil.translate("修改文件夹失败") + ":" + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.tv_bookmarkNav.LabelEdit = false;
             }

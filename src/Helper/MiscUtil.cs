@@ -36,7 +36,11 @@ namespace velveTo.Helper
         {
             try
             {
-                new SoundPlayer(Path.Combine(Application.StartupPath, wavFile)).Play();
+                // Loaded here, so a missing file throws into the catch below: Mono's Play loads on
+                // a pool thread, where the exception would end the process.
+                SoundPlayer player = new SoundPlayer(Path.Combine(Application.StartupPath, wavFile));
+                player.Load();
+                player.Play();
             }
             catch (Exception e)
             {

@@ -26,7 +26,7 @@ namespace velveTo.Helper
                     sw.WriteLine("<html>");
                     sw.WriteLine("<head>");
                     sw.WriteLine("<meta http-equiv=\"Content-Type\" content=\"text/html; charset=UTF-8\" />");
-                    sw.WriteLine("<title>\"DorbeVo 记事 - " + System.DateTime.Now.ToString() + "</title>");
+                    sw.WriteLine("<title>DorbeVo 记事 - " + System.DateTime.Now.ToString() + "</title>");
                     sw.WriteLine("</head>");
                     sw.Write("<body>");
 
@@ -55,7 +55,7 @@ namespace velveTo.Helper
                         line = line.Replace("\n", "<br/>");
                         sw.WriteLine(line);
                         
-                        sw.WriteLine("<div><br/>");
+                        sw.WriteLine("</div><br/>");
                     }
 
                     sw.Write("</body>");

@@ -297,6 +297,10 @@ namespace velveTo.Public
             }
           
 
+            // The installed flags follow the resolved paths, as init sets them, for the step below.
+            firefoxInstalled = FFExePath != null;
+            chromeInstalled = chromeExePath != null;
+
             //  default browser
             APIWrapper.GetPrivateProfileString("General", "activeBrowser", null, sb, MultiUtils.MAX_PARA_LENGTH, configFileInfo.FullName);
             // This must run after the IE, Firefox and Chrome paths are resolved above, since it
@@ -544,7 +548,7 @@ namespace velveTo.Public
                 f.Close();
             }
 
-            APIWrapper.WritePrivateProfileString("Interface", "language", language_name, configFileInfo.FullName);
+            APIWrapper.WritePrivateProfileString("General", "language", language_name, configFileInfo.FullName);
         }
 
     }

@@ -41,12 +41,15 @@ namespace velveTo.Threads
                     noteInfo = Program.getProxy().getPrivateNotesCountOfDay(_year, _month, Program.key);
                 }
                 Program.frmMain.refreshNoteCount(_year, _month, noteInfo);
-                Program.mutexCallRemote.ReleaseMutex();
-                Logger.log("Thread_getNotesCountByTime released the mutex");
             }
             catch (Exception e)
             {
                 Logger.log("抱歉，统计记事数目出错：" + e.Message);
+            }
+            finally
+            {
+                Program.mutexCallRemote.ReleaseMutex();
+                Logger.log("Thread_getNotesCountByTime released the mutex");
             }
             // This sits outside the try, so the busy flag is cleared even when the remote call
             // throws.

@@ -111,6 +111,10 @@ namespace velveTo.Tests.Support
             FrmMain frm = Program.frmMain;
             if (frm == null || uiThread == null)
                 return;
+            // The window's endless pollers would outlive it here (the program's process ends with it):
+            // stop them, or they would act on the next window (a second relogin dialog, say).
+            foreach (string t in new[] { "m_thdSub_commWithRemote", "m_thdSub_processLocalMsg" })
+                velveTo.Helper.MiscUtil.abortThread((Thread)typeof(FrmMain).GetField(t, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm));
             try { frm.Invoke(new MethodInvoker(() => { frm.Visible = false; Application.ExitThread(); })); } catch { }
             uiThread.Join(10000);
             uiThread = null;
@@ -165,7 +169,19 @@ namespace velveTo.Tests.Support
         public static void WaitIdle(int timeoutMs = 20000)
         {
             Thread.Sleep(300);
-            WaitFor(() => Ui(() => Field<ToolStripStatusLabel>("thread_status").Text) == "就绪", timeoutMs);
+            // Each worker shows busy at its start and idle at its end, so idle shows while another still
+            // works (waiting for or holding the remote-call mutex): wait until idle holds and the mutex
+            // stays free for half a second.
+            Stopwatch quiet = Stopwatch.StartNew();
+            WaitFor(() =>
+            {
+                bool free = Program.mutexCallRemote.WaitOne(0);
+                if (free)
+                    Program.mutexCallRemote.ReleaseMutex();
+                if (!free || Ui(() => Field<ToolStripStatusLabel>("thread_status").Text) != "就绪")
+                    quiet.Restart();
+                return quiet.ElapsedMilliseconds >= 500;
+            }, timeoutMs);
         }
     }
 }
