@@ -569,7 +569,9 @@ namespace velveTo.Forms
                     info.friend = user;
                     try
                     {
-                        Program.getProxy().addFriendAsync(info,Program.key);
+                        // The id the service gives is kept, so that editing or deleting this
+                        // friend later in the session reaches the service.
+                        info.id = Program.getProxy().addFriend(info, Program.key);
                         BufferManager.UniqueInstance.friendInfos.Add(info);
                         foreach (TreeNode node in tv_friends.Nodes)
                         {

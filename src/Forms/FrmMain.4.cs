@@ -575,7 +575,9 @@ namespace velveTo.Forms
                         // failure in either is logged and the node is removed from the tree
                         // anyway.
                         MemRss.delLocalFile(myrss);
-                        Program.getProxy().delRssAsync(myrss.id, Program.key);
+                        // Each async call gets its own userState: the proxy drops (unseen, as no
+                        // Completed handler is set) a call whose userState is still pending.
+                        Program.getProxy().delRssAsync(myrss.id, Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -603,7 +605,7 @@ namespace velveTo.Forms
                             srss = (obbeRa.Rss)tn.Tag;
                             MemRss.delLocalFile(srss);
                         }
-                        Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key);
+                        Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -645,7 +647,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateRssAsync(
                                 myrss,
-                                Program.key);
+                                Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -674,7 +676,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateRssGroupAsync(
                                                     myrssgroup,
-                                                    Program.key);
+                                                    Program.key, new object());
                     }
                     catch (Exception ex)
                     {

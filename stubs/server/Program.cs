@@ -47,12 +47,16 @@ namespace DorbeVoServer
             listener.Prefixes.Add(baseUrl);
             listener.Start();
             Console.WriteLine("DorbeVo service stand-in listening on " + baseUrl + ServicePath.Substring(1));
-            // One request at a time: the state needs no locks.
+            // Each request on a thread of its own, so that a client stalled mid-request (a thread
+            // aborted while sending) holds up no other; Soap changes the state under a lock.
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                try { Handle(ctx); }
-                catch (Exception e) { Console.WriteLine("request failed: " + e); try { ctx.Response.Abort(); } catch (Exception) { } }
+                new System.Threading.Thread(() =>
+                {
+                    try { Handle(ctx); }
+                    catch (Exception e) { Console.WriteLine("request failed: " + e); try { ctx.Response.Abort(); } catch (Exception) { } }
+                }) { IsBackground = true }.Start();
             }
         }
 
@@ -97,6 +101,7 @@ namespace DorbeVoServer
             byte[] body;
             int status = 200;
             string outcome = "ok";
+            lock (svc)
             try
             {
                 MethodInfo m = typeof(Service).GetMethod(op, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);

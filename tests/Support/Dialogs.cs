@@ -68,6 +68,9 @@ namespace velveTo.Tests.Support
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 lock (Messages)
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                // Mono makes the active form its owner and never disposes it; its finalizer then lays out
+                // that owner when the test domain unloads, whose fonts are gone by then (GDI+ error, exit 1).
+                f.Owner = null;
                 f.DialogResult = result;
             });
         }

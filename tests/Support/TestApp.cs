@@ -22,7 +22,13 @@ namespace velveTo.Tests.Support
         static readonly object locker = new object();
         static Process server;
         public static string ServerUrl;
+        // One UI thread for the whole run, as in Program: Mono's WindowsFormsSynchronizationContext
+        // sends to a control made on the first UI thread, so a second UI thread would never get the calls.
         static Thread uiThread;
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+        static readonly System.Collections.Generic.List<FrmMain> mains = new System.Collections.Generic.List<FrmMain>();
+        static ManualResetEvent mainEnded;
+        static ApplicationContext context;
         static int userCount;
 
         public static string Dir { get { return Application.StartupPath; } }
@@ -80,24 +86,45 @@ namespace velveTo.Tests.Support
         }
 
         /// <summary>
-        /// Opens a new FrmMain on its own UI thread, as Program.Main does after the login dialog.
+        /// Opens a new FrmMain on the UI thread, as Program.Main does after the login dialog.
         /// </summary>
         public static FrmMain OpenMain(bool offline)
         {
             CloseMain();
             FrmMain frm = null;
             ManualResetEvent shown = new ManualResetEvent(false);
-            uiThread = new Thread(() =>
+            ManualResetEvent ended = mainEnded = new ManualResetEvent(false);
+            if (uiThread == null)
             {
-                frm = new FrmMain();
-                Program.frmMain = frm;
-                frm.m_isOffLineUse = offline;
-                frm.Shown += (s, e) => shown.Set();
-                Application.Run(frm);
+                uiThread = new Thread(() => { foreach (Action work in uiWork.GetConsumingEnumerable()) work(); });
+                uiThread.SetApartmentState(ApartmentState.STA);
+                uiThread.IsBackground = true;
+                uiThread.Start();
+                // Closed windows are only hidden (below); Mono's finalizers cannot dispose them.
+                AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+                {
+                    CloseMain();
+                    ManualResetEvent disposed = new ManualResetEvent(false);
+                    uiWork.Add(() => { mains.ForEach(m => m.Dispose()); disposed.Set(); });
+                    disposed.WaitOne(5000);
+                };
+            }
+            uiWork.Add(() =>
+            {
+                try
+                {
+                    frm = new FrmMain();
+                    frm.m_isOffLineUse = offline;
+                    frm.Shown += (s, e) => shown.Set();
+                    // Program.frmMain names the window once it exists (before Load): earlier windows'
+                    // worker threads may still call it.
+                    frm.HandleCreated += (s, e) => Program.frmMain = frm;
+                    mains.Add(frm);
+                    context = new ApplicationContext(frm);
+                    Application.Run(context);
+                }
+                finally { ended.Set(); }
             });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.IsBackground = true;
-            uiThread.Start();
             if (!shown.WaitOne(30000))
                 throw new TimeoutException("FrmMain did not show");
             return frm;
@@ -109,15 +136,19 @@ namespace velveTo.Tests.Support
         public static void CloseMain()
         {
             FrmMain frm = Program.frmMain;
-            if (frm == null || uiThread == null)
+            if (frm == null || mainEnded == null)
                 return;
             // The window's endless pollers would outlive it here (the program's process ends with it):
             // stop them, or they would act on the next window (a second relogin dialog, say).
             foreach (string t in new[] { "m_thdSub_commWithRemote", "m_thdSub_processLocalMsg" })
                 velveTo.Helper.MiscUtil.abortThread((Thread)typeof(FrmMain).GetField(t, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm));
-            try { frm.Invoke(new MethodInvoker(() => { frm.Visible = false; Application.ExitThread(); })); } catch { }
-            uiThread.Join(10000);
-            uiThread = null;
+            // Hidden, not disposed: a worker still running may call it. Mono's WebBrowser also fails
+            // in a later window once an earlier one on the thread is disposed. m_closeWnd lets a later
+            // Application.Exit close it.
+            typeof(FrmMain).GetField("m_closeWnd", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(frm, true);
+            try { frm.Invoke(new MethodInvoker(() => { frm.Visible = false; context.ExitThread(); })); } catch { }
+            mainEnded.WaitOne(10000);
+            mainEnded = null;
         }
 
         /// <summary>

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using obbeRa;
+using velveTo.Entity;
+using velveTo.Extentions;
+using velveTo.Forms;
+using velveTo.Tests.Support;
+using Xunit;
+
+namespace velveTo.Tests.Jobs
+{
+    /// <summary>
+    /// Loading, syncing and overwriting the bookmark stores through FrmMain's buttons and the
+    /// Thread_loadUpdate*Bookmarks threads. Status digits: slots 0 remote, 1 IE, 2 Firefox, 3 Chrome;
+    /// 0 Synchronized, 1 Need_New, 4 Deleted.
+    /// </summary>
+    public class BookmarkStoreTests : IDisposable
+    {
+        const string U = BrowserData.U;
+        static readonly string[] Other = { "Site B=" + U + "b", "Work/", "Work/Mail=" + U + "m" };
+        static readonly string[] Union = BrowserData.Base.Concat(new[] { "Work/", "Work/Mail=" + U + "m" }).ToArray();
+        static readonly string[] Edited = { "Code/", "Code/Misc/", "Code/New=" + U + "n", "Code/Site A2=" + U + "a", "Code/Site B=" + U + "b", "新建文件夹/" };
+
+        public void Dispose()
+        {
+            TestApp.CloseMain();
+            BrowserData.Restore();
+        }
+
+        static void Open(bool online, bool ff, bool chrome)
+        {
+            TestApp.StartServer();
+            if (online)
+                TestApp.RegisterAndLogin(TestApp.NewUserName("bk"), "pw123456");
+            else
+                Program.currentUser = new User { id = -1 };
+            BrowserData.Setup(ff, chrome);
+            TestApp.OpenMain(!online);
+            TestApp.WaitIdle();
+        }
+
+        // Calls a handler that starts a bookmark thread and waits until the thread has closed its modal progress dialog.
+        static void Run(string handler)
+        {
+            Form dlg = TestApp.Field<Form>("frmProcess");
+            ManualResetEvent done = new ManualResetEvent(false);
+            EventHandler h = (s, e) => { if (!dlg.Visible) done.Set(); };
+            TestApp.Ui(() => dlg.VisibleChanged += h);
+            TestApp.Call(handler, null, EventArgs.Empty);
+            bool ended = done.WaitOne(30000) && TestApp.WaitFor(() => TestApp.Ui(() => !dlg.Modal), 5000);
+            TestApp.Ui(() => dlg.VisibleChanged -= h);
+            if (!ended)
+                Dialogs.MessageBox(DialogResult.OK).WaitOne(3000);
+            Assert.True(ended, handler + " did not end: " + string.Join(" | ", Dialogs.Messages));
+        }
+
+        static SortedDictionary<string, string> Mem()
+        {
+            return TestApp.Ui(() => BrowserData.Memory(Program.frmMain._memPriFoldersRoot));
+        }
+
+        static List<string> TreeNames()
+        {
+            return TestApp.Ui(() => BrowserData.Sorted(TestApp.Field<TreeView>("tv_bookmarkNav").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text)));
+        }
+
+        static Dictionary<string, Color> ListItems()
+        {
+            return TestApp.Ui(() => TestApp.Field<ListView>("lv_bookmark").Items.Cast<ListViewItem>().ToDictionary(i => i.Text, i => i.ForeColor));
+        }
+
+        [Fact]
+        public void LoadFromFirefoxChromeAndServiceTwiceAddsEachOnce()
+        {
+            Open(true, true, true);
+            BrowserData.SetChrome(Other);
+            BrowserData.SetRemote(BrowserData.Base);
+            Run("btnLoadFF_Click");
+            Run("btnLoadFF_Click");
+            Assert.Equal(BrowserData.Base, Mem().Keys);
+            Assert.Equal("1101", Mem()["Dev/Site A=" + U + "a"]);
+            Assert.Equal(new[] { "Dev", "Misc", "Old" }, TreeNames());
+            Assert.Equal(new[] { "Dev", "Misc", "Old", "Site B" }, BrowserData.Sorted(ListItems().Keys));
+            Assert.Equal(Color.Blue, ListItems()["Site B"]);
+            Run("btnLoadChrome_Click");
+            Run("btnLoadChrome_Click");
+            Assert.Equal(Union, Mem().Keys);
+            Assert.Equal("1100", Mem()["Site B=" + U + "b"]);
+            Assert.Equal("1110", Mem()["Work/Mail=" + U + "m"]);
+            Run("btnLoadRemote_Click");
+            Run("btnLoadRemote_Click");
+            Assert.Equal(Union, Mem().Keys);
+            Assert.Equal("0100", Mem()["Site B=" + U + "b"]);
+            Assert.Equal("0101", Mem()["Old/"]);
+            Assert.Equal(Color.Black, ListItems()["Site B"]);
+            Assert.Equal(Color.Blue, ListItems()["Work"]);
+        }
+
+        [Fact]
+        public void LoadAndUpdateAllMergesEveryStore()
+        {
+            Open(true, true, true);
+            BrowserData.SetChrome(Other);
+            Run("btnLoadAll_ButtonClick");
+            Run("btnLoadAll_ButtonClick");
+            Assert.Equal(Union, Mem().Keys);
+            Assert.Equal("1100", Mem()["Site B=" + U + "b"]);
+            Assert.Equal("1101", Mem()["Dev/"]);
+            Assert.Equal("1110", Mem()["Work/"]);
+            Assert.Equal(Color.Blue, ListItems()["Site B"]);
+            // No IE here (Mono has no Program Files/Favorites): its buttons stay off and All skips it.
+            Assert.False(TestApp.Ui(() => new[] { "btnLoadIE", "btnUpdateIE", "btn_overwriteIE" }.Any(b => TestApp.Field<ToolStripMenuItem>(b).Enabled)));
+            Run("btnUpdateAll_ButtonClick");
+            Assert.Equal(Union, BrowserData.Firefox());
+            Assert.Equal(Union, BrowserData.Chrome());
+            Assert.Equal(Union, BrowserData.Remote());
+            Assert.All(Mem().Values, s => Assert.Equal("0100", s));
+            Assert.Equal(Color.Black, ListItems()["Site B"]);
+        }
+
+        // Renames a folder and a bookmark in it, moves a folder and a bookmark into it, deletes a folder
+        // and adds a folder and a bookmark, as the tree, detail panel and menus do.
+        static void Edit()
+        {
+            MemPriFolder root = Program.frmMain._memPriFoldersRoot, dev = null;
+            TreeView tv = TestApp.Field<TreeView>("tv_bookmarkNav");
+            TestApp.Ui(() =>
+            {
+                dev = root.subFolders.First(f => f.data.name == "Dev");
+                MemUtil.modifyFolder(dev, "Code", null);
+                MemUtil.modifyBookmark(dev.bookmarks[0], "Site A2", U + "a", "");
+                MemUtil.moveFolder(root.subFolders.First(f => f.data.name == "Misc"), dev);
+                MemUtil.moveBookmark(root.bookmarks.First(b => b._data.name == "Site B"), dev);
+                MemUtil.delFolder(root.subFolders.First(f => f.data.name == "Old"));
+                tv.SelectedNode = tv.Nodes[0];
+            });
+            TestApp.Call("mi_NewPriFolder_Click", null, EventArgs.Empty);
+            TestApp.Ui(() =>
+            {
+                tv.Nodes[0].LastNode.EndEdit(true);
+                tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Tag == dev);
+            });
+            Dialogs.Expect<FrmNewBookmark>(f => { f.txt_name.Text = "New"; f.txt_url.Text = U + "n"; f.DialogResult = DialogResult.OK; });
+            TestApp.Call("mi_newBKInList_Click", null, EventArgs.Empty);
+        }
+
+        static void Sync(bool online, bool ff, bool chrome, string store, Func<List<string>> read)
+        {
+            Open(online, ff, chrome);
+            if (online)
+                BrowserData.SetRemote(BrowserData.Base);
+            Run("btnLoad" + store + "_Click");
+            Edit();
+            Run("btnUpdate" + store + "_Click");
+            Assert.Equal(Edited, read());
+            Assert.Equal(Edited, Mem().Keys);
+            TestApp.OpenMain(!online);
+            TestApp.WaitIdle();
+            Run("btnLoad" + store + "_Click");
+            Assert.Equal(Edited, Mem().Keys);
+        }
+
+        [Fact]
+        public void SyncFirefoxWritesEditsAndReadsThemBack()
+        {
+            Sync(false, true, false, "FF", BrowserData.Firefox);
+        }
+
+        [Fact]
+        public void SyncChromeWritesEditsAndReadsThemBack()
+        {
+            Sync(false, false, true, "Chrome", BrowserData.Chrome);
+        }
+
+        [Fact]
+        public void SyncServiceWritesEditsAndReadsThemBack()
+        {
+            Sync(true, false, false, "Remote", BrowserData.Remote);
+        }
+
+        [Fact]
+        public void OverwriteClearsStoreAndRewritesItFromMemory()
+        {
+            Open(false, true, true);
+            BrowserData.SetChrome(Other);
+            Run("btnLoadChrome_Click");
+            Dialogs.MessageBox(DialogResult.OK);
+            Run("btn_overwriteFF_Click");
+            Assert.Equal(Other, BrowserData.Firefox());
+            BrowserData.SetChrome(BrowserData.Base);
+            Dialogs.MessageBox(DialogResult.OK);
+            Run("btn_overwriteChrome_Click");
+            Assert.Equal(Other, BrowserData.Chrome());
+            Assert.Contains("确定要覆盖本地Chrome收藏夹？", Dialogs.Messages);
+        }
+    }
+}

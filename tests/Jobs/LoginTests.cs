@@ -1,0 +1,238 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Web.Services.Protocols;
+using System.Windows.Forms;
+using System.Xml;
+using obbeRa;
+using velveTo.Forms;
+using velveTo.Helper;
+using velveTo.Public;
+using velveTo.Tests.Support;
+using XMUtils.Utils;
+using Xunit;
+
+namespace velveTo.Tests.Jobs
+{
+    public class LoginTests
+    {
+        static DialogResult result;
+        static Thread loginThread;
+
+        // Shows FrmLogin modally on an STA thread, as Program.Main does before the main window.
+        static void OpenLogin()
+        {
+            TestApp.StartServer();
+            Program.currentUser = null;
+            var shown = Dialogs.Expect<FrmLogin>(f => { });
+            loginThread = new Thread(() => { Program.frmLogin = new FrmLogin(); result = Program.frmLogin.ShowDialog(); });
+            loginThread.SetApartmentState(ApartmentState.STA);
+            loginThread.Start();
+            Assert.True(shown.WaitOne(20000));
+        }
+
+        // Fills the boxes and clicks the button; gives the message shown (dialog kept open), or null once it closed.
+        static string Click(string button, string name, string pw, bool message = true)
+        {
+            FrmLogin f = Program.frmLogin;
+            var box = message ? Dialogs.MessageBox(DialogResult.OK) : null;
+            f.Invoke(new MethodInvoker(() => { f.txtUserName.Text = name; f.txtPassword.Text = pw; f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick(); }));
+            if (!message) { Assert.True(loginThread.Join(10000)); return null; }
+            Assert.True(box.WaitOne(10000));
+            Assert.True(f.Visible);
+            return Dialogs.Messages.Last();
+        }
+
+        static T Priv<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        // Clicks a button of a form (on its thread) that answers with a message box; gives the message.
+        static string Press(Form f, string button)
+        {
+            var box = Dialogs.MessageBox(DialogResult.OK);
+            Priv<Button>(f, button).PerformClick();
+            Assert.True(box.WaitOne(10000));
+            return Dialogs.Messages.Last();
+        }
+
+        // Another client of the service with its own header.
+        static DorbeVoServicesPortal Client(string name, string pw, string key)
+        {
+            return new DorbeVoServicesPortal { Url = TestApp.ServerUrl + MultiUtils.ServicePage_URL, XMSoapHeaderValue = new XMSoapHeader { username = name, password = EncryptHelper.MD5Hex(pw), key = key } };
+        }
+
+        static int Code(Action call)
+        {
+            return new SoapExceptionUtil(Assert.Throws<SoapException>(call)).ErrorCode;
+        }
+
+        [Fact]
+        public void LoginDialogLogsInAndKeepsFailedLoginsOpen()
+        {
+            string name = TestApp.NewUserName("lg");
+            TestApp.RegisterAndLogin(name, "right1");
+            OpenLogin();
+            Assert.Equal("登录失败：密码错误", Click("登录", name, "wrong1"));
+            Assert.StartsWith("登录失败：用户不存在", Click("登录", name + "z", "right1"));
+            Assert.Null(Click("登录", name, "right1", false));
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(name, Program.currentUser.name);
+            Assert.Equal(EncryptHelper.MD5Hex("right1"), Program.currentUser.passwd);
+            Assert.Contains("lastuser=" + name, File.ReadAllText(Path.Combine(TestApp.Dir, MultiUtils.CONFIG_FILE)));
+        }
+
+        [Fact]
+        public void LoginDialogRegistersAndGoesOffline()
+        {
+            string name = TestApp.NewUserName("rg");
+            OpenLogin();
+            Assert.Equal("用户名至少需要3个字符", Click("注册", "ab", "pw1"));
+            Assert.Null(Click("注册", name, "pw1", false));
+            Assert.Equal(DialogResult.OK, result);
+            Assert.True(Program.currentUser.id > 0 && Program.currentUser.name == name);
+            OpenLogin();
+            Assert.Equal("注册失败：用户名已被注册：" + name, Click("注册", name, "pw2"));
+            Click("离线使用", "", "", false);
+            Assert.Equal(DialogResult.Ignore, result);
+        }
+
+        [Fact]
+        public void ExitLogsOut()
+        {
+            string other = TestApp.NewUserName("lo"), name = TestApp.NewUserName("lo");
+            TestApp.RegisterAndLogin(other, "pw1");
+            var o = Client(other, "pw1", "other");
+            o.login();
+            int id = TestApp.RegisterAndLogin(name, "pw1").id;
+            TestApp.OpenMain(false);
+            TestApp.WaitIdle();
+            Assert.Equal(Display_Status.online, o.getUserDisplayStatusBatch(new[] { id }, "other")[0]);
+            TestApp.Call("mi_exit_Click", null, EventArgs.Empty);
+            TestApp.CloseMain();
+            Assert.Equal(Display_Status.offline, o.getUserDisplayStatusBatch(new[] { id }, "other")[0]);
+            Assert.Equal(1005, Code(() => Program.getProxy().getFriendGroups(Program.key)));
+        }
+
+        [Fact]
+        public void LoginElsewhereAsksToLogInAgain()
+        {
+            string name = TestApp.NewUserName("rl");
+            TestApp.RegisterAndLogin(name, "pw1");
+            FrmMain frm = TestApp.OpenMain(false);
+            TestApp.WaitIdle();
+            string key = Program.key;
+            var other = Client(name, "pw1", "elsewhere");
+            var asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.OK);
+            other.login();
+            Assert.True(asked.WaitOne(20000));
+            Assert.True(TestApp.WaitFor(() => Program.key != key && frm.m_isUserOnline));
+            Assert.Equal(1004, Code(() => other.getFriendGroups("elsewhere")));
+            // Polling resumed: the next login elsewhere is noticed again; Cancel ends the program.
+            asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.Cancel);
+            other.login();
+            Assert.True(asked.WaitOne(20000));
+            Assert.True(TestApp.WaitFor(() => frm.IsDisposed));
+            TestApp.CloseMain();
+        }
+
+        [Fact]
+        public void AboutAndCheckForUpdate()
+        {
+            TestApp.StartServer();
+            Program.currentUser = new User { id = -1 };
+            TestApp.OpenMain(true);
+            TestApp.WaitIdle();
+            string about = null;
+            Dialogs.Expect<FrmAbout>(f => { about = Priv<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.Cancel; });
+            TestApp.Call("aboutDorbeVoToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("版本：3.0.1", about);
+            var box = Dialogs.MessageBox(DialogResult.OK);
+            TestApp.Call("CheckUpdateToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(box.WaitOne(20000));
+            Assert.Equal("当前已经是最新版本[3.0.1]", Dialogs.Messages.Last());
+
+            // A second stand-in offers version 302; answering OK saves update2.xml and starts the updater.
+            string dir = TestApp.Dir, ran = Path.Combine(dir, "updater.ran"), file = Path.Combine(dir, "update302.xml");
+            File.Delete(ran);
+            File.Delete(Path.Combine(dir, "update2.xml"));
+            File.WriteAllText(file, "<update version=\"302\" date=\"2026-01-02\" desc=\"快\"><file name=\"velveTo.exe\" url=\"http://x/velveTo.exe\" /></update>");
+            File.WriteAllText(Path.Combine(dir, "AutoUpdate2.exe"), "#!/bin/sh\necho ran > \"" + ran + "\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(dir, "AutoUpdate2.exe") + "\"").WaitForExit();
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "..", "server", "server.exe") + "\" " + port + " --update \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            var proxy = Program.getProxy();
+            string url = proxy.Url;
+            try
+            {
+                Assert.True(TestApp.WaitFor(() => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch { return false; } }, 20000));
+                proxy.Url = "http://127.0.0.1:" + port + "/" + MultiUtils.ServicePage_URL;
+                box = Dialogs.MessageBox(DialogResult.OK);
+                TestApp.Call("CheckUpdateToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(box.WaitOne(20000));
+                Assert.Equal("发现新版本，是否需要在线更新？\n版本：3.0.2\n更新日期：2026-01-02\n更新提示：快", Dialogs.Messages.Last());
+                Assert.True(TestApp.WaitFor(() => File.Exists(ran)));
+                XmlDocument doc = new XmlDocument();
+                doc.Load(Path.Combine(dir, "update2.xml"));
+                Assert.Equal("302", doc.DocumentElement.GetAttribute("version"));
+                Assert.Equal("http://x/velveTo.exe", ((XmlElement)doc.DocumentElement.FirstChild).GetAttribute("url"));
+            }
+            finally
+            {
+                proxy.Url = url;
+                server.Kill();
+                TestApp.CloseMain();
+                foreach (string f in new[] { ran, file, "AutoUpdate2.exe", "update2.xml" })
+                    File.Delete(Path.Combine(dir, f));
+                foreach (string f in new[] { ran, file, "AutoUpdate2.exe", "update2.xml" })
+                    File.Delete(Path.Combine(dir, f));
+            }
+        }
+
+        [Fact]
+        public void PersonalSettingSavesInfoAndPassword()
+        {
+            string name = TestApp.NewUserName("ps");
+            int id = TestApp.RegisterAndLogin(name, "old1").id;
+            FrmMain frm = TestApp.OpenMain(false);
+            TestApp.WaitIdle();
+            string[] msgs = null;
+            var done = Dialogs.Expect<FrmPersonalSetting>(f =>
+            {
+                Priv<TextBox>(f, "txt_nick").Text = "Nick";
+                Priv<TextBox>(f, "txt_remark").Text = "Remark";
+                Priv<TextBox>(f, "txt_status").Text = "busy";
+                string saved = Press(f, "btn_save");
+                Priv<TextBox>(f, "txt_oldPasswd").Text = "bad";
+                Priv<TextBox>(f, "txt_newPasswd").Text = Priv<TextBox>(f, "txt_confirmPasswd").Text = "new1";
+                string refused = Press(f, "btn_altPasswd");
+                Priv<TextBox>(f, "txt_oldPasswd").Text = "old1";
+                msgs = new[] { saved, refused, Press(f, "btn_altPasswd") };
+                f.DialogResult = DialogResult.Cancel;
+            });
+            TestApp.Call("personalSettingToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(done.WaitOne(1000));
+            Assert.Equal(new[] { "个人信息已保存", "原密码不正确", "密码已修改" }, msgs);
+            Assert.Equal(EncryptHelper.MD5Hex("new1"), Program.currentUser.passwd);
+            User u = Program.getProxy().getUserByID(id, Program.key);
+            Assert.Equal(new[] { "Nick", "Remark", "busy" }, new[] { u.nick, u.remark, u.status });
+            Assert.Equal("星星码 - " + name + "(busy)", TestApp.Ui(() => frm.Text));
+            Assert.Equal(1001, Code(() => Client(name, "old1", Program.key).getUserByID(id, Program.key)));
+
+            TestApp.Ui(() => frm.txt_status.Text = "away");
+            TestApp.Call("txt_status_KeyDown", frm.txt_status, new KeyEventArgs(Keys.Enter));
+            Assert.True(TestApp.WaitFor(() => Program.getProxy().getUserByID(id, Program.key).status == "away"));
+            Assert.Equal("星星码 - " + name + "(away)", TestApp.Ui(() => frm.Text));
+            TestApp.CloseMain();
+        }
+    }
+}

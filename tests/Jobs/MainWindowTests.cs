@@ -1,0 +1,235 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using obbeRa;
+using Xunit;
+using velveTo.Enum;
+using velveTo.Forms;
+using velveTo.Helper;
+using velveTo.Public;
+using velveTo.Tests.Support;
+using XMUtils.Utils;
+
+namespace velveTo.Tests.Jobs
+{
+    public class MainWindowTests
+    {
+        static string Conf { get { return Path.Combine(TestApp.Dir, MultiUtils.CONFIG_FILE); } }
+        static T F<T>(string name) { return TestApp.Ui(() => TestApp.Field<T>(name)); }
+        static void Click(string item) { TestApp.Ui(() => TestApp.Field<ToolStripItem>(item).PerformClick()); }
+        static T Get<T>(object o, string name) { return StartAndSettingsTests.Get<T>(o, name); }
+
+        /// <summary>Waits for the start-up threads, which call Program.frmMain, to end before the window closes.</summary>
+        static void Settle()
+        {
+            TestApp.WaitFor(() => TestApp.Ui(() => TestApp.Field<TreeView>("tv_rss").Nodes.Count) > 0, 20000);
+            do TestApp.WaitIdle(); while (TestApp.WaitFor(() => F<ToolStripStatusLabel>("thread_status").Text != "就绪", 1000));
+        }
+
+        /// <summary>The browser stand-in installed as firefox.exe and chrome.exe; returns its folder.</summary>
+        static string Browsers()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mainui-browsers");
+            Process.Start(new ProcessStartInfo("sh", "\"" + Path.GetFullPath(Path.Combine(TestApp.Dir, "..", "..", "stubs", "browser", "install.sh")) + "\" \"" + dir + "\"") { UseShellExecute = false }).WaitForExit();
+            return dir;
+        }
+
+        /// <summary>A second user with a proxy of its own, so the program's current user stays as it is.</summary>
+        static DorbeVoServicesPortal OtherUser(string name, out User user)
+        {
+            string hex = EncryptHelper.MD5Hex("pw654321");
+            DorbeVoServicesPortal p = new DorbeVoServicesPortal { Url = TestApp.ServerUrl + MultiUtils.ServicePage_URL };
+            p.XMSoapHeaderValue = new XMSoapHeader { username = name, password = hex, key = "k" + name, clientVersion = "301" };
+            p.register(new User { name = name, passwd = hex, nick = name });
+            user = p.login();
+            return p;
+        }
+
+        [Fact]
+        public void StartAfterLoginOpensMainWindowAndOfflineTurnsRemoteOff()
+        {
+            string name = TestApp.NewUserName("main");
+            TestApp.RegisterAndLogin(name, "pw123456");
+            foreach (bool offline in new[] { false, true })
+            {
+                FrmMain frm = TestApp.OpenMain(offline);
+                Settle();
+                Assert.True(TestApp.Ui(() => frm.Visible));
+                Assert.Equal(4, F<TabControl>("tabControl_main").TabCount);
+                Assert.True(F<NotifyIcon>("notifyIcon").Visible && F<NotifyIcon>("notifyIcon").Icon != null);
+                Assert.True(TestApp.Ui(() => TestApp.Field<StatusStrip>("statusStrip_main").Visible));
+                Assert.Equal("就绪", F<ToolStripStatusLabel>("thread_status").Text);
+                Assert.Equal(!offline, F<ToolStripItem>("btnLoadRemote").Enabled);
+                Assert.Equal(!offline, F<ToolStripItem>("btnUpdateRemote").Enabled);
+                Assert.Equal(offline ? "星星码" : "星星码 - " + name, TestApp.Ui(() => frm.Text));
+            }
+            TestApp.CloseMain();
+        }
+
+        [Fact]
+        public void TrayKeepsWindowOnCloseBlinksForMessageAndExitLogsOut()
+        {
+            User me = TestApp.RegisterAndLogin(TestApp.NewUserName("tray"), "pw123456");
+            FrmMain frm = TestApp.OpenMain(false);
+            Settle();
+            // Hiding on close/minimise needs a window manager (none under Xvfb): only the cancelled close is seen.
+            TestApp.Ui(() => frm.Close());
+            Assert.False(frm.IsDisposed);
+            Assert.True(F<NotifyIcon>("notifyIcon").Visible);
+
+            User other;
+            DorbeVoServicesPortal p = OtherUser(TestApp.NewUserName("sender"), out other);
+            p.addMessage(new obbeRa.Message { type = 0, target_id = me.id, content = "tray-hello" }, "k" + other.name);
+            Assert.True(TestApp.WaitFor(() => F<System.Windows.Forms.Timer>("timer_blink").Enabled, 15000), "no blinking");
+            Icon online = F<Icon>("m_IconOnline"), blank = F<Icon>("m_IconBlank");
+            Assert.True(TestApp.WaitFor(() => F<NotifyIcon>("notifyIcon").Icon == blank, 3000) && TestApp.WaitFor(() => F<NotifyIcon>("notifyIcon").Icon == online, 3000));
+            ManualResetEvent shown = Dialogs.MessageBox(DialogResult.OK);
+            TestApp.Call("notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.True(shown.WaitOne(5000));
+            lock (Dialogs.Messages)
+                Assert.Contains("tray-hello", Dialogs.Messages);
+            Assert.False(F<System.Windows.Forms.Timer>("timer_blink").Enabled);
+            Assert.Same(online, F<NotifyIcon>("notifyIcon").Icon);
+
+            Assert.Equal(Display_Status.online, p.getUserDisplayStatusBatch(new[] { me.id }, "k" + other.name)[0]);
+            Click("mi_exit");
+            Assert.True(TestApp.WaitFor(() => frm.IsDisposed, 10000));
+            foreach (string t in new[] { "m_thdSub_commWithRemote", "m_thdSub_processLocalMsg" })
+                MiscUtil.abortThread(Get<Thread>(frm, t));
+            Assert.Equal(Display_Status.offline, p.getUserDisplayStatusBatch(new[] { me.id }, "k" + other.name)[0]);
+        }
+
+        [Fact]
+        public void SystemSettingIsSavedInForceAfterInitAndDrivesBookmarkButtons()
+        {
+            TestApp.StartServer();
+            string saved = File.ReadAllText(Conf), chrome = Path.Combine(Browsers(), "chrome.exe");
+            try
+            {
+                TestApp.OpenMain(true);
+                Settle();
+                Assert.False(F<ToolStripItem>("btnLoadChrome").Enabled);
+                ManualResetEvent done = Dialogs.Expect<FrmSystemSetting>(f =>
+                {
+                    Get<CheckBox>(f, "cb_useChrome").Checked = true;
+                    Get<TextBox>(f, "txt_chromeExePath").Text = chrome;
+                    Get<TextBox>(f, "txt_FFExePath").Text = "";
+                    Get<ComboBox>(f, "cb_defaultBrowser").SelectedIndex = (int)Browser_type.Chrome;
+                    Get<ComboBox>(f, "cb_msgSendType").SelectedIndex = (int)Msg_Send_Type.Ctrl_Enter;
+                    Get<Button>(f, "btn_ok").PerformClick();
+                });
+                Click("mi_sysSetting");
+                Assert.True(done.WaitOne(5000));
+                foreach (string b in new[] { "btnLoadChrome", "btnUpdateChrome", "btn_overwriteChrome", "mi_openWithChrome" })
+                    Assert.True(F<ToolStripItem>(b).Enabled, b);
+                Assert.False(F<ToolStripItem>("btnLoadFF").Enabled);
+                Configuration.useChrome = false; Configuration.chromeExePath = null;
+                Configuration.myDefaultBrowser = Browser_type.SysDefault; Configuration.msgSendType = Msg_Send_Type.Enter;
+                Configuration.init();
+                Assert.True(Configuration.useChrome && Configuration.chromeInstalled);
+                Assert.Equal(chrome, Configuration.chromeExePath);
+                Assert.Equal(Browser_type.Chrome, Configuration.myDefaultBrowser);
+                Assert.Equal(Msg_Send_Type.Ctrl_Enter, Configuration.msgSendType);
+            }
+            finally
+            {
+                File.WriteAllText(Conf, saved);
+                Configuration.init();
+                TestApp.CloseMain();
+            }
+        }
+
+        [Fact]
+        public void LanguageAndSearchEngineChoicesAreCheckedSavedAndUsed()
+        {
+            TestApp.StartServer();
+            string saved = File.ReadAllText(Conf), log = Path.Combine(Path.GetTempPath(), "mainui-browser.log");
+            try
+            {
+                TestApp.OpenMain(true);
+                Settle();
+                ToolStripItemCollection engines = F<ToolStripDropDownButton>("btn_search").DropDownItems;
+                ToolStripMenuItem google = (ToolStripMenuItem)engines[1], lang = F<ToolStripMenuItem>("chineseToolStripMenuItem");
+                TestApp.Ui(() => { google.PerformClick(); lang.PerformClick(); lang.PerformClick(); });
+                Assert.True(google.Checked && lang.Checked);
+                Assert.False(((ToolStripMenuItem)engines[0]).Checked);
+                Assert.Equal("谷歌", F<ToolStripTextBox>("txt_wordToSearch").Text);
+                Configuration.searchEngine = null; Configuration.language = null;
+                Configuration.init();
+                Assert.Equal("谷歌", Configuration.searchEngine);
+                Assert.Equal("简体中文", Configuration.language);
+                TestApp.OpenMain(true);
+                Settle();
+                Assert.Equal("谷歌", F<ToolStripTextBox>("txt_wordToSearch").Text);
+
+                File.Delete(log);
+                Environment.SetEnvironmentVariable("BROWSER_STUB_LOG", log);
+                Configuration.FFExePath = Path.Combine(Browsers(), "firefox.exe");
+                Configuration.myDefaultBrowser = Browser_type.Firefox;
+                TestApp.Ui(() => TestApp.Field<ToolStripTextBox>("txt_wordToSearch").Text = "velve to");
+                TestApp.Call("txt_wordToSearch_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                Assert.True(TestApp.WaitFor(() => File.Exists(log) && File.ReadAllText(log).Contains("http://www.google.com/search?q=velve to"), 10000));
+            }
+            finally
+            {
+                File.WriteAllText(Conf, saved);
+                Configuration.searchEngine = null; Configuration.language = null;
+                Configuration.init();
+                TestApp.CloseMain();
+            }
+        }
+
+        [Fact]
+        public void WebPaneButtonsDriveTheWebBrowser()
+        {
+            TestApp.StartServer();
+            TestApp.OpenMain(true);
+            Settle();
+            // Mono's WebBrowser has no engine (Url stays null, ShowPrintDialog throws NotImplementedException):
+            // only that the handlers reach it without error is checked; print is left out.
+            TestApp.Ui(() => TestApp.Field<ToolStripTextBox>("txt_weburl").Text = " " + TestApp.ServerUrl + " ");
+            TestApp.Call("txt_weburl_KeyDown", null, new KeyEventArgs(Keys.Return));
+            foreach (string b in new[] { "backToolStripButton", "forwardToolStripButton", "homeToolStripButton", "stopToolStripButton", "refreshToolStripButton", "searchToolStripButton" })
+                Click(b);
+            TestApp.CloseMain();
+        }
+
+        [Fact]
+        public void HelpShowsFaqMessageAboutVersionAndClearMemoryEmptiesTree()
+        {
+            TestApp.RegisterAndLogin(TestApp.NewUserName("help"), "pw123456");
+            TestApp.OpenMain(false);
+            Settle();
+            foreach (string item in new[] { "fAQToolStripMenuItem", "mi_faq" })
+            {
+                ManualResetEvent answered = Dialogs.MessageBox(DialogResult.OK);
+                Click(item);
+                Assert.True(answered.WaitOne(5000), item);
+            }
+            lock (Dialogs.Messages)
+            {
+                Assert.Contains("未能找到常见问题说明文件，您可以到xxmark的主页上找到最新的文档", Dialogs.Messages);
+                Assert.Contains("没有找到常见问题文件。用户可以在XXMark主页上找到更多信息。", Dialogs.Messages);
+            }
+            foreach (string item in new[] { "aboutDorbeVoToolStripMenuItem", "mi_about" })
+            {
+                string version = null;
+                Dialogs.Expect<FrmAbout>(f => { version = Get<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.OK; });
+                Click(item);
+                Assert.Equal("版本：3.0.1", version);
+            }
+
+            Program.getProxy().addPrivateFolder(new PrivateFolder { name = "help-folder", uid = Program.currentUser.id }, Program.key);
+            TestApp.Call("btnLoadRemote_Click", null, EventArgs.Empty);
+            Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => TestApp.Field<TreeView>("tv_bookmarkNav").Nodes[0].Nodes.Count) == 1));
+            TestApp.WaitIdle();
+            Click("clearMemoryToolStripMenuItem");
+            Assert.Empty(F<TreeView>("tv_bookmarkNav").Nodes[0].Nodes);
+            Assert.Empty(Program.frmMain._memPriFoldersRoot.subFolders);
+            TestApp.CloseMain();
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+using obbeRa;
+using velveTo.Enum;
+using velveTo.Forms;
+using velveTo.Helper;
+using velveTo.Public;
+using velveTo.Tests.Support;
+
+namespace velveTo.Tests.Jobs
+{
+    public class StartAndSettingsTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        static string Conf { get { return Path.Combine(TestApp.Dir, MultiUtils.CONFIG_FILE); } }
+
+        internal static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static Thread RunMain()
+        {
+            Thread t = new Thread(() => typeof(Program).GetMethod("Main", Any).Invoke(null, null));
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void StartOpensLoginWindowWithSavedLastUser()
+        {
+            TestApp.StartServer();
+            FrmMain oldMain = Program.frmMain;
+            User oldUser = Program.currentUser;
+            Program.currentUser = null;
+            string oldKey = Program.key, name = TestApp.NewUserName("start"), shown = null;
+            Configuration.savetLastUser(name);
+            Configuration.setAutoLogin(false);
+            ManualResetEvent answered = Dialogs.Expect<FrmLogin>(f => { shown = f.txtUserName.Text; Get<Button>(f, "btn_cancel").PerformClick(); });
+            Thread main = RunMain();
+            try
+            {
+                Assert.True(answered.WaitOne(30000), "no login window");
+                Assert.True(main.Join(20000), "Main did not return after Cancel");
+                Assert.Equal(name, shown);
+            }
+            finally { Program.frmMain = oldMain; Program.key = oldKey; Program.currentUser = oldUser; }
+        }
+
+        [Fact]
+        public void SettingsAreWrittenToConfigAndReadBackOnNextInit()
+        {
+            TestApp.StartServer();
+            string saved = File.ReadAllText(Conf);
+            try
+            {
+                Configuration.useRemote = false; Configuration.autoLoadFF = true; Configuration.useHotKey = false;
+                Configuration.FFExePath = "/bin/sh"; Configuration.useFirefox = true; Configuration.myDefaultBrowser = Browser_type.Firefox;
+                Configuration.msgSendType = Msg_Send_Type.Ctrl_S; Configuration.hotkeys[0]._action = "new_note";
+                Configuration.saveToCfgFile();
+                Configuration.savetLastUser("ann");
+                Configuration.setAutoLogin(true);
+                Configuration.setLanguage("English");
+                Configuration.useRemote = true; Configuration.autoLoadFF = false; Configuration.useHotKey = true; Configuration.FFExePath = null;
+                Configuration.myDefaultBrowser = Browser_type.SysDefault; Configuration.msgSendType = Msg_Send_Type.Enter;
+                Configuration.hotkeys[0]._action = ""; Configuration.autoLogin = false; Configuration.language = null;
+                Configuration.init();
+                Assert.False(Configuration.useRemote);
+                Assert.True(Configuration.autoLoadFF);
+                Assert.False(Configuration.useHotKey);
+                Assert.Equal("/bin/sh", Configuration.FFExePath);
+                Assert.True(Configuration.firefoxInstalled && Configuration.useFirefox);
+                Assert.Equal(Browser_type.Firefox, Configuration.myDefaultBrowser);
+                Assert.Equal(Msg_Send_Type.Ctrl_S, Configuration.msgSendType);
+                Assert.Equal("new_note", Configuration.hotkeys[0]._action);
+                Assert.Equal("ann", Configuration.lastUser);
+                Assert.True(Configuration.autoLogin);
+                Assert.Equal("English", Configuration.language);
+                Assert.Equal(TestApp.ServerUrl, Configuration.serverUrl);
+                // A null path deletes its key; a hand-written file is read whatever the case of its names.
+                Configuration.FFExePath = null;
+                Configuration.saveToCfgFile();
+                Assert.DoesNotContain("FFExePath", File.ReadAllText(Conf));
+                File.WriteAllText(Conf, "[GENERAL]\nUseRemote=FALSE\n[advanced]\nSERVERURL=" + TestApp.ServerUrl + "\n");
+                Configuration.useRemote = true;
+                Configuration.init();
+                Assert.False(Configuration.useRemote);
+                Assert.Equal(TestApp.ServerUrl, Configuration.serverUrl);
+                Assert.False(Configuration.autoLogin);
+                Assert.Equal("", Configuration.lastUser);
+                Assert.Equal(Msg_Send_Type.Enter, Configuration.msgSendType);
+            }
+            finally
+            {
+                File.WriteAllText(Conf, saved);
+                Configuration.language = null;
+                Configuration.init();
+            }
+        }
+
+        [Fact]
+        public void MissingConfigFileGivesDefaults()
+        {
+            TestApp.StartServer();
+            string saved = File.ReadAllText(Conf);
+            AppDomain fresh = null;
+            try
+            {
+                File.Delete(Conf);
+                fresh = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
+                fresh.DoCallBack(InitFresh);
+                Assert.Equal("True|False|False|False|False|SysDefault|Enter|True||", (string)fresh.GetData("conf"));
+                Assert.False(File.Exists(Conf));
+            }
+            finally
+            {
+                if (fresh != null) AppDomain.Unload(fresh);
+                File.WriteAllText(Conf, saved);
+            }
+        }
+
+        static void InitFresh()
+        {
+            Configuration.init();
+            AppDomain.CurrentDomain.SetData("conf", string.Join("|", Configuration.useRemote, Configuration.useFirefox, Configuration.useChrome,
+                Configuration.autoLoadFF, Configuration.autoLogin, Configuration.myDefaultBrowser, Configuration.msgSendType,
+                Configuration.useHotKey, Configuration.serverUrl, Configuration.lastUser));
+        }
+
+        [Fact]
+        public void RememberedPasswordIsSavedReadBackAndCleared()
+        {
+            PasswordHelper.savePasswd("s3cret pw");
+            Assert.Equal("s3cret pw", PasswordHelper.getPasswd());
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\dorbevo\config"))
+                Assert.NotEqual("s3cret pw", (string)key.GetValue("salt"));
+            PasswordHelper.clearPasswd();
+            Assert.Equal("", PasswordHelper.getPasswd());
+        }
+    }
+}
