@@ -575,9 +575,7 @@ namespace velveTo.Forms
                         // failure in either is logged and the node is removed from the tree
                         // anyway.
                         MemRss.delLocalFile(myrss);
-                        // Each async call gets its own userState: the proxy drops (unseen, as no
-                        // Completed handler is set) a call whose userState is still pending.
-                        Program.getProxy().delRssAsync(myrss.id, Program.key, new object());
+                        Program.getProxy().delRssAsync(myrss.id, Program.key);
                     }
                     catch (Exception ex)
                     {
@@ -605,7 +603,7 @@ namespace velveTo.Forms
                             srss = (obbeRa.Rss)tn.Tag;
                             MemRss.delLocalFile(srss);
                         }
-                        Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key, new object());
+                        Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key);
                     }
                     catch (Exception ex)
                     {
@@ -647,7 +645,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateRssAsync(
                                 myrss,
-                                Program.key, new object());
+                                Program.key);
                     }
                     catch (Exception ex)
                     {
@@ -676,7 +674,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateRssGroupAsync(
                                                     myrssgroup,
-                                                    Program.key, new object());
+                                                    Program.key);
                     }
                     catch (Exception ex)
                     {

@@ -22,17 +22,20 @@ namespace velveTo.Tests.Jobs
     public class LoginTests
     {
         static DialogResult result;
-        static Thread loginThread;
+        static ManualResetEvent ended;
 
-        // Shows FrmLogin modally on an STA thread, as Program.Main does before the main window.
+        // Shows FrmLogin modally, as Program.Main does; on the run's UI thread (Mono's sync context serves
+        // only the first one), so over an offline FrmMain (Program.Main makes one before the dialog too).
         static void OpenLogin()
         {
             TestApp.StartServer();
+            Program.currentUser = new User { id = -1 };
+            TestApp.OpenMain(true);
+            TestApp.WaitIdle();
             Program.currentUser = null;
+            ended = new ManualResetEvent(false);
             var shown = Dialogs.Expect<FrmLogin>(f => { });
-            loginThread = new Thread(() => { Program.frmLogin = new FrmLogin(); result = Program.frmLogin.ShowDialog(); });
-            loginThread.SetApartmentState(ApartmentState.STA);
-            loginThread.Start();
+            Program.frmMain.BeginInvoke(new MethodInvoker(() => { Program.frmLogin = new FrmLogin(); result = Program.frmLogin.ShowDialog(); Program.frmLogin.Dispose(); ended.Set(); }));
             Assert.True(shown.WaitOne(20000));
         }
 
@@ -41,11 +44,19 @@ namespace velveTo.Tests.Jobs
         {
             FrmLogin f = Program.frmLogin;
             var box = message ? Dialogs.MessageBox(DialogResult.OK) : null;
-            f.Invoke(new MethodInvoker(() => { f.txtUserName.Text = name; f.txtPassword.Text = pw; f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick(); }));
-            if (!message) { Assert.True(loginThread.Join(10000)); return null; }
-            Assert.True(box.WaitOne(10000));
-            Assert.True(f.Visible);
-            return Dialogs.Messages.Last();
+            f.BeginInvoke(new MethodInvoker(() => { f.txtUserName.Text = name; f.txtPassword.Text = pw; f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick(); }));
+            if (message)
+            {
+                Assert.True(box.WaitOne(10000));
+                Assert.True(f.Visible);
+                return Dialogs.Messages.Last();
+            }
+            if (ended.WaitOne(10000))
+                return null;
+            // Still open: answer what it shows and close it, so that the failure ends the test.
+            Dialogs.MessageBox(DialogResult.OK).WaitOne(10000);
+            f.Invoke(new MethodInvoker(() => f.DialogResult = DialogResult.Cancel));
+            throw new Xunit.Sdk.XunitException("FrmLogin stayed open: " + Dialogs.Messages.LastOrDefault());
         }
 
         static T Priv<T>(object o, string name)
@@ -114,7 +125,8 @@ namespace velveTo.Tests.Jobs
             TestApp.OpenMain(false);
             TestApp.WaitIdle();
             Assert.Equal(Display_Status.online, o.getUserDisplayStatusBatch(new[] { id }, "other")[0]);
-            TestApp.Call("mi_exit_Click", null, EventArgs.Empty);
+            // The exit job itself (mi_exit_Click's Close would dispose the window, which the run keeps).
+            TestApp.Call("FrmMain_FormClosed", null, new FormClosedEventArgs(CloseReason.UserClosing));
             TestApp.CloseMain();
             Assert.Equal(Display_Status.offline, o.getUserDisplayStatusBatch(new[] { id }, "other")[0]);
             Assert.Equal(1005, Code(() => Program.getProxy().getFriendGroups(Program.key)));
@@ -134,11 +146,13 @@ namespace velveTo.Tests.Jobs
             Assert.True(asked.WaitOne(20000));
             Assert.True(TestApp.WaitFor(() => Program.key != key && frm.m_isUserOnline));
             Assert.Equal(1004, Code(() => other.getFriendGroups("elsewhere")));
-            // Polling resumed: the next login elsewhere is noticed again; Cancel ends the program.
-            asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.Cancel);
+            // Polling resumed: the next login elsewhere is noticed again. (Cancel, Application.Exit, would
+            // close all the windows the run keeps.)
+            key = Program.key;
+            asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.OK);
             other.login();
             Assert.True(asked.WaitOne(20000));
-            Assert.True(TestApp.WaitFor(() => frm.IsDisposed));
+            Assert.True(TestApp.WaitFor(() => Program.key != key && frm.m_isUserOnline));
             TestApp.CloseMain();
         }
 
@@ -172,6 +186,11 @@ namespace velveTo.Tests.Jobs
             var server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "..", "server", "server.exe") + "\" " + port + " --update \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             var proxy = Program.getProxy();
             string url = proxy.Url;
+            // Program.update ends with Application.Exit, which would close the windows the run keeps hidden
+            // (CloseMain lets them close) up to one that refuses, as this one does: let them refuse too.
+            var kept = TestApp.Ui(() => Application.OpenForms.OfType<FrmMain>().Where(m => m != Program.frmMain).ToList());
+            FieldInfo closeWnd = typeof(FrmMain).GetField("m_closeWnd", BindingFlags.Instance | BindingFlags.NonPublic);
+            kept.ForEach(m => closeWnd.SetValue(m, false));
             try
             {
                 Assert.True(TestApp.WaitFor(() => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch { return false; } }, 20000));
@@ -189,6 +208,7 @@ namespace velveTo.Tests.Jobs
             finally
             {
                 proxy.Url = url;
+                kept.ForEach(m => closeWnd.SetValue(m, true));
                 server.Kill();
                 TestApp.CloseMain();
                 foreach (string f in new[] { ran, file, "AutoUpdate2.exe", "update2.xml" })

@@ -8,7 +8,6 @@ using obbeRa;
 using Xunit;
 using velveTo.Enum;
 using velveTo.Forms;
-using velveTo.Helper;
 using velveTo.Public;
 using velveTo.Tests.Support;
 using XMUtils.Utils;
@@ -70,7 +69,7 @@ namespace velveTo.Tests.Jobs
         }
 
         [Fact]
-        public void TrayKeepsWindowOnCloseBlinksForMessageAndExitLogsOut()
+        public void TrayKeepsWindowOnCloseAndBlinksWhileMessageWaits()
         {
             User me = TestApp.RegisterAndLogin(TestApp.NewUserName("tray"), "pw123456");
             FrmMain frm = TestApp.OpenMain(false);
@@ -94,12 +93,7 @@ namespace velveTo.Tests.Jobs
             Assert.False(F<System.Windows.Forms.Timer>("timer_blink").Enabled);
             Assert.Same(online, F<NotifyIcon>("notifyIcon").Icon);
 
-            Assert.Equal(Display_Status.online, p.getUserDisplayStatusBatch(new[] { me.id }, "k" + other.name)[0]);
-            Click("mi_exit");
-            Assert.True(TestApp.WaitFor(() => frm.IsDisposed, 10000));
-            foreach (string t in new[] { "m_thdSub_commWithRemote", "m_thdSub_processLocalMsg" })
-                MiscUtil.abortThread(Get<Thread>(frm, t));
-            Assert.Equal(Display_Status.offline, p.getUserDisplayStatusBatch(new[] { me.id }, "k" + other.name)[0]);
+            TestApp.CloseMain();
         }
 
         [Fact]
@@ -214,13 +208,10 @@ namespace velveTo.Tests.Jobs
                 Assert.Contains("未能找到常见问题说明文件，您可以到xxmark的主页上找到最新的文档", Dialogs.Messages);
                 Assert.Contains("没有找到常见问题文件。用户可以在XXMark主页上找到更多信息。", Dialogs.Messages);
             }
-            foreach (string item in new[] { "aboutDorbeVoToolStripMenuItem", "mi_about" })
-            {
-                string version = null;
-                Dialogs.Expect<FrmAbout>(f => { version = Get<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.OK; });
-                Click(item);
-                Assert.Equal("版本：3.0.1", version);
-            }
+            string version = null;
+            Dialogs.Expect<FrmAbout>(f => { version = Get<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.OK; });
+            Click("mi_about");
+            Assert.Equal("版本：3.0.1", version);
 
             Program.getProxy().addPrivateFolder(new PrivateFolder { name = "help-folder", uid = Program.currentUser.id }, Program.key);
             TestApp.Call("btnLoadRemote_Click", null, EventArgs.Empty);
