@@ -14,5 +14,7 @@ fi
 export MONO_IOMAP=all
 mono bin/tests/xunit.console.exe bin/tests/velveTo.Tests.dll -noshadow -parallel none -xml bin/tests/results.xml "$@"
 rc=$?
+# A runner that crashed leaves the tests' service stand-in behind.
+pkill -f "$(pwd)/bin/server/server.exe" 2>/dev/null
 [ -n "$XVFB" ] && kill $XVFB
 exit $rc

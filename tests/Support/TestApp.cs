@@ -47,9 +47,11 @@ namespace velveTo.Tests.Support
                 int port = ((IPEndPoint)l.LocalEndpoint).Port;
                 l.Stop();
                 string exe = Path.GetFullPath(Path.Combine(Dir, "..", "server", "server.exe"));
-                server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+                server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
                 server.OutputDataReceived += (s, e) => { };
                 server.BeginOutputReadLine();
+                server.ErrorDataReceived += (s, e) => { };
+                server.BeginErrorReadLine();
                 AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { server.Kill(); } catch { } };
                 ServerUrl = "http://127.0.0.1:" + port + "/";
                 WaitFor(() => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch { return false; } }, 20000);
