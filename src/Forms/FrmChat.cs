@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using obbeRa;
 using velveTo.DataEntity;
@@ -43,19 +42,7 @@ namespace velveTo.Forms
                 MessageBox.Show("发送消息失败", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // 与FrmMain.showMsgInChatForm相同的格式，但标题行是自己的名字
-            txt_history.SelectionStart = txt_history.TextLength;
-            txt_history.Font = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-            txt_history.SelectionColor = Color.OrangeRed;
-            txt_history.SelectionIndent = 5;
-            txt_history.AppendText(Program.currentUser.name + " " + msg.create_time.ToShortDateString() + " " +
-                                   msg.create_time.ToShortTimeString() + "\r\n");
-            txt_history.SelectionStart = txt_history.TextLength;
-            txt_history.SelectionColor = Color.Black;
-            txt_history.SelectionIndent = 20;
-            txt_history.AppendText(msg.content + "\r\n");
-            txt_history.SelectionStart = txt_history.TextLength;
-            txt_history.ScrollToCaret();
+            Program.frmMain.showMsgInChatForm(this, msg, false);
             txt_input.Clear();
         }
 

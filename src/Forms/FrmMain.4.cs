@@ -350,7 +350,10 @@ namespace velveTo.Forms
                 frmChat.txt_history.Font = fontH1;
                 frmChat.txt_history.SelectionColor = Color.OrangeRed;
                 frmChat.txt_history.SelectionIndent = 5;
-                frmChat.txt_history.AppendText(frmChat._chater.name + " " +
+                // The header names the sender: the friend, or the user for a message sent from
+                // the chat window itself.
+                string sender = msg.sender_id == Program.currentUser.id ? Program.currentUser.name : frmChat._chater.name;
+                frmChat.txt_history.AppendText(sender + " " +
                                                 msg.create_time.ToShortDateString() + " " +
                                                 msg.create_time.ToShortTimeString() + "\r\n");
 
