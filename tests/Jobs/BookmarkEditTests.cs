@@ -278,10 +278,7 @@ namespace velveTo.Tests.Jobs
         public void OpenBookmarkInBrowsers()
         {
             Open(true);
-            string dir = Path.Combine(Path.GetTempPath(), "bkedit" + Process.GetCurrentProcess().Id), log = Path.Combine(dir, "log");
-            Process.Start(new ProcessStartInfo("sh", Path.GetFullPath(Path.Combine(TestApp.Dir, "..", "..", "stubs", "browser", "install.sh")) + " " + dir) { UseShellExecute = false }).WaitForExit();
-            File.Delete(log);
-            Environment.SetEnvironmentVariable("BROWSER_STUB_LOG", log);
+            string log, dir = TestApp.InstallBrowsers("bkedit", out log);
             string ff = Configuration.FFExePath, ch = Configuration.chromeExePath;
             Browser_type def = Configuration.myDefaultBrowser;
             try

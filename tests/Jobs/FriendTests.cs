@@ -357,10 +357,7 @@ namespace velveTo.Tests.Jobs
             Assert.Equal("Nick 2", TestApp.Ui(() => TestApp.Field<TextBox>("txt_friendNick").Text));
             Assert.True(topics("now"));
 
-            string dir = Path.Combine(Path.GetTempPath(), "friendsbr" + Process.GetCurrentProcess().Id), log = Path.Combine(dir, "log");
-            Process.Start("sh", Path.Combine(TestApp.Dir, "..", "..", "stubs", "browser", "install.sh") + " " + dir).WaitForExit();
-            File.Delete(log);
-            Environment.SetEnvironmentVariable("BROWSER_STUB_LOG", log);
+            string log, dir = TestApp.InstallBrowsers("friendsbr", out log);
             Browser_type oldB = Configuration.myDefaultBrowser; string oldFF = Configuration.FFExePath;
             Configuration.myDefaultBrowser = Browser_type.Firefox;
             Configuration.FFExePath = Path.Combine(dir, "firefox.exe");

@@ -28,14 +28,6 @@ namespace velveTo.Tests.Jobs
             do TestApp.WaitIdle(); while (TestApp.WaitFor(() => F<ToolStripStatusLabel>("thread_status").Text != "就绪", 1000));
         }
 
-        /// <summary>The browser stand-in installed as firefox.exe and chrome.exe; returns its folder.</summary>
-        static string Browsers()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "mainui-browsers");
-            Process.Start(new ProcessStartInfo("sh", "\"" + Path.GetFullPath(Path.Combine(TestApp.Dir, "..", "..", "stubs", "browser", "install.sh")) + "\" \"" + dir + "\"") { UseShellExecute = false }).WaitForExit();
-            return dir;
-        }
-
         /// <summary>A second user with a proxy of its own, so the program's current user stays as it is.</summary>
         static DorbeVoServicesPortal OtherUser(string name, out User user)
         {
@@ -100,7 +92,7 @@ namespace velveTo.Tests.Jobs
         public void SystemSettingIsSavedInForceAfterInitAndDrivesBookmarkButtons()
         {
             TestApp.StartServer();
-            string saved = File.ReadAllText(Conf), chrome = Path.Combine(Browsers(), "chrome.exe");
+            string saved = File.ReadAllText(Conf), log, chrome = Path.Combine(TestApp.InstallBrowsers("mainui", out log), "chrome.exe");
             try
             {
                 TestApp.OpenMain(true);
@@ -140,7 +132,7 @@ namespace velveTo.Tests.Jobs
         public void LanguageAndSearchEngineChoicesAreCheckedSavedAndUsed()
         {
             TestApp.StartServer();
-            string saved = File.ReadAllText(Conf), log = Path.Combine(Path.GetTempPath(), "mainui-browser.log");
+            string saved = File.ReadAllText(Conf), log;
             try
             {
                 TestApp.OpenMain(true);
@@ -159,9 +151,7 @@ namespace velveTo.Tests.Jobs
                 Settle();
                 Assert.Equal("谷歌", F<ToolStripTextBox>("txt_wordToSearch").Text);
 
-                File.Delete(log);
-                Environment.SetEnvironmentVariable("BROWSER_STUB_LOG", log);
-                Configuration.FFExePath = Path.Combine(Browsers(), "firefox.exe");
+                Configuration.FFExePath = Path.Combine(TestApp.InstallBrowsers("mainui", out log), "firefox.exe");
                 Configuration.myDefaultBrowser = Browser_type.Firefox;
                 TestApp.Ui(() => TestApp.Field<ToolStripTextBox>("txt_wordToSearch").Text = "velve to");
                 TestApp.Call("txt_wordToSearch_KeyDown", null, new KeyEventArgs(Keys.Enter));

@@ -271,9 +271,7 @@ namespace velveTo.Tests.Jobs
             Assert.Contains("<a href=\"http://www.ex.test/n2\">n2</a>", html);
             Assert.Contains("<b>descn2</b>", html);
 
-            string dir = Path.Combine(Path.GetTempPath(), "rssbrowser" + Process.GetCurrentProcess().Id), log = Path.Combine(dir, "log");
-            Process.Start("sh", "\"" + Path.GetFullPath(Path.Combine(TestApp.Dir, "..", "..", "stubs", "browser", "install.sh")) + "\" \"" + dir + "\"").WaitForExit();
-            Environment.SetEnvironmentVariable("BROWSER_STUB_LOG", log);
+            string log, dir = TestApp.InstallBrowsers("rssbrowser", out log);
             Browser_type was = Configuration.myDefaultBrowser;
             string ff = Configuration.FFExePath;
             Configuration.myDefaultBrowser = Browser_type.Firefox;

@@ -184,6 +184,20 @@ namespace velveTo.Tests.Support
             return (T)typeof(FrmMain).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(Program.frmMain);
         }
 
+        /// <summary>
+        /// Installs the browser stand-in (firefox.exe, chrome.exe) in a folder of its own and makes
+        /// its log, emptied here, the one the stand-in writes to.
+        /// </summary>
+        public static string InstallBrowsers(string name, out string log)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), name + Process.GetCurrentProcess().Id);
+            log = Path.Combine(dir, "log");
+            Process.Start(new ProcessStartInfo("sh", "\"" + Path.GetFullPath(Path.Combine(Dir, "..", "..", "stubs", "browser", "install.sh")) + "\" \"" + dir + "\"") { UseShellExecute = false }).WaitForExit();
+            File.Delete(log);
+            Environment.SetEnvironmentVariable("BROWSER_STUB_LOG", log);
+            return dir;
+        }
+
         public static bool WaitFor(Func<bool> condition, int timeoutMs = 15000)
         {
             Stopwatch sw = Stopwatch.StartNew();
