@@ -104,6 +104,9 @@ namespace velveTo.Forms
             {
                 seItem.CheckedChanged += new EventHandler(this.seMenuItem_CheckedChanged);
             }
+            // The handle exists before Load starts the worker threads: under Mono a form shown without
+            // one runs Load while it is still being made, and InvokeRequired stays false till then.
+            this.CreateHandle();
         }
 
         private void FrmMain_Load(object sender, EventArgs e)

@@ -37,8 +37,14 @@ namespace velveTo.Tests.Jobs
         public void StartOpensLoginWindowWithSavedLastUser()
         {
             TestApp.StartServer();
-            FrmMain oldMain = Program.frmMain;
             User oldUser = Program.currentUser;
+            // The run's UI thread shows a form first: Mono's sync context serves only the first thread that
+            // does, and this Main's thread ends. Closing waits for that window's workers: none may reach
+            // Main's new FrmMain, which has no handle.
+            Program.currentUser = new User { id = -1 };
+            TestApp.OpenMain(true);
+            TestApp.CloseMain();
+            FrmMain oldMain = Program.frmMain;
             Program.currentUser = null;
             string oldKey = Program.key, name = TestApp.NewUserName("start"), shown = null;
             Configuration.savetLastUser(name);

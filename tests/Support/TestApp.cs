@@ -118,9 +118,7 @@ namespace velveTo.Tests.Support
                     frm = new FrmMain();
                     frm.m_isOffLineUse = offline;
                     frm.Shown += (s, e) => shown.Set();
-                    // Program.frmMain names the window once it exists (before Load): earlier windows'
-                    // worker threads may still call it.
-                    frm.HandleCreated += (s, e) => Program.frmMain = frm;
+                    Program.frmMain = frm;
                     mains.Add(frm);
                     context = new ApplicationContext(frm);
                     Application.Run(context);
@@ -140,6 +138,9 @@ namespace velveTo.Tests.Support
             FrmMain frm = Program.frmMain;
             if (frm == null || mainEnded == null)
                 return;
+            // Workers the window started (refreshing lists, say) end first: later they would act on the
+            // next window, with the next test's user, or on a window that has no handle yet.
+            WaitIdle();
             // The window's endless pollers would outlive it here (the program's process ends with it):
             // stop them, or they would act on the next window (a second relogin dialog, say).
             foreach (string t in new[] { "m_thdSub_commWithRemote", "m_thdSub_processLocalMsg" })
