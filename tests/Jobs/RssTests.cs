@@ -83,12 +83,6 @@ namespace velveTo.Tests.Jobs
             TestApp.WaitIdle();
         }
 
-        static void Close()
-        {
-            TestApp.WaitIdle();
-            TestApp.CloseMain();
-        }
-
         [Fact]
         public void ChannelTreeShowsMyAndPublicGroupsOfflinePublicOnly()
         {
@@ -99,7 +93,7 @@ namespace velveTo.Tests.Jobs
             Program.getProxy().addRssGroup(new RssGroup { name = "后加组" }, Program.key);
             TestApp.Call("ll_refreshRssNav_LinkClicked", null, null);
             Assert.True(TestApp.WaitFor(() => Texts(TestApp.Ui(() => Tv.Nodes[0])).SequenceEqual(new[] { "后加组" })));
-            Close();
+            TestApp.CloseMain();
 
             User online = Program.currentUser;
             Program.currentUser = new User { id = -1 };
@@ -109,7 +103,7 @@ namespace velveTo.Tests.Jobs
                 Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => Tv.Nodes.Count == 1 && Tv.Nodes[0].Nodes.Count == 1)));
                 Assert.Equal("公共RSS频道组", TestApp.Ui(() => Tv.Nodes[0].Text));
                 Assert.Equal(2, Texts(Find("公共频道")).Length);
-                Close();
+                TestApp.CloseMain();
             }
             finally { Program.currentUser = online; }
         }
@@ -144,7 +138,7 @@ namespace velveTo.Tests.Jobs
             Menu("propertyToolStripMenuItem_Click");
             Assert.NotNull(Find("足球"));
             Assert.True(TestApp.WaitFor(() => Mine().Any(g => g.id == sport.id && g.name == "足球")));
-            Close();
+            TestApp.CloseMain();
         }
 
         [Fact]
@@ -159,7 +153,7 @@ namespace velveTo.Tests.Jobs
             Assert.True(TestApp.WaitFor(() => Mine()[0].rsses.Any(r => r.id == rss.id && r.name == "新名" && r.url == "http://new.test/rss")));
 
             ViewPublicOnly();
-            Close();
+            TestApp.CloseMain();
             User online = Program.currentUser;
             Program.currentUser = new User { id = -1 };
             try
@@ -167,7 +161,7 @@ namespace velveTo.Tests.Jobs
                 TestApp.OpenMain(true);
                 Assert.True(TestApp.WaitFor(() => Find("技术札记") != null));
                 ViewPublicOnly();
-                Close();
+                TestApp.CloseMain();
             }
             finally { Program.currentUser = online; }
         }
@@ -207,7 +201,7 @@ namespace velveTo.Tests.Jobs
             Assert.Null(Find("G1"));
             Assert.False(File.Exists(CacheFile(rs[1].id)));
             Assert.True(TestApp.WaitFor(() => Mine().Select(g => g.name).SequenceEqual(new[] { "G2" })));
-            Close();
+            TestApp.CloseMain();
         }
 
         [Fact]
@@ -230,7 +224,7 @@ namespace velveTo.Tests.Jobs
             TestApp.Call("tv_rss_AfterSelect", null, null);
             Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => node.Text) == "ch0(3)"));
             Assert.Equal(new[] { "c", "b", "a" }, TestApp.Ui(() => Lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray()));
-            Close();
+            TestApp.CloseMain();
 
             MemRss mem = new MemRss(rss.id);
             mem.loadFromLocal();
@@ -251,7 +245,7 @@ namespace velveTo.Tests.Jobs
             }
             finally { Configuration.Max_RssItemsToSave = 500; }
             Assert.Equal(new[] { "d", "c" }, TestApp.Ui(() => Lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray()));
-            Close();
+            TestApp.CloseMain();
         }
 
         [Fact]
@@ -282,7 +276,7 @@ namespace velveTo.Tests.Jobs
                 Assert.True(TestApp.WaitFor(() => File.Exists(log) && File.ReadAllText(log) == "http://www.ex.test/n2\n", 5000));
             }
             finally { Configuration.myDefaultBrowser = was; Configuration.FFExePath = ff; }
-            Close();
+            TestApp.CloseMain();
         }
 
         static void SelectGroup(string name)
@@ -324,7 +318,7 @@ namespace velveTo.Tests.Jobs
             Assert.Empty(Texts(Find("A")));
             Assert.Equal(new[] { "技术札记", "ch0" }, Texts(Find("B")).Select(t => t.Split('(')[0]).ToArray());
             Assert.Equal(b, Mine().SelectMany(g => g.rsses).Single(r => r.id == rss.id).gid);
-            Close();
+            TestApp.CloseMain();
         }
     }
 }
