@@ -383,7 +383,7 @@ namespace velveTo.Extentions
         }
 
         /// <summary>
-        /// The bookmark's URL is not updated; only its position and name change.
+        /// Moves the bookmark to its new position and gives it its new name and URL.
         /// </summary>
         private static void moveBookmark(List<string> oldTraceRoute,List<string> newTraceRoute,Bookmark bookmark,FolderOrUrl bookmark_bar)
         {
@@ -406,6 +406,7 @@ namespace velveTo.Extentions
             newTraceRoute.Add(sNew);
             parentFolderNew.children.Add(bookmark_exist);
             bookmark_exist.name = bookmark.name;
+            bookmark_exist.url = bookmark.url;
         }
 
         /// <summary>

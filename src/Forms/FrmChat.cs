@@ -34,7 +34,7 @@ namespace velveTo.Forms
             msg.create_time = DateTime.Now;
             try
             {
-                Program.getProxy().addMessageAsync(msg, Program.key);
+                Program.getProxy().addMessageAsync(msg, Program.key, new object());
             }
             catch (Exception ex)
             {

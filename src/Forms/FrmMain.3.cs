@@ -263,6 +263,10 @@ namespace velveTo.Forms
 
         private void addFriendGroup()
         {
+            if (this.m_isOffLineUse)
+            {
+                return;
+            }
             string name = LanguageUtil.translate(MultiUtils.DEFAULT_FRIENDGROUP_NAME);
             int count = 1;
             bool available = false;
@@ -405,7 +409,7 @@ namespace velveTo.Forms
                             {
                                 // The server call is fired without waiting, and a failure is only
                                 // logged. The local tree is updated regardless of the result.
-                                Program.getProxy().deleteFriendGroupAsync(group.id, frm.move_groupID,Program.key);
+                                Program.getProxy().deleteFriendGroupAsync(group.id, frm.move_groupID,Program.key, new object());
                             }
                             catch (Exception exception)
                             {
@@ -429,6 +433,7 @@ namespace velveTo.Forms
                             foreach (TreeNode item in friendNodes)
                             {
                                 item.Remove();
+                                ((FriendInfo)item.Tag).group_id = frm.move_groupID;
                                 target.Nodes.Add(item);
                             }
                             node.Remove();
@@ -443,7 +448,7 @@ namespace velveTo.Forms
                     {
                         // The tree node and the buffered FriendInfo are removed even if the
                         // request could not be sent.
-                        Program.getProxy().deleteFriendAsync(info.id, Program.key);
+                        Program.getProxy().deleteFriendAsync(info.id, Program.key, new object());
                     }
                     catch (Exception exception)
                     {
@@ -495,7 +500,7 @@ namespace velveTo.Forms
                         initmsg.content = localMsg._msg.content;
                         try
                         {
-                            Program.getProxy().addMessageAsync(initmsg, Program.key);
+                            Program.getProxy().addMessageAsync(initmsg, Program.key, new object());
                             // Adding the requester back is optional. It goes into the group picked
                             // in the dialog, and the node is added once the server returns the id.
                             if (frm.cb_addFriend.Checked)
@@ -524,7 +529,7 @@ namespace velveTo.Forms
                         message2.content = localMsg._msg.content;
                         try
                         {
-                            Program.getProxy().addMessageAsync(message2, Program.key);
+                            Program.getProxy().addMessageAsync(message2, Program.key, new object());
                         }
                         catch (Exception exception2)
                         {
@@ -627,7 +632,7 @@ namespace velveTo.Forms
                 try
                 {
                     Logger.log("Deleting message with id = " + localMsg._msg.id + "...");
-                    Program.getProxy().delMessageAsync(localMsg._msg.id, Program.key);
+                    Program.getProxy().delMessageAsync(localMsg._msg.id, Program.key, new object());
                     Logger.log("done");
                     // The list is locked because worker threads fill it.
                     lock (MessageManager.UniqueInstance._msgs)
@@ -750,6 +755,10 @@ namespace velveTo.Forms
 
         private void btn_newNoteTag_Click(object sender, EventArgs e)
         {
+            if (this.m_isOffLineUse)
+            {
+                return;
+            }
             FrmInputData frm = new FrmInputData(LanguageUtil.translate("新建标签"), LanguageUtil.translate("标签名称"), null);
             if (frm.ShowDialog(this) == DialogResult.OK)
             {
@@ -805,7 +814,7 @@ namespace velveTo.Forms
                 ptag.name = frm.m_data;
                 try
                 {
-                    Program.getProxy().updatePrivateNoteTagAsync(ptag,Program.key);
+                    Program.getProxy().updatePrivateNoteTagAsync(ptag,Program.key, new object());
                 }
                 catch (Exception exception)
                 {
@@ -835,7 +844,7 @@ namespace velveTo.Forms
                     }
                     try
                     {
-                        Program.getProxy().deletePrivateNoteTagAsync(ptag.id, Program.key);
+                        Program.getProxy().deletePrivateNoteTagAsync(ptag.id, Program.key, new object());
                     }
                     catch (Exception exception)
                     {
@@ -925,7 +934,7 @@ namespace velveTo.Forms
                         PrivateNote selNote = (PrivateNote)item.Tag;
                         try
                         {
-                            Program.getProxy().deletePrivateNoteAsync(selNote.id, Program.key);
+                            Program.getProxy().deletePrivateNoteAsync(selNote.id, Program.key, new object());
                         }
                         catch (Exception exception)
                         {

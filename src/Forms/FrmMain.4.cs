@@ -43,6 +43,7 @@ namespace velveTo.Forms
 
             year = this.calendar_note.SelectionStart.Year;
             month = this.calendar_note.SelectionStart.Month;
+            lv_noteCount.Columns[0].Text = "日期";
             ts = new Thread_getNotesCountByTime(year, month);
             Thread t = new Thread(new ThreadStart(ts.run));
             t.IsBackground = true;
@@ -578,7 +579,7 @@ namespace velveTo.Forms
                         // failure in either is logged and the node is removed from the tree
                         // anyway.
                         MemRss.delLocalFile(myrss);
-                        Program.getProxy().delRssAsync(myrss.id, Program.key);
+                        Program.getProxy().delRssAsync(myrss.id, Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -606,7 +607,7 @@ namespace velveTo.Forms
                             srss = (obbeRa.Rss)tn.Tag;
                             MemRss.delLocalFile(srss);
                         }
-                        Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key);
+                        Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -648,7 +649,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateRssAsync(
                                 myrss,
-                                Program.key);
+                                Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -677,7 +678,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateRssGroupAsync(
                                                     myrssgroup,
-                                                    Program.key);
+                                                    Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -907,7 +908,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateFriendGroupAsync(
                                                     fg,
-                                                    Program.key);
+                                                    Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -927,7 +928,7 @@ namespace velveTo.Forms
                     {
                         Program.getProxy().updateFriendAsync(
                                                     fi,
-                                                    Program.key);
+                                                    Program.key, new object());
                     }
                     catch (Exception ex)
                     {
@@ -958,9 +959,10 @@ namespace velveTo.Forms
                 catch (Exception ex)
                 {
                     Logger.log(ex.Message);
+                    Program.currentUser = null;
                 }
 
-                // If login fails or throws, currentUser stays null, and the window is forced
+                // If login fails or throws, currentUser is null, and the window is forced
                 // closed.
                 if (Program.currentUser == null)
                 {

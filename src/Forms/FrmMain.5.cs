@@ -71,8 +71,9 @@ namespace velveTo.Forms
             if (e.Button == MouseButtons.Right)
             {
                 this.tv_rss.SelectedNode = e.Node;
-                TreeNode tn_origin = this.tv_rss.Nodes[0];
-                TreeNode tn_copy = this.tv_rss.Nodes[1];
+                TreeNode tn_origin = null, tn_copy = null;
+                foreach (TreeNode root in this.tv_rss.Nodes)
+                    if (root.Tag.Equals(0)) tn_origin = root; else tn_copy = root;
                 if (tv_rss.SelectedNode.Level == 0)
                 {
                     if (tv_rss.SelectedNode == tn_origin)
@@ -602,7 +603,7 @@ namespace velveTo.Forms
             if (e.KeyCode == Keys.Enter && Program.currentUser.status != txt_status.Text.Trim())
             {
                 Program.currentUser.status = txt_status.Text.Trim();
-                Program.getProxy().updateUserAsync(Program.currentUser, Program.key);
+                Program.getProxy().updateUserAsync(Program.currentUser, Program.key, new object());
                 txt_status.SelectAll();
                 updateWndTitle();
 

@@ -189,7 +189,7 @@ namespace velveTo.Forms
 
         private void friendDetailIToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            
+            friendInfo_Click(sender, e);
         }
 
         private void RegisterAppBar(bool register)
@@ -325,7 +325,8 @@ namespace velveTo.Forms
                                  "更新提示：" + content;
                     if (MessageBox.Show(msg, "发现新版本", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
-                        Program.update(this);
+                        this.m_closeWnd = true;
+                        this.m_synchronizationContext.Send(delegate { Program.update(this); }, null);
 
                     }
                 }

@@ -122,7 +122,14 @@ namespace velveTo.Threads
             Program.mutexCallRemote.ReleaseMutex();
             Logger.log("Thread_loadNotesByTag released the mutex");
 
-            Program.frmMain.ExportNotes(result);
+            try
+            {
+                Program.frmMain.ExportNotes(result);
+            }
+            catch (Exception e)
+            {
+                Logger.log(e.Message);
+            }
 
             Program.frmMain.setBackgroundBusy(false);
         }

@@ -41,7 +41,7 @@ namespace velveTo.Threads
                                     Program.frmMain.showMsgInChatForm(fc, toDo._msg, false);
                                     try
                                     {
-                                        Program.getProxy().delMessageAsync(toDo._msg.id, Program.key);
+                                        Program.getProxy().delMessageAsync(toDo._msg.id, Program.key, new object());
                                     }
                                     catch (Exception ee)
                                     {

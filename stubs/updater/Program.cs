@@ -11,7 +11,10 @@ namespace AutoUpdate2
     {
         static int Main()
         {
-            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update2.xml");
+            // The client starts it as StartupPath + "\\AutoUpdate2.exe": Mono keeps that backslash in the
+            // assembly's path, so BaseDirectory would be the folder above.
+            string exe = typeof(Program).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar);
+            string file = Path.Combine(Path.GetDirectoryName(exe), "update2.xml");
             if (!File.Exists(file))
             {
                 Console.WriteLine("AutoUpdate2 stand-in: no update2.xml at " + file);

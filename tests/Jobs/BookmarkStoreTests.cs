@@ -23,7 +23,7 @@ namespace velveTo.Tests.Jobs
         const string U = BrowserData.U;
         static readonly string[] Other = { "Site B=" + U + "b", "Work/", "Work/Mail=" + U + "m" };
         static readonly string[] Union = BrowserData.Base.Concat(new[] { "Work/", "Work/Mail=" + U + "m" }).ToArray();
-        static readonly string[] Edited = { "Code/", "Code/Misc/", "Code/New=" + U + "n", "Code/Site A2=" + U + "a", "Code/Site B=" + U + "b", "新建文件夹/" };
+        static readonly string[] Edited = { "Code/", "Code/Misc/", "Code/New=" + U + "n", "Code/Site A2=" + U + "a2", "Code/Site B=" + U + "b", "新建文件夹/" };
 
         public void Dispose()
         {
@@ -122,7 +122,7 @@ namespace velveTo.Tests.Jobs
             Assert.Equal(Color.Black, ListItems()["Site B"]);
         }
 
-        // Renames a folder and a bookmark in it, moves a folder and a bookmark into it, deletes a folder
+        // Renames a folder and a bookmark in it (with a new address), moves a folder and a bookmark into it, deletes a folder
         // and adds a folder and a bookmark, as the tree, detail panel and menus do.
         static void Edit()
         {
@@ -132,7 +132,7 @@ namespace velveTo.Tests.Jobs
             {
                 dev = root.subFolders.First(f => f.data.name == "Dev");
                 MemUtil.modifyFolder(dev, "Code", null);
-                MemUtil.modifyBookmark(dev.bookmarks[0], "Site A2", U + "a", "");
+                MemUtil.modifyBookmark(dev.bookmarks[0], "Site A2", U + "a2", "");
                 MemUtil.moveFolder(root.subFolders.First(f => f.data.name == "Misc"), dev);
                 MemUtil.moveBookmark(root.bookmarks.First(b => b._data.name == "Site B"), dev);
                 MemUtil.delFolder(root.subFolders.First(f => f.data.name == "Old"));

@@ -24,7 +24,6 @@ namespace velveTo.Tests.Jobs
         const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         User a;
 
-        static T C<T>(object o, string n) { return (T)o.GetType().GetField(n, All).GetValue(o); }
         static object Do(object o, string m, params object[] args) { return o.GetType().GetMethod(m, All).Invoke(o, args); }
         static T On<T>(Control c, Func<T> f) { T r = default(T); c.Invoke(new MethodInvoker(() => r = f())); return r; }
         static TreeView Tv { get { return TestApp.Field<TreeView>("tv_friends"); } }
@@ -32,11 +31,11 @@ namespace velveTo.Tests.Jobs
         static Msg[] Inbox(DorbeVoServicesPortal p) { return p.getMessageOfCurrentUser(""); }
         static System.Threading.ManualResetEvent Box(string part)
         {
-            return Dialogs.Expect(f => f.GetType().Name == "MessageBoxForm" && C<string>(f, "msgbox_text").Contains(part), f => f.DialogResult = DialogResult.OK);
+            return Dialogs.Expect(f => f.GetType().Name == "MessageBoxForm" && TestApp.Get<string>(f, "msgbox_text").Contains(part), f => f.DialogResult = DialogResult.OK);
         }
         static void Input(string text)
         {
-            Dialogs.Expect<FrmInputData>(f => { C<TextBox>(f, "txt_data").Text = text; C<Button>(f, "btn_ok").PerformClick(); });
+            Dialogs.Expect<FrmInputData>(f => { TestApp.Get<TextBox>(f, "txt_data").Text = text; TestApp.Get<Button>(f, "btn_ok").PerformClick(); });
         }
 
         // User A through FrmMain (Program.currentUser), with group "G" holding the given friends when any.
@@ -48,17 +47,6 @@ namespace velveTo.Tests.Jobs
             int gid = Program.getProxy().addFriendGroup(new FriendGroup { name = "G" }, Program.key);
             foreach (User f in friends)
                 Program.getProxy().addFriend(new FriendInfo { friend_id = f.id, group_id = gid, remark = "r" + f.name }, Program.key);
-        }
-
-        // User B (or C) through a raw proxy, registered and logged in.
-        static DorbeVoServicesPortal Peer(out User u)
-        {
-            TestApp.StartServer();
-            string n = TestApp.NewUserName("fb"), hex = EncryptHelper.MD5Hex(PW);
-            var p = new DorbeVoServicesPortal { Url = TestApp.ServerUrl + MultiUtils.ServicePage_URL, XMSoapHeaderValue = new XMSoapHeader { username = n, password = hex, clientVersion = "301", key = n } };
-            p.register(new User { name = n, passwd = hex, nick = n });
-            u = p.login();
-            return p;
         }
 
         static void Open(int groups)
@@ -100,15 +88,15 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void FriendGroupsNewRenameDelete()
         {
-            User b; Peer(out b);
+            User b; TestApp.Peer(PW, out b);
             LoginA();
             Open(0);
             string suggested = null;
-            Dialogs.Expect<FrmInputData>(f => { suggested = C<TextBox>(f, "txt_data").Text; C<Button>(f, "btn_ok").PerformClick(); });
+            Dialogs.Expect<FrmInputData>(f => { suggested = TestApp.Get<TextBox>(f, "txt_data").Text; TestApp.Get<Button>(f, "btn_ok").PerformClick(); });
             TestApp.Call("mi_newFriendGroup_Click", null, EventArgs.Empty);
             Assert.True(TestApp.WaitFor(() => Node("我的好友分组") != null));
             Assert.Equal("我的好友分组", suggested);
-            Dialogs.Expect<FrmInputData>(f => { suggested = C<TextBox>(f, "txt_data").Text; C<TextBox>(f, "txt_data").Text = " Second "; C<Button>(f, "btn_ok").PerformClick(); });
+            Dialogs.Expect<FrmInputData>(f => { suggested = TestApp.Get<TextBox>(f, "txt_data").Text; TestApp.Get<TextBox>(f, "txt_data").Text = " Second "; TestApp.Get<Button>(f, "btn_ok").PerformClick(); });
             TestApp.Call("mi_newFriendGroup_Click", null, EventArgs.Empty);
             Assert.True(TestApp.WaitFor(() => Node("Second") != null));
             Assert.Equal("我的好友分组 (1)", suggested);
@@ -126,12 +114,17 @@ namespace velveTo.Tests.Jobs
 
             Select("Renamed");
             int choices = 0;
-            Dialogs.Expect<FrmDelFriendGroup>(f => { choices = C<ComboBox>(f, "cb_group").Items.Count; C<Button>(f, "btn_ok").PerformClick(); });
+            Dialogs.Expect<FrmDelFriendGroup>(f => { choices = TestApp.Get<ComboBox>(f, "cb_group").Items.Count; TestApp.Get<Button>(f, "btn_ok").PerformClick(); });
             TestApp.Call("deleteDToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(1, choices);
             Assert.Null(Node("Renamed"));
             Assert.Equal("Second", TestApp.Ui(() => Node("bee").Parent.Text));
             Assert.True(TestApp.WaitFor(() => { var gs = Program.getProxy().getFriendGroups(Program.key); return gs.Length == 1 && gs[0].friendInfos.Single().friend_id == b.id; }));
+            // The moved friend is in its new group: a remark edit reaches the service.
+            Select("bee");
+            Input("bee2");
+            TestApp.Call("renameRToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.True(TestApp.WaitFor(() => ServerFriends().Any(f => f.group_id == second && f.remark == "bee2")));
 
             // The last group cannot be deleted.
             Select("Second");
@@ -145,7 +138,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void FindUsersSendRequestAndSeeTheAnswers()
         {
-            User b, c; var pb = Peer(out b); var pc = Peer(out c);
+            User b, c; var pb = TestApp.Peer(PW, out b); var pc = TestApp.Peer(PW, out c);
             LoginA();
             int gid = Program.getProxy().addFriendGroup(new FriendGroup { name = "G" }, Program.key);
             Open(1);
@@ -155,9 +148,9 @@ namespace velveTo.Tests.Jobs
             Assert.True(TestApp.WaitFor(() => ff != null));
             Func<string, string, string[][]> find = (rb, kw) =>
             {
-                ff.Invoke(new MethodInvoker(() => { C<RadioButton>(ff, rb).Checked = true; C<TextBox>(ff, "txt_keyword").Text = kw; C<Button>(ff, "btn_find").PerformClick(); }));
-                ListView lv = C<ListView>(ff, "lv_users");
-                Assert.True(TestApp.WaitFor(() => On(ff, () => C<Button>(ff, "btn_find").Enabled && lv.Items.Count > 0)));
+                ff.Invoke(new MethodInvoker(() => { TestApp.Get<RadioButton>(ff, rb).Checked = true; TestApp.Get<TextBox>(ff, "txt_keyword").Text = kw; TestApp.Get<Button>(ff, "btn_find").PerformClick(); }));
+                ListView lv = TestApp.Get<ListView>(ff, "lv_users");
+                Assert.True(TestApp.WaitFor(() => On(ff, () => TestApp.Get<Button>(ff, "btn_find").Enabled && lv.Items.Count > 0)));
                 return On(ff, () => lv.Items.Cast<ListViewItem>().Select(i => new[] { i.Text, i.SubItems[1].Text }).ToArray());
             };
             string xmid = MultiUtils.getXMIDByID(b.id).ToString();
@@ -169,7 +162,7 @@ namespace velveTo.Tests.Jobs
 
             Input("I am A");
             Dialogs.MessageBox(DialogResult.OK);
-            ff.Invoke(new MethodInvoker(() => { C<ListView>(ff, "lv_users").Items[0].Selected = true; C<Button>(ff, "btn_addFriend").PerformClick(); }));
+            ff.Invoke(new MethodInvoker(() => { TestApp.Get<ListView>(ff, "lv_users").Items[0].Selected = true; TestApp.Get<Button>(ff, "btn_addFriend").PerformClick(); }));
             Assert.Equal("好友请求已发送", Dialogs.Messages.Last());
             ff.Invoke(new MethodInvoker(() => ff.DialogResult = DialogResult.Cancel));
             Assert.True(TestApp.WaitFor(() => t.IsCompleted));
@@ -205,7 +198,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void ReceivedRequestAcceptedOrRejected()
         {
-            User b, c; var pb = Peer(out b); var pc = Peer(out c);
+            User b, c; var pb = TestApp.Peer(PW, out b); var pc = TestApp.Peer(PW, out c);
             LoginA();
             Program.getProxy().addFriendGroup(new FriendGroup { name = "G" }, Program.key);
             Open(1);
@@ -216,7 +209,7 @@ namespace velveTo.Tests.Jobs
             Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => ni.Icon) == blank) && TestApp.WaitFor(() => TestApp.Ui(() => ni.Icon) == online));
 
             string shown = null;
-            Dialogs.Expect<FrmConfirmFriend>(f => { shown = C<TextBox>(f, "txt_requestText").Text + f.cb_addFriend.Checked; f.DialogResult = DialogResult.OK; });
+            Dialogs.Expect<FrmConfirmFriend>(f => { shown = TestApp.Get<TextBox>(f, "txt_requestText").Text + f.cb_addFriend.Checked; f.DialogResult = DialogResult.OK; });
             Tray();
             Assert.Equal("hi from bTrue", shown);
             Msg ans = null;
@@ -241,7 +234,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void TrayAnswersForMissingGroupsAndNotices()
         {
-            User b; var pb = Peer(out b);
+            User b; var pb = TestApp.Peer(PW, out b);
             LoginA();
             Open(0);
             // No group at all: the answer stays queued and the tray keeps blinking.
@@ -274,7 +267,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void FriendIconShowsOnlineStatus()
         {
-            User b; var pb = Peer(out b);
+            User b; var pb = TestApp.Peer(PW, out b);
             LoginA(b);
             Open(1);
             TreeNode n = Node("r" + b.name);
@@ -287,7 +280,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void ChatSendAndReceive()
         {
-            User b; var pb = Peer(out b);
+            User b; var pb = TestApp.Peer(PW, out b);
             LoginA(b);
             Open(1);
             TreeNode n = Node("r" + b.name);
@@ -297,15 +290,18 @@ namespace velveTo.Tests.Jobs
             // The send key is the one set: with Ctrl+Enter, Enter alone only types.
             Msg_Send_Type oldKey = Configuration.msgSendType;
             Configuration.msgSendType = Msg_Send_Type.Ctrl_Enter;
-            Func<Keys, string> press = k => On(chat, () => { C<TextBox>(chat, "txt_input").Text = "hello B"; Do(chat, "txt_input_KeyDown", null, new KeyEventArgs(k)); return C<TextBox>(chat, "txt_input").Text + "/" + chat.txt_history.Text; });
+            Func<Keys, string> press = k => On(chat, () => { TestApp.Get<TextBox>(chat, "txt_input").Text = "hello B"; Do(chat, "txt_input_KeyDown", null, new KeyEventArgs(k)); return TestApp.Get<TextBox>(chat, "txt_input").Text + "/" + chat.txt_history.Text; });
             Assert.Equal("hello B/", press(Keys.Enter));
             Assert.StartsWith("/" + a.name, press(Keys.Enter | Keys.Control));
             Configuration.msgSendType = oldKey;
             Assert.Contains("hello B", On(chat, () => chat.txt_history.Text));
             Assert.True(TestApp.WaitFor(() => Inbox(pb).Any(m => m.type == 4 && m.sender_id == a.id && m.target_id == b.id && m.content == "hello B")));
 
+            // Two messages handled in one pass are both deleted on the service.
             Send(pb, a, 4, "hello A");
-            Assert.True(TestApp.WaitFor(() => On(chat, () => chat.txt_history.Text).Contains("hello A")));
+            Send(pb, a, 4, "hello again");
+            Assert.True(TestApp.WaitFor(() => On(chat, () => chat.txt_history.Text).Contains("hello again")));
+            Assert.True(TestApp.WaitFor(() => Program.getProxy().getMessageOfCurrentUser(Program.key).Length == 0));
             chat.Invoke(new MethodInvoker(chat.Close));
             Assert.Null(TestApp.Ui(() => Program.frmMain.findChatForm(b.id)));
 
@@ -327,7 +323,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void FriendDetailsTopicsAndSharedBookmarks()
         {
-            User b; var pb = Peer(out b);
+            User b; var pb = TestApp.Peer(PW, out b);
             pb.updateUser(new User { nick = "Nick B", remark = "about b", status = "" }, "");
             DateTime now = DateTime.Now;
             pb.addTopic(new Topic { text = "prev", create_time = now.AddMonths(-1) }, "");
@@ -353,7 +349,7 @@ namespace velveTo.Tests.Jobs
             Assert.True(topics("next"));
 
             pb.updateUser(new User { nick = "Nick 2", remark = "about b", status = "" }, "");
-            TestApp.Call("friendInfo_Click", null, EventArgs.Empty);
+            TestApp.Call("friendDetailIToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("Nick 2", TestApp.Ui(() => TestApp.Field<TextBox>("txt_friendNick").Text));
             Assert.True(topics("now"));
 
@@ -374,7 +370,7 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void EditRemarkAndDeleteFriend()
         {
-            User b; Peer(out b);
+            User b; TestApp.Peer(PW, out b);
             LoginA(b);
             Open(1);
             Select("r" + b.name);

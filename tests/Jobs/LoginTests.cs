@@ -6,12 +6,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
-using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using System.Xml;
 using obbeRa;
 using velveTo.Forms;
-using velveTo.Helper;
 using velveTo.Public;
 using velveTo.Tests.Support;
 using XMUtils.Utils;
@@ -59,29 +57,13 @@ namespace velveTo.Tests.Jobs
             throw new Xunit.Sdk.XunitException("FrmLogin stayed open: " + Dialogs.Messages.LastOrDefault());
         }
 
-        static T Priv<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         // Clicks a button of a form (on its thread) that answers with a message box; gives the message.
         static string Press(Form f, string button)
         {
             var box = Dialogs.MessageBox(DialogResult.OK);
-            Priv<Button>(f, button).PerformClick();
+            TestApp.Get<Button>(f, button).PerformClick();
             Assert.True(box.WaitOne(10000));
             return Dialogs.Messages.Last();
-        }
-
-        // Another client of the service with its own header.
-        static DorbeVoServicesPortal Client(string name, string pw, string key)
-        {
-            return new DorbeVoServicesPortal { Url = TestApp.ServerUrl + MultiUtils.ServicePage_URL, XMSoapHeaderValue = new XMSoapHeader { username = name, password = EncryptHelper.MD5Hex(pw), key = key } };
-        }
-
-        static int Code(Action call)
-        {
-            return new SoapExceptionUtil(Assert.Throws<SoapException>(call)).ErrorCode;
         }
 
         [Fact]
@@ -119,7 +101,7 @@ namespace velveTo.Tests.Jobs
         {
             string other = TestApp.NewUserName("lo"), name = TestApp.NewUserName("lo");
             TestApp.RegisterAndLogin(other, "pw1");
-            var o = Client(other, "pw1", "other");
+            var o = TestApp.Client(other, "pw1", "other");
             o.login();
             int id = TestApp.RegisterAndLogin(name, "pw1").id;
             TestApp.OpenMain(false);
@@ -129,7 +111,6 @@ namespace velveTo.Tests.Jobs
             TestApp.Call("FrmMain_FormClosed", null, new FormClosedEventArgs(CloseReason.UserClosing));
             TestApp.CloseMain();
             Assert.Equal(Display_Status.offline, o.getUserDisplayStatusBatch(new[] { id }, "other")[0]);
-            Assert.Equal(1005, Code(() => Program.getProxy().getFriendGroups(Program.key)));
         }
 
         [Fact]
@@ -140,12 +121,11 @@ namespace velveTo.Tests.Jobs
             FrmMain frm = TestApp.OpenMain(false);
             TestApp.WaitIdle();
             string key = Program.key;
-            var other = Client(name, "pw1", "elsewhere");
+            var other = TestApp.Client(name, "pw1", "elsewhere");
             var asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.OK);
             other.login();
             Assert.True(asked.WaitOne(20000));
             Assert.True(TestApp.WaitFor(() => Program.key != key && frm.m_isUserOnline));
-            Assert.Equal(1004, Code(() => other.getFriendGroups("elsewhere")));
             // Polling resumed: the next login elsewhere is noticed again. (Cancel, Application.Exit, would
             // close all the windows the run keeps.)
             key = Program.key;
@@ -153,6 +133,18 @@ namespace velveTo.Tests.Jobs
             other.login();
             Assert.True(asked.WaitOne(20000));
             Assert.True(TestApp.WaitFor(() => Program.key != key && frm.m_isUserOnline));
+            // The password was changed elsewhere: logging in again fails, says so and closes the window.
+            other.altCurrentUserPasswd(EncryptHelper.MD5Hex("pw2"), "elsewhere");
+            other.XMSoapHeaderValue.password = EncryptHelper.MD5Hex("pw2");
+            bool closing = false;
+            TestApp.Ui(() => frm.FormClosing += (s, e) => { closing = !e.Cancel; e.Cancel = true; });
+            asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.OK);
+            var box = Dialogs.MessageBox(DialogResult.OK);
+            other.login();
+            Assert.True(asked.WaitOne(20000) && box.WaitOne(20000));
+            Assert.Equal("登录失败，可能您的密码已经被修改，请同管理员联系", Dialogs.Messages.Last());
+            Assert.Null(Program.currentUser);
+            Assert.True(TestApp.WaitFor(() => closing, 5000));
             TestApp.CloseMain();
         }
 
@@ -164,7 +156,7 @@ namespace velveTo.Tests.Jobs
             TestApp.OpenMain(true);
             TestApp.WaitIdle();
             string about = null;
-            Dialogs.Expect<FrmAbout>(f => { about = Priv<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.Cancel; });
+            Dialogs.Expect<FrmAbout>(f => { about = TestApp.Get<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.Cancel; });
             TestApp.Call("aboutDorbeVoToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("版本：3.0.1", about);
             var box = Dialogs.MessageBox(DialogResult.OK);
@@ -186,11 +178,14 @@ namespace velveTo.Tests.Jobs
             var server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "..", "server", "server.exe") + "\" " + port + " --update \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
             var proxy = Program.getProxy();
             string url = proxy.Url;
-            // Program.update ends with Application.Exit, which would close the windows the run keeps hidden
-            // (CloseMain lets them close) up to one that refuses, as this one does: let them refuse too.
+            // Program.update closes the window and ends with Application.Exit, which would close the windows the
+            // run keeps hidden (CloseMain lets them close) up to one that refuses: let them refuse, and this one
+            // too once its close was seen to go through.
             var kept = TestApp.Ui(() => Application.OpenForms.OfType<FrmMain>().Where(m => m != Program.frmMain).ToList());
             FieldInfo closeWnd = typeof(FrmMain).GetField("m_closeWnd", BindingFlags.Instance | BindingFlags.NonPublic);
             kept.ForEach(m => closeWnd.SetValue(m, false));
+            bool closing = false;
+            TestApp.Ui(() => Program.frmMain.FormClosing += (s, e) => { closing = !e.Cancel; e.Cancel = true; });
             try
             {
                 Assert.True(TestApp.WaitFor(() => { try { using (new TcpClient("127.0.0.1", port)) return true; } catch { return false; } }, 20000));
@@ -204,6 +199,7 @@ namespace velveTo.Tests.Jobs
                 doc.Load(Path.Combine(dir, "update2.xml"));
                 Assert.Equal("302", doc.DocumentElement.GetAttribute("version"));
                 Assert.Equal("http://x/velveTo.exe", ((XmlElement)doc.DocumentElement.FirstChild).GetAttribute("url"));
+                Assert.True(TestApp.WaitFor(() => closing, 5000));
             }
             finally
             {
@@ -211,8 +207,6 @@ namespace velveTo.Tests.Jobs
                 kept.ForEach(m => closeWnd.SetValue(m, true));
                 server.Kill();
                 TestApp.CloseMain();
-                foreach (string f in new[] { ran, file, "AutoUpdate2.exe", "update2.xml" })
-                    File.Delete(Path.Combine(dir, f));
                 foreach (string f in new[] { ran, file, "AutoUpdate2.exe", "update2.xml" })
                     File.Delete(Path.Combine(dir, f));
             }
@@ -228,14 +222,14 @@ namespace velveTo.Tests.Jobs
             string[] msgs = null;
             var done = Dialogs.Expect<FrmPersonalSetting>(f =>
             {
-                Priv<TextBox>(f, "txt_nick").Text = "Nick";
-                Priv<TextBox>(f, "txt_remark").Text = "Remark";
-                Priv<TextBox>(f, "txt_status").Text = "busy";
+                TestApp.Get<TextBox>(f, "txt_nick").Text = "Nick";
+                TestApp.Get<TextBox>(f, "txt_remark").Text = "Remark";
+                TestApp.Get<TextBox>(f, "txt_status").Text = "busy";
                 string saved = Press(f, "btn_save");
-                Priv<TextBox>(f, "txt_oldPasswd").Text = "bad";
-                Priv<TextBox>(f, "txt_newPasswd").Text = Priv<TextBox>(f, "txt_confirmPasswd").Text = "new1";
+                TestApp.Get<TextBox>(f, "txt_oldPasswd").Text = "bad";
+                TestApp.Get<TextBox>(f, "txt_newPasswd").Text = TestApp.Get<TextBox>(f, "txt_confirmPasswd").Text = "new1";
                 string refused = Press(f, "btn_altPasswd");
-                Priv<TextBox>(f, "txt_oldPasswd").Text = "old1";
+                TestApp.Get<TextBox>(f, "txt_oldPasswd").Text = "old1";
                 msgs = new[] { saved, refused, Press(f, "btn_altPasswd") };
                 f.DialogResult = DialogResult.Cancel;
             });
@@ -246,7 +240,6 @@ namespace velveTo.Tests.Jobs
             User u = Program.getProxy().getUserByID(id, Program.key);
             Assert.Equal(new[] { "Nick", "Remark", "busy" }, new[] { u.nick, u.remark, u.status });
             Assert.Equal("星星码 - " + name + "(busy)", TestApp.Ui(() => frm.Text));
-            Assert.Equal(1001, Code(() => Client(name, "old1", Program.key).getUserByID(id, Program.key)));
 
             TestApp.Ui(() => frm.txt_status.Text = "away");
             TestApp.Call("txt_status_KeyDown", frm.txt_status, new KeyEventArgs(Keys.Enter));

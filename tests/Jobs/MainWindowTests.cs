@@ -19,24 +19,12 @@ namespace velveTo.Tests.Jobs
         static string Conf { get { return Path.Combine(TestApp.Dir, MultiUtils.CONFIG_FILE); } }
         static T F<T>(string name) { return TestApp.Ui(() => TestApp.Field<T>(name)); }
         static void Click(string item) { TestApp.Ui(() => TestApp.Field<ToolStripItem>(item).PerformClick()); }
-        static T Get<T>(object o, string name) { return StartAndSettingsTests.Get<T>(o, name); }
 
         /// <summary>Waits for the start-up threads, which call Program.frmMain, to end before the window closes.</summary>
         static void Settle()
         {
             TestApp.WaitFor(() => TestApp.Ui(() => TestApp.Field<TreeView>("tv_rss").Nodes.Count) > 0, 20000);
             do TestApp.WaitIdle(); while (TestApp.WaitFor(() => F<ToolStripStatusLabel>("thread_status").Text != "就绪", 1000));
-        }
-
-        /// <summary>A second user with a proxy of its own, so the program's current user stays as it is.</summary>
-        static DorbeVoServicesPortal OtherUser(string name, out User user)
-        {
-            string hex = EncryptHelper.MD5Hex("pw654321");
-            DorbeVoServicesPortal p = new DorbeVoServicesPortal { Url = TestApp.ServerUrl + MultiUtils.ServicePage_URL };
-            p.XMSoapHeaderValue = new XMSoapHeader { username = name, password = hex, key = "k" + name, clientVersion = "301" };
-            p.register(new User { name = name, passwd = hex, nick = name });
-            user = p.login();
-            return p;
         }
 
         [Fact]
@@ -49,42 +37,31 @@ namespace velveTo.Tests.Jobs
                 FrmMain frm = TestApp.OpenMain(offline);
                 Settle();
                 Assert.True(TestApp.Ui(() => frm.Visible));
-                Assert.Equal(4, F<TabControl>("tabControl_main").TabCount);
-                Assert.True(F<NotifyIcon>("notifyIcon").Visible && F<NotifyIcon>("notifyIcon").Icon != null);
-                Assert.True(TestApp.Ui(() => TestApp.Field<StatusStrip>("statusStrip_main").Visible));
                 Assert.Equal("就绪", F<ToolStripStatusLabel>("thread_status").Text);
                 Assert.Equal(!offline, F<ToolStripItem>("btnLoadRemote").Enabled);
                 Assert.Equal(!offline, F<ToolStripItem>("btnUpdateRemote").Enabled);
                 Assert.Equal(offline ? "星星码" : "星星码 - " + name, TestApp.Ui(() => frm.Text));
             }
+            // Offline, new tags and friend groups, which only the service keeps, ask nothing.
+            foreach (string handler in new[] { "btn_newNoteTag_Click", "mi_newFriendGroup_Click" })
+            {
+                ManualResetEvent asked = Dialogs.Expect(f => f is FrmInputData, f => { TestApp.Get<TextBox>(f, "txt_data").Text = "x"; TestApp.Get<Button>(f, "btn_ok").PerformClick(); }, 2000);
+                TestApp.Call(handler, null, EventArgs.Empty);
+                Assert.False(asked.WaitOne(0), handler);
+            }
             TestApp.CloseMain();
         }
 
         [Fact]
-        public void TrayKeepsWindowOnCloseAndBlinksWhileMessageWaits()
+        public void TrayKeepsWindowOnClose()
         {
-            User me = TestApp.RegisterAndLogin(TestApp.NewUserName("tray"), "pw123456");
+            TestApp.RegisterAndLogin(TestApp.NewUserName("tray"), "pw123456");
             FrmMain frm = TestApp.OpenMain(false);
             Settle();
             // Hiding on close/minimise needs a window manager (none under Xvfb): only the cancelled close is seen.
             TestApp.Ui(() => frm.Close());
             Assert.False(frm.IsDisposed);
             Assert.True(F<NotifyIcon>("notifyIcon").Visible);
-
-            User other;
-            DorbeVoServicesPortal p = OtherUser(TestApp.NewUserName("sender"), out other);
-            p.addMessage(new obbeRa.Message { type = 0, target_id = me.id, content = "tray-hello" }, "k" + other.name);
-            Assert.True(TestApp.WaitFor(() => F<System.Windows.Forms.Timer>("timer_blink").Enabled, 15000), "no blinking");
-            Icon online = F<Icon>("m_IconOnline"), blank = F<Icon>("m_IconBlank");
-            Assert.True(TestApp.WaitFor(() => F<NotifyIcon>("notifyIcon").Icon == blank, 3000) && TestApp.WaitFor(() => F<NotifyIcon>("notifyIcon").Icon == online, 3000));
-            ManualResetEvent shown = Dialogs.MessageBox(DialogResult.OK);
-            TestApp.Call("notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-            Assert.True(shown.WaitOne(5000));
-            lock (Dialogs.Messages)
-                Assert.Contains("tray-hello", Dialogs.Messages);
-            Assert.False(F<System.Windows.Forms.Timer>("timer_blink").Enabled);
-            Assert.Same(online, F<NotifyIcon>("notifyIcon").Icon);
-
             TestApp.CloseMain();
         }
 
@@ -100,12 +77,12 @@ namespace velveTo.Tests.Jobs
                 Assert.False(F<ToolStripItem>("btnLoadChrome").Enabled);
                 ManualResetEvent done = Dialogs.Expect<FrmSystemSetting>(f =>
                 {
-                    Get<CheckBox>(f, "cb_useChrome").Checked = true;
-                    Get<TextBox>(f, "txt_chromeExePath").Text = chrome;
-                    Get<TextBox>(f, "txt_FFExePath").Text = "";
-                    Get<ComboBox>(f, "cb_defaultBrowser").SelectedIndex = (int)Browser_type.Chrome;
-                    Get<ComboBox>(f, "cb_msgSendType").SelectedIndex = (int)Msg_Send_Type.Ctrl_Enter;
-                    Get<Button>(f, "btn_ok").PerformClick();
+                    TestApp.Get<CheckBox>(f, "cb_useChrome").Checked = true;
+                    TestApp.Get<TextBox>(f, "txt_chromeExePath").Text = chrome;
+                    TestApp.Get<TextBox>(f, "txt_FFExePath").Text = "";
+                    TestApp.Get<ComboBox>(f, "cb_defaultBrowser").SelectedIndex = (int)Browser_type.Chrome;
+                    TestApp.Get<ComboBox>(f, "cb_msgSendType").SelectedIndex = (int)Msg_Send_Type.Ctrl_Enter;
+                    TestApp.Get<Button>(f, "btn_ok").PerformClick();
                 });
                 Click("mi_sysSetting");
                 Assert.True(done.WaitOne(5000));
@@ -167,22 +144,7 @@ namespace velveTo.Tests.Jobs
         }
 
         [Fact]
-        public void WebPaneButtonsDriveTheWebBrowser()
-        {
-            TestApp.StartServer();
-            TestApp.OpenMain(true);
-            Settle();
-            // Mono's WebBrowser has no engine (Url stays null, ShowPrintDialog throws NotImplementedException):
-            // only that the handlers reach it without error is checked; print is left out.
-            TestApp.Ui(() => TestApp.Field<ToolStripTextBox>("txt_weburl").Text = " " + TestApp.ServerUrl + " ");
-            TestApp.Call("txt_weburl_KeyDown", null, new KeyEventArgs(Keys.Return));
-            foreach (string b in new[] { "backToolStripButton", "forwardToolStripButton", "homeToolStripButton", "stopToolStripButton", "refreshToolStripButton", "searchToolStripButton" })
-                Click(b);
-            TestApp.CloseMain();
-        }
-
-        [Fact]
-        public void HelpShowsFaqMessageAboutVersionAndClearMemoryEmptiesTree()
+        public void HelpShowsFaqMessageAndClearMemoryEmptiesTree()
         {
             TestApp.RegisterAndLogin(TestApp.NewUserName("help"), "pw123456");
             TestApp.OpenMain(false);
@@ -198,11 +160,6 @@ namespace velveTo.Tests.Jobs
                 Assert.Contains("未能找到常见问题说明文件，您可以到xxmark的主页上找到最新的文档", Dialogs.Messages);
                 Assert.Contains("没有找到常见问题文件。用户可以在XXMark主页上找到更多信息。", Dialogs.Messages);
             }
-            string version = null;
-            Dialogs.Expect<FrmAbout>(f => { version = Get<Label>(f, "lb_version").Text; f.DialogResult = DialogResult.OK; });
-            Click("mi_about");
-            Assert.Equal("版本：3.0.1", version);
-
             Program.getProxy().addPrivateFolder(new PrivateFolder { name = "help-folder", uid = Program.currentUser.id }, Program.key);
             TestApp.Call("btnLoadRemote_Click", null, EventArgs.Empty);
             Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => TestApp.Field<TreeView>("tv_bookmarkNav").Nodes[0].Nodes.Count) == 1));

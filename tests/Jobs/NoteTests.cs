@@ -18,17 +18,7 @@ namespace velveTo.Tests.Jobs
         const string NoTag = "所有无标签的记事";
         static readonly DateTime Day = new DateTime(2023, 3, 5, 9, 0, 0);
 
-        static T F<T>(object o, string n)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(n);
-        }
-
-        static void Click(object form, string button) { F<Button>(form, button).PerformClick(); }
+        static void Click(object form, string button) { TestApp.Get<Button>(form, button).PerformClick(); }
 
         static void Login() { TestApp.RegisterAndLogin(TestApp.NewUserName("note"), "pw123456"); }
 
@@ -95,7 +85,7 @@ namespace velveTo.Tests.Jobs
 
         static void Save(FrmAddOrAltNote f, string title, string text)
         {
-            TestApp.Ui(() => { F<TextBox>(f, "txt_title").Text = title; F<TextBox>(f, "txt_text").Text = text; Click(f, "btn_save"); });
+            TestApp.Ui(() => { TestApp.Get<TextBox>(f, "txt_title").Text = title; TestApp.Get<TextBox>(f, "txt_text").Text = text; Click(f, "btn_save"); });
         }
 
         static void Boxes(params DialogResult[] rs)
@@ -105,7 +95,7 @@ namespace velveTo.Tests.Jobs
 
         static void Input(string text)
         {
-            Dialogs.Expect<FrmInputData>(f => { F<TextBox>(f, "txt_data").Text = text; Click(f, "btn_ok"); });
+            Dialogs.Expect<FrmInputData>(f => { TestApp.Get<TextBox>(f, "txt_data").Text = text; Click(f, "btn_ok"); });
         }
 
         [Fact]
@@ -141,7 +131,7 @@ namespace velveTo.Tests.Jobs
 
             SelectTag("旅行");
             string initial = null;
-            Dialogs.Expect<FrmInputData>(f => { initial = F<TextBox>(f, "txt_data").Text; F<TextBox>(f, "txt_data").Text = "出行"; Click(f, "btn_ok"); });
+            Dialogs.Expect<FrmInputData>(f => { initial = TestApp.Get<TextBox>(f, "txt_data").Text; TestApp.Get<TextBox>(f, "txt_data").Text = "出行"; Click(f, "btn_ok"); });
             TestApp.Call("btn_altNoteTag_Click", null, EventArgs.Empty);
             Assert.Equal("旅行", initial);
             Assert.Contains("出行", Items("lv_noteTagList"));
@@ -174,7 +164,7 @@ namespace velveTo.Tests.Jobs
             SelectTag("工作");
             TestApp.Call("btn_newNote_Click", null, EventArgs.Empty);
             FrmAddOrAltNote f = NoteForm();
-            Assert.Equal(new[] { false, true }, TestApp.Ui(() => { CheckedListBox c = F<CheckedListBox>(f, "clb_tags"); return Enumerable.Range(0, c.Items.Count).Select(c.GetItemChecked).ToArray(); }));
+            Assert.Equal(new[] { false, true }, TestApp.Ui(() => { CheckedListBox c = TestApp.Get<CheckedListBox>(f, "clb_tags"); return Enumerable.Range(0, c.Items.Count).Select(c.GetItemChecked).ToArray(); }));
             Save(f, "周报", "第一行\n第二行");
             Assert.True(Shows("周报"));
             PrivateNote saved = ServerNotes().Single();
@@ -185,7 +175,7 @@ namespace velveTo.Tests.Jobs
 
             TestApp.Call("btn_altNote_Click", null, EventArgs.Empty);
             f = NoteForm();
-            Assert.Equal("周报", TestApp.Ui(() => F<TextBox>(f, "txt_title").Text));
+            Assert.Equal("周报", TestApp.Ui(() => TestApp.Get<TextBox>(f, "txt_title").Text));
             Save(f, "周报2", "改过");
             Assert.True(Shows("周报2"));
             saved = ServerNotes().Single();
@@ -214,7 +204,7 @@ namespace velveTo.Tests.Jobs
                 if (how == "dbl") TestApp.Call("lv_noteList_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 else TestApp.Call("lv_noteList_KeyDown", null, new KeyEventArgs((Keys)System.Enum.Parse(typeof(Keys), how)));
                 FrmAddOrAltNote f = NoteForm();
-                return TestApp.Ui(() => { string t = F<TextBox>(f, "txt_title").Text; f.Close(); return t; });
+                return TestApp.Ui(() => { string t = TestApp.Get<TextBox>(f, "txt_title").Text; f.Close(); return t; });
             };
             Assert.Equal("", opened("Insert"));
             Assert.Equal("", opened("dbl"));
@@ -247,6 +237,8 @@ namespace velveTo.Tests.Jobs
             Open();
             TestApp.Ui(() => TestApp.Field<MonthCalendar>("calendar_note").SetDate(Day.Date));
             TestApp.Call("ll_statByMonth_LinkClicked", null, null);
+            Func<string> header = () => TestApp.Ui(() => TestApp.Field<ListView>("lv_noteCount").Columns[0].Text);
+            Assert.Equal("月份", header());
             Func<string[]> counts = () => TestApp.Ui(() => TestApp.Field<ListView>("lv_noteCount").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
             Assert.True(TestApp.WaitFor(() => string.Join(",", counts()) == "0,0,3,0,0,0,1,0,0,0,0,0"), string.Join(",", counts()));
             Assert.Equal("2023年3月", Items("lv_noteCount")[2]);
@@ -255,6 +247,7 @@ namespace velveTo.Tests.Jobs
 
             TestApp.Call("ll_statByDay_LinkClicked", null, null);
             Assert.True(TestApp.WaitFor(() => counts().Length == 31));
+            Assert.Equal("日期", header());
             Assert.Equal(new[] { "2", "1" }, new[] { counts()[4], counts()[19] });
             Assert.Equal(3, counts().Sum(c => int.Parse(c)));
             Assert.Equal("2023年3月20日", Items("lv_noteCount")[19]);
@@ -287,7 +280,7 @@ namespace velveTo.Tests.Jobs
             Open();
             Action<string, bool> search = (words, byTitle) =>
             {
-                Dialogs.Expect<FrmSearchNote>(f => { F<TextBox>(f, "txt_keywords").Text = words; F<RadioButton>(f, "rb_byTitle").Checked = byTitle; Click(f, "btn_ok"); });
+                Dialogs.Expect<FrmSearchNote>(f => { TestApp.Get<TextBox>(f, "txt_keywords").Text = words; TestApp.Get<RadioButton>(f, "rb_byTitle").Checked = byTitle; Click(f, "btn_ok"); });
                 TestApp.Call("btn_searchNote_Click", null, EventArgs.Empty);
             };
             search("清单", true);
@@ -306,7 +299,6 @@ namespace velveTo.Tests.Jobs
             PrivateNoteTag a = Tag("甲");
             Note("t1", "有标签的记事", DateTime.Now, a); Note("t2", "无标签的记事", DateTime.Now); Note("t3", "三月的记事", Day, a);
             Open();
-            Configuration.openFileAfterExport = false;
             string dir = Path.Combine(Path.GetTempPath(), "notes_exp" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Func<string, Action<Form>, string> export = (file, choose) =>
@@ -316,7 +308,7 @@ namespace velveTo.Tests.Jobs
                 Dialogs.Expect(f => f.GetType().Name == "DialogForm", f =>
                 {
                     FileDialog d = (FileDialog)f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).First(fi => fi.FieldType == typeof(CommonDialog)).GetValue(f);
-                    F<ComboBox>(d, "fileNameComboBox").Text = path;
+                    TestApp.Get<ComboBox>(d, "fileNameComboBox").Text = path;
                     Click(d, "openSaveButton");
                 });
                 ManualResetEvent box = file.EndsWith(".xml") ? null : Dialogs.MessageBox(DialogResult.OK);
@@ -326,16 +318,20 @@ namespace velveTo.Tests.Jobs
                 TestApp.WaitIdle();
                 return File.ReadAllText(path);
             };
-            Action<Form, string> tick = (f, name) => { CheckedListBox c = F<CheckedListBox>(f, "clb_tags"); c.SetItemChecked(c.Items.IndexOf(name), true); };
+            Action<Form, string> tick = (f, name) => { CheckedListBox c = TestApp.Get<CheckedListBox>(f, "clb_tags"); c.SetItemChecked(c.Items.IndexOf(name), true); };
+            // Opening the exported file (Process.Start) fails under Mono: the export by tag still ends.
+            Configuration.openFileAfterExport = true;
             string htm = export("n.htm", f => tick(f, "甲"));
             Assert.True(htm.Contains("有标签的记事") && htm.Contains("三月的记事") && htm.Contains("[甲]") && !htm.Contains("无标签的记事"), htm);
+            Assert.Equal("就绪", TestApp.Ui(() => TestApp.Field<ToolStripStatusLabel>("thread_status").Text));
+            Configuration.openFileAfterExport = false;
             string txt = export("n.txt", f => tick(f, NoTag));
             Assert.True(txt.Contains("无标签的记事") && !txt.Contains("有标签的记事") && !txt.Contains("三月"), txt);
             export("n.xml", f =>
             {
-                F<RadioButton>(f, "rb_byTime").Checked = true;
-                F<DateTimePicker>(f, "dtp_begin").Value = Day.Date;
-                F<DateTimePicker>(f, "dtp_end").Value = Day.Date;
+                TestApp.Get<RadioButton>(f, "rb_byTime").Checked = true;
+                TestApp.Get<DateTimePicker>(f, "dtp_begin").Value = Day.Date;
+                TestApp.Get<DateTimePicker>(f, "dtp_end").Value = Day.Date;
             });
             XmlDocument x = new XmlDocument();
             x.Load(Path.Combine(dir, "n.xml"));

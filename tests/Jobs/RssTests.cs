@@ -31,6 +31,15 @@ namespace velveTo.Tests.Jobs
         static RssGroup[] Mine() { return Program.getProxy().getRssGroupsOfCurrentUser(Program.key); }
         static void Menu(string handler) { TestApp.Call(handler, null, EventArgs.Empty); }
 
+        // Right-clicks a node; gives which of the tree's menu items are on.
+        static bool[] RightClick(TreeNode n)
+        {
+            string[] items = { "mi_addRSS", "mi_addRSSGroup", "mi_moveOrCopyRss", "mi_deleteRssOrGroup", "mi_rssProperty" };
+            TestApp.Ui(() => { foreach (string i in items) TestApp.Field<ToolStripMenuItem>(i).Enabled = true; });
+            TestApp.Call("tv_rss_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(n, MouseButtons.Right, 1, 0, 0));
+            return TestApp.Ui(() => items.Select(i => TestApp.Field<ToolStripMenuItem>(i).Enabled).ToArray());
+        }
+
         static void Input(string text)
         {
             Dialogs.Expect<FrmInputData>(f => { f.Controls["txt_data"].Text = text; f.AcceptButton.PerformClick(); });
@@ -93,6 +102,8 @@ namespace velveTo.Tests.Jobs
             Program.getProxy().addRssGroup(new RssGroup { name = "后加组" }, Program.key);
             TestApp.Call("ll_refreshRssNav_LinkClicked", null, null);
             Assert.True(TestApp.WaitFor(() => Texts(TestApp.Ui(() => Tv.Nodes[0])).SequenceEqual(new[] { "后加组" })));
+            Assert.Equal(new[] { false, true, false, false, false }, RightClick(TestApp.Ui(() => Tv.Nodes[0])));
+            Assert.Equal(new[] { false, false, false, false, false }, RightClick(Find("公共RSS频道组")));
             TestApp.CloseMain();
 
             User online = Program.currentUser;
@@ -103,6 +114,9 @@ namespace velveTo.Tests.Jobs
                 Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => Tv.Nodes.Count == 1 && Tv.Nodes[0].Nodes.Count == 1)));
                 Assert.Equal("公共RSS频道组", TestApp.Ui(() => Tv.Nodes[0].Text));
                 Assert.Equal(2, Texts(Find("公共频道")).Length);
+                // Offline the only root is the public one, and it gets the public menu.
+                Assert.Equal(new[] { false, false, false, false, false }, RightClick(Find("公共RSS频道组")));
+                Assert.Equal(new[] { false, false, false, false, false }, RightClick(Find("公共频道")));
                 TestApp.CloseMain();
             }
             finally { Program.currentUser = online; }
@@ -261,7 +275,7 @@ namespace velveTo.Tests.Jobs
             XmlDocument cache = new XmlDocument();
             cache.Load(CacheFile(rss.id));
             Assert.Equal(new[] { "False", "True" }, cache.SelectNodes("/root/item/opened").Cast<XmlNode>().Select(n => n.InnerText).ToArray());
-            string html = MiscUtil.generateHtmlBodyByChannelItem(TestApp.Ui(() => (XmlNode)Lv.Items[1].Tag));
+            string html = TestApp.Ui(() => TestApp.Field<WebBrowser>("wb_rss").DocumentText);
             Assert.Contains("<a href=\"http://www.ex.test/n2\">n2</a>", html);
             Assert.Contains("<b>descn2</b>", html);
 

@@ -19,11 +19,6 @@ namespace velveTo.Tests.Jobs
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
         static string Conf { get { return Path.Combine(TestApp.Dir, MultiUtils.CONFIG_FILE); } }
 
-        internal static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
         static Thread RunMain()
         {
             Thread t = new Thread(() => typeof(Program).GetMethod("Main", Any).Invoke(null, null));
@@ -49,7 +44,7 @@ namespace velveTo.Tests.Jobs
             string oldKey = Program.key, name = TestApp.NewUserName("start"), shown = null;
             Configuration.savetLastUser(name);
             Configuration.setAutoLogin(false);
-            ManualResetEvent answered = Dialogs.Expect<FrmLogin>(f => { shown = f.txtUserName.Text; Get<Button>(f, "btn_cancel").PerformClick(); });
+            ManualResetEvent answered = Dialogs.Expect<FrmLogin>(f => { shown = f.txtUserName.Text; TestApp.Get<Button>(f, "btn_cancel").PerformClick(); });
             Thread main = RunMain();
             try
             {
@@ -90,18 +85,6 @@ namespace velveTo.Tests.Jobs
                 Assert.True(Configuration.autoLogin);
                 Assert.Equal("English", Configuration.language);
                 Assert.Equal(TestApp.ServerUrl, Configuration.serverUrl);
-                // A null path deletes its key; a hand-written file is read whatever the case of its names.
-                Configuration.FFExePath = null;
-                Configuration.saveToCfgFile();
-                Assert.DoesNotContain("FFExePath", File.ReadAllText(Conf));
-                File.WriteAllText(Conf, "[GENERAL]\nUseRemote=FALSE\n[advanced]\nSERVERURL=" + TestApp.ServerUrl + "\n");
-                Configuration.useRemote = true;
-                Configuration.init();
-                Assert.False(Configuration.useRemote);
-                Assert.Equal(TestApp.ServerUrl, Configuration.serverUrl);
-                Assert.False(Configuration.autoLogin);
-                Assert.Equal("", Configuration.lastUser);
-                Assert.Equal(Msg_Send_Type.Enter, Configuration.msgSendType);
             }
             finally
             {

@@ -146,10 +146,13 @@ namespace velveTo.Tests.Support
         static void ReadFirefox(SQLiteConnection c, long id, string path, List<string> l)
         {
             List<object[]> rows = new List<object[]>();
-            using (SQLiteCommand cmd = new SQLiteCommand("SELECT b.id, b.type, b.title, p.url FROM moz_bookmarks b LEFT JOIN moz_places p ON p.id = b.fk WHERE b.parent = " + id, c))
-            using (SQLiteDataReader r = cmd.ExecuteReader())
-                while (r.Read())
-                    rows.Add(new object[] { r.GetInt64(0), r.GetInt64(1), r[2].ToString(), r[3].ToString() });
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT b.id, b.type, b.title, p.url FROM moz_bookmarks b LEFT JOIN moz_places p ON p.id = b.fk WHERE b.parent = @parent", c))
+            {
+                cmd.Parameters.AddWithValue("@parent", id);
+                using (SQLiteDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        rows.Add(new object[] { r.GetInt64(0), r.GetInt64(1), r[2].ToString(), r[3].ToString() });
+            }
             foreach (object[] row in rows)
             {
                 if ((long)row[1] == 2)

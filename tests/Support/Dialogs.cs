@@ -74,13 +74,5 @@ namespace velveTo.Tests.Support
                 f.DialogResult = result;
             });
         }
-
-        /// <summary>
-        /// Closes a form with the given result, after the answer filled its fields.
-        /// </summary>
-        public static void Close(Form f, DialogResult result)
-        {
-            f.DialogResult = result;
-        }
     }
 }

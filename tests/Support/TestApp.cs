@@ -88,6 +88,27 @@ namespace velveTo.Tests.Support
         }
 
         /// <summary>
+        /// Another client of the service, with a header of its own.
+        /// </summary>
+        public static DorbeVoServicesPortal Client(string name, string pw, string key)
+        {
+            return new DorbeVoServicesPortal { Url = ServerUrl + MultiUtils.ServicePage_URL, XMSoapHeaderValue = new XMSoapHeader { username = name, password = EncryptHelper.MD5Hex(pw), clientVersion = "301", key = key } };
+        }
+
+        /// <summary>
+        /// A second user, registered and logged in through a client of its own, so the program's current user stays as it is.
+        /// </summary>
+        public static DorbeVoServicesPortal Peer(string pw, out User user)
+        {
+            StartServer();
+            string name = NewUserName("fb");
+            DorbeVoServicesPortal p = Client(name, pw, name);
+            p.register(new User { name = name, passwd = EncryptHelper.MD5Hex(pw), nick = name });
+            user = p.login();
+            return p;
+        }
+
+        /// <summary>
         /// Opens a new FrmMain on the UI thread, as Program.Main does after the login dialog.
         /// </summary>
         public static FrmMain OpenMain(bool offline)
@@ -183,6 +204,19 @@ namespace velveTo.Tests.Support
         public static T Field<T>(string name)
         {
             return (T)typeof(FrmMain).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(Program.frmMain);
+        }
+
+        /// <summary>
+        /// A private field of a form or control (declared on its type or a base type).
+        /// </summary>
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
         }
 
         /// <summary>
