@@ -41,7 +41,7 @@ namespace velveTo.Forms
             this.lb_product.Name = "lb_product";
             this.lb_product.Size = new System.Drawing.Size(138, 16);
             this.lb_product.TabIndex = 0;
-            this.lb_product.Text = "星星码 XXMark";
+            this.lb_product.Text = "velveTo";
             // 
             // lb_version
             // 
@@ -78,7 +78,7 @@ namespace velveTo.Forms
             this.Name = "FrmAbout";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "关于星星码";
+            this.Text = "关于";
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -155,7 +155,7 @@ namespace velveTo.Forms
             this.MinimizeBox = false;
             this.Name = "FrmLogin";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "登录星星码";
+            this.Text = "登录";
             this.Load += new System.EventHandler(this.FrmLogin_Load);
             this.Shown += new System.EventHandler(this.FrmLogin_Shown);
             this.ResumeLayout(false);

@@ -456,7 +456,7 @@ namespace velveTo.Forms
             // 
             this.aboutDorbeVoToolStripMenuItem.Name = "aboutDorbeVoToolStripMenuItem";
             this.aboutDorbeVoToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
-            this.aboutDorbeVoToolStripMenuItem.Text = "关于星星码(&A)...";
+            this.aboutDorbeVoToolStripMenuItem.Text = "关于(&A)...";
             this.aboutDorbeVoToolStripMenuItem.Click += new System.EventHandler(this.aboutDorbeVoToolStripMenuItem_Click);
             // 
             // tabControl_main
@@ -2063,7 +2063,7 @@ namespace velveTo.Forms
             // notifyIcon
             // 
             this.notifyIcon.ContextMenuStrip = this.cms_tray;
-            this.notifyIcon.Text = "星星码";
+            this.notifyIcon.Text = "velveTo";
             this.notifyIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseDoubleClick);
             // 
             // cms_tray
@@ -2165,7 +2165,7 @@ namespace velveTo.Forms
             this.MainMenuStrip = this.menuStrip_main;
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "星星码";
+            this.Text = "velveTo";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
             this.Load += new System.EventHandler(this.FrmMain_Load);

@@ -138,7 +138,7 @@ namespace velveTo.Forms
 
         public void updateWndTitle()
         {
-            string title = "星星码 - " + Program.currentUser.name;
+            string title = "velveTo - " + Program.currentUser.name;
             if (!String.IsNullOrWhiteSpace(Program.currentUser.status))
             {
                 title += "(" + Program.currentUser.status.Trim() + ")";

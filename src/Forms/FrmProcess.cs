@@ -4,7 +4,7 @@ namespace velveTo.Forms
 {
     /// <summary>
     /// Modal progress box shown while bookmarks are loaded or updated. FrmMain keeps one instance:
-    /// hiding it ends ShowDialog without disposing it, so the next ShowDialog reuses it.
+    /// hideProcessDlg ends ShowDialog by setting DialogResult, which does not dispose it, so the next ShowDialog reuses it.
     /// </summary>
     public partial class FrmProcess : Form
     {

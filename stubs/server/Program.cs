@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
-using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
@@ -209,13 +208,12 @@ namespace DorbeVoServer
     class Service
     {
         // Operations that need no logged-in user: register, the update check, and the public feeds (read offline too).
-        static readonly string[] Open = { "register", "getPublicRssGroups", "getLastVersion", "getLastVersion2", "getUpdateData", "getUpdateData2" };
+        static readonly string[] Open = { "register", "getPublicRssGroups", "getLastVersion2", "getUpdateData2" };
 
         readonly string baseUrl, feedsDir, updateFile;
         readonly Dictionary<Type, object> tables = new Dictionary<Type, object>();
         readonly Dictionary<Type, int> lastIds = new Dictionary<Type, int>();
         readonly Dictionary<int, string> sessions = new Dictionary<int, string>();            // user id -> current key
-        readonly Dictionary<int, Display_Status> shown = new Dictionary<int, Display_Status>();
         readonly Random random = new Random();
         User me;
 
@@ -238,10 +236,7 @@ namespace DorbeVoServer
             if (u == null) throw new SoapFault(1002, "用户不存在：" + name);
             if (u.passwd != passwd) throw new SoapFault(1001, "密码错误");
             if (op == "login")
-            {
                 sessions[u.id] = key;
-                shown[u.id] = Display_Status.online;
-            }
             else
             {
                 string current;
@@ -316,25 +311,17 @@ namespace DorbeVoServer
         /// <summary>Another user as others see him: without the password.</summary>
         static User Pub(User u) { return new User { id = u.id, name = u.name, nick = u.nick, remark = u.remark, status = u.status }; }
 
-        /// <summary>Passwords are kept as the lower-case MD5 hex the client sends in its header; plain text is hashed.</summary>
-        static string Md5Hex(string s)
-        {
-            s = s ?? "";
-            if (s.Length == 32 && s.All(c => "0123456789abcdef".IndexOf(c) >= 0)) return s;
-            using (MD5 md5 = MD5.Create())
-                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(s)).Select(b => b.ToString("x2")));
-        }
-
         #endregion
 
         #region 用户
 
+        /// <summary>Passwords are kept as the client sends them: the lower-case MD5 hex it also sends in its header.</summary>
         public void register(User user)
         {
             string name = (user == null || user.name == null) ? "" : user.name.Trim();
             if (name == "") throw new SoapFault(1007, "用户名不能为空");
             if (Tab<User>().Any(x => x.name == name)) throw new SoapFault(1003, "用户名已被注册：" + name);
-            User u = new User { name = name, passwd = Md5Hex(user.passwd), nick = user.nick ?? name, remark = user.remark ?? "", status = user.status ?? "" };
+            User u = new User { name = name, passwd = user.passwd, nick = user.nick ?? name, remark = user.remark ?? "", status = user.status ?? "" };
             me = u;
             Add(u);
             me = null;
@@ -347,19 +334,9 @@ namespace DorbeVoServer
             if (sessions[me.id] == key) sessions.Remove(me.id);
         }
 
-        public void setCurrentUserDisplayStatus(Display_Status status) { shown[me.id] = status; }
-
         public Display_Status[] getUserDisplayStatusBatch(int[] user_ids)
         {
-            return (user_ids ?? new int[0]).Select(id => sessions.ContainsKey(id) && shown[id] == Display_Status.online
-                                                   ? Display_Status.online : Display_Status.offline).ToArray();
-        }
-
-        public User getUserByName(string name)
-        {
-            User u = Tab<User>().FirstOrDefault(x => x.name == name);
-            if (u == null) throw new SoapFault(1002, "用户不存在：" + name);
-            return Pub(u);
+            return (user_ids ?? new int[0]).Select(id => sessions.ContainsKey(id) ? Display_Status.online : Display_Status.offline).ToArray();
         }
 
         public User getUserByID(int id) { return Pub(UserByID(id)); }
@@ -376,7 +353,7 @@ namespace DorbeVoServer
             return Tab<User>().Where(u => u.id != me.id).OrderBy(u => random.Next()).Take(pageSize).Select(Pub).ToArray();
         }
 
-        public void altCurrentUserPasswd(string new_passwd) { me.passwd = Md5Hex(new_passwd); }
+        public void altCurrentUserPasswd(string new_passwd) { me.passwd = new_passwd; }
 
         public void updateUser(User user)
         {
@@ -568,15 +545,6 @@ namespace DorbeVoServer
             return Enumerable.Range(1, DateTime.DaysInMonth(year, month)).Select(d => (long)notes.Count(n => n.create_time.Day == d)).ToArray();
         }
 
-        public PrivateNote getPrivateNoteByID(int note_id)
-        {
-            PrivateNote note = Notes().FirstOrDefault(n => n.id == note_id);
-            if (note == null) throw NotFound("PrivateNote", note_id);
-            return note;
-        }
-
-        public PrivateNoteTag getPrivateNoteTagByID(int tag_id) { return Mine<PrivateNoteTag>(tag_id); }
-
         public PrivateNoteTag[] getPrivateNoteTagsOfCurrentUser() { return Tab<PrivateNoteTag>().Where(t => t.uid == me.id).ToArray(); }
 
         public PrivateNote[] searchNotesByTitle(string keywords) { return Search(keywords, n => n.title); }
@@ -655,8 +623,6 @@ namespace DorbeVoServer
                                .OrderBy(t => t.create_time).ToArray();
         }
 
-        public void delTopic(int topic_id) { Remove<Topic>(topic_id); }
-
         #endregion
 
         #region 升级
@@ -669,17 +635,13 @@ namespace DorbeVoServer
             return doc.DocumentElement;
         }
 
-        public int getLastVersion(out string updateDate, out string updateDesc)
+        public int getLastVersion2(out string updateDate, out string updateDesc)
         {
             XmlElement update = UpdateData();
             updateDate = update.GetAttribute("date");
             updateDesc = update.GetAttribute("desc");
             return int.Parse(update.GetAttribute("version"));
         }
-
-        public int getLastVersion2(out string updateDate, out string updateDesc) { return getLastVersion(out updateDate, out updateDesc); }
-
-        public XmlNode getUpdateData() { return UpdateData(); }
 
         public XmlNode getUpdateData2() { return UpdateData(); }
 

@@ -105,14 +105,13 @@ int GetPrivateProfileStringA(const char *sec, const char *key, const char *def, 
     return r;
 }
 
-/* val NULL deletes the key, key NULL deletes the section; file and section are made when missing. */
+/* val NULL deletes the key; file and section are made when missing. */
 int64_t WritePrivateProfileStringA(const char *sec, const char *key, const char *val, const char *file) {
     char *path, *d, *ob = NULL;
     const char *p, *ls, *le, *na, *ne, *nl, *keyline = NULL, *after = NULL;
     size_t n, on = 0;
     int in = 0, seen = 0, k, ok = 1;
     FILE *out, *f;
-    if (!sec) return 1;   /* Windows: only flushes its cache */
     path = unix_path(file);
     d = load(path, &n);
     if (!d) d = strdup("");
@@ -123,7 +122,7 @@ int64_t WritePrivateProfileStringA(const char *sec, const char *key, const char 
         if (k == 1) { in = !seen && match(na, ne, sec); if (in) { seen = 1; after = p; } }
         else if (in) {
             if (skip_ws(ls, le) < le) after = p;
-            if (k == 2 && key && !keyline && match(na, ne, key)) keyline = ls;
+            if (k == 2 && !keyline && match(na, ne, key)) keyline = ls;
         }
     }
     /* pass 2: copy, changing only what the call asks */
@@ -131,19 +130,18 @@ int64_t WritePrivateProfileStringA(const char *sec, const char *key, const char 
     for (in = seen = 0, p = d; next_line(&p, d + n, &ls, &le);) {
         k = classify(ls, le, &na, &ne);
         if (k == 1) { in = !seen && match(na, ne, sec); if (in) seen = 1; }
-        if (in && !key) continue;
         if (ls == keyline) {   /* the key keeps its spelling in the file */
             na = skip_ws(na, ne);
             if (val) fprintf(out, "%.*s=%s%s", (int)(trim_end(na, ne) - na), na, val, nl);
         } else {
             fwrite(ls, 1, p - ls, out);
-            if (p == after && key && val && !keyline) {
+            if (p == after && val && !keyline) {
                 if (p == le) fputs(nl, out);
                 fprintf(out, "%s=%s%s", key, val, nl);
             }
         }
     }
-    if (!seen && key && val) {
+    if (!seen && val) {
         if (n && d[n - 1] != '\n') fputs(nl, out);
         fprintf(out, "[%s]%s%s=%s%s", sec, nl, key, val, nl);
     }
@@ -247,7 +245,6 @@ unsigned int WinExec(const char *cmd, unsigned int show) {
 void *FindWindowA(const char *cls, const char *win) { return NULL; }
 int ShowWindowAsync(void *hwnd, int cmd) { return 1; }
 int SetForegroundWindow(void *hwnd) { return 1; }
-int RegisterHotKey(void *hwnd, int id, unsigned int mods, unsigned int vk) { return 1; }
 int UnregisterHotKey(void *hwnd, int id) { return 1; }
 /* Same name (any case) gives the same id in 0xC000..0xFFFF, as the real atom-based call. */
 unsigned int RegisterWindowMessageA(const char *s) {

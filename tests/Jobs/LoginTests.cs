@@ -245,13 +245,13 @@ namespace velveTo.Tests.Jobs
             Assert.Equal(EncryptHelper.MD5Hex("new1"), Program.currentUser.passwd);
             User u = Program.getProxy().getUserByID(id, Program.key);
             Assert.Equal(new[] { "Nick", "Remark", "busy" }, new[] { u.nick, u.remark, u.status });
-            Assert.Equal("星星码 - " + name + "(busy)", TestApp.Ui(() => frm.Text));
+            Assert.Equal("velveTo - " + name + "(busy)", TestApp.Ui(() => frm.Text));
             Assert.Equal(1001, Code(() => Client(name, "old1", Program.key).getUserByID(id, Program.key)));
 
             TestApp.Ui(() => frm.txt_status.Text = "away");
             TestApp.Call("txt_status_KeyDown", frm.txt_status, new KeyEventArgs(Keys.Enter));
             Assert.True(TestApp.WaitFor(() => Program.getProxy().getUserByID(id, Program.key).status == "away"));
-            Assert.Equal("星星码 - " + name + "(away)", TestApp.Ui(() => frm.Text));
+            Assert.Equal("velveTo - " + name + "(away)", TestApp.Ui(() => frm.Text));
             TestApp.CloseMain();
         }
     }

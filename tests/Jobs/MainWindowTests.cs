@@ -55,7 +55,7 @@ namespace velveTo.Tests.Jobs
                 Assert.Equal("就绪", F<ToolStripStatusLabel>("thread_status").Text);
                 Assert.Equal(!offline, F<ToolStripItem>("btnLoadRemote").Enabled);
                 Assert.Equal(!offline, F<ToolStripItem>("btnUpdateRemote").Enabled);
-                Assert.Equal(offline ? "星星码" : "星星码 - " + name, TestApp.Ui(() => frm.Text));
+                Assert.Equal(offline ? "velveTo" : "velveTo - " + name, TestApp.Ui(() => frm.Text));
             }
             TestApp.CloseMain();
         }

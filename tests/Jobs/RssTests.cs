@@ -89,7 +89,7 @@ namespace velveTo.Tests.Jobs
             Open(new string[0]);
             Assert.Equal(new[] { "我的RSS频道组", "公共RSS频道组" }, TestApp.Ui(() => Tv.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
             Assert.Empty(Texts(Tv.Nodes[0]));
-            Assert.Equal(new[] { "星星码新闻", "技术札记" }, Texts(Find("公共频道")));
+            Assert.Equal(new[] { "每日新闻", "技术札记" }, Texts(Find("公共频道")));
             Program.getProxy().addRssGroup(new RssGroup { name = "后加组" }, Program.key);
             TestApp.Call("ll_refreshRssNav_LinkClicked", null, null);
             Assert.True(TestApp.WaitFor(() => Texts(TestApp.Ui(() => Tv.Nodes[0])).SequenceEqual(new[] { "后加组" })));
