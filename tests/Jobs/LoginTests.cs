@@ -133,12 +133,10 @@ namespace velveTo.Tests.Jobs
             other.login();
             Assert.True(asked.WaitOne(20000));
             Assert.True(TestApp.WaitFor(() => Program.key != key && frm.m_isUserOnline));
-            // The password was changed elsewhere: logging in again fails, says so and closes the window.
-            other.altCurrentUserPasswd(EncryptHelper.MD5Hex("pw2"), "elsewhere");
-            other.XMSoapHeaderValue.password = EncryptHelper.MD5Hex("pw2");
+            // The password is changed elsewhere meanwhile: logging in again fails, says so and closes the window.
             bool closing = false;
             TestApp.Ui(() => frm.FormClosing += (s, e) => { closing = !e.Cancel; e.Cancel = true; });
-            asked = Dialogs.Expect<FrmRelogin>(f => f.DialogResult = DialogResult.OK);
+            asked = Dialogs.Expect<FrmRelogin>(f => { other.altCurrentUserPasswd(EncryptHelper.MD5Hex("pw2"), "elsewhere"); f.DialogResult = DialogResult.OK; });
             var box = Dialogs.MessageBox(DialogResult.OK);
             other.login();
             Assert.True(asked.WaitOne(20000) && box.WaitOne(20000));

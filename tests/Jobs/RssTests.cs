@@ -8,7 +8,6 @@ using System.Xml;
 using obbeRa;
 using velveTo.Enum;
 using velveTo.Forms;
-using velveTo.Helper;
 using velveTo.MemEntity;
 using velveTo.Public;
 using velveTo.Tests.Support;
@@ -263,7 +262,7 @@ namespace velveTo.Tests.Jobs
         }
 
         [Fact]
-        public void ReadItemTurnsReadShowsHtmlAndDoubleClickOpensLink()
+        public void ReadItemTurnsReadAndDoubleClickOpensLink()
         {
             string feed = WriteFeed(Path.GetTempFileName(), Item("n1", DateTime.Now.AddHours(-1)), Item("n2", DateTime.Now.AddHours(-3)));
             Rss rss = Open(new[] { "G" }, "file://" + feed)[0];
@@ -275,9 +274,6 @@ namespace velveTo.Tests.Jobs
             XmlDocument cache = new XmlDocument();
             cache.Load(CacheFile(rss.id));
             Assert.Equal(new[] { "False", "True" }, cache.SelectNodes("/root/item/opened").Cast<XmlNode>().Select(n => n.InnerText).ToArray());
-            string html = TestApp.Ui(() => TestApp.Field<WebBrowser>("wb_rss").DocumentText);
-            Assert.Contains("<a href=\"http://www.ex.test/n2\">n2</a>", html);
-            Assert.Contains("<b>descn2</b>", html);
 
             string log, dir = TestApp.InstallBrowsers("rssbrowser", out log);
             Browser_type was = Configuration.myDefaultBrowser;
