@@ -69,10 +69,10 @@ namespace velveTo.Tests.Jobs
             p.addMessage(new Msg { type = type, target_id = to.id, content = content, create_time = DateTime.Now }, "");
         }
 
-        // Waits for A's tray to blink, then double-clicks it.
+        // Waits for A's tray to blink with a message queued (a blink may outlast the last one), then double-clicks it.
         static void Tray()
         {
-            Assert.True(TestApp.WaitFor(() => TestApp.Ui(() => TestApp.Field<Timer>("timer_blink").Enabled)));
+            Assert.True(TestApp.WaitFor(() => MessageManager.UniqueInstance._msgs.Count > 0 && TestApp.Ui(() => TestApp.Field<Timer>("timer_blink").Enabled)));
             TestApp.Call("notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
         }
 
