@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -12,7 +11,6 @@ using velveTo.Forms;
 using velveTo.Helper;
 using velveTo.Public;
 using velveTo.Tests.Support;
-using XMUtils.Utils;
 using Xunit;
 using Msg = obbeRa.Message;
 

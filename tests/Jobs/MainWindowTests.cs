@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,7 +8,6 @@ using velveTo.Enum;
 using velveTo.Forms;
 using velveTo.Public;
 using velveTo.Tests.Support;
-using XMUtils.Utils;
 
 namespace velveTo.Tests.Jobs
 {

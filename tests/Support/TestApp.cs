@@ -203,7 +203,7 @@ namespace velveTo.Tests.Support
         /// </summary>
         public static T Field<T>(string name)
         {
-            return (T)typeof(FrmMain).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(Program.frmMain);
+            return Get<T>(Program.frmMain, name);
         }
 
         /// <summary>
