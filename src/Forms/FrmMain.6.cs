@@ -23,7 +23,7 @@ namespace velveTo.Forms
         private void moveOrCopyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode selectedNode = tv_rss.SelectedNode;
-            if (selectedNode == null)
+            if (selectedNode == null || this.m_isOffLineUse)
             {
                 return;
             }

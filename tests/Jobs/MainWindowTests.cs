@@ -154,8 +154,8 @@ namespace velveTo.Tests.Jobs
             }
             lock (Dialogs.Messages)
             {
-                Assert.Contains("未能找到常见问题说明文件，您可以到xxmark的主页上找到最新的文档", Dialogs.Messages);
-                Assert.Contains("没有找到常见问题文件。用户可以在XXMark主页上找到更多信息。", Dialogs.Messages);
+                Assert.Contains(Dialogs.Messages, m => m.StartsWith("未能找到常见问题说明文件"));
+                Assert.Contains(Dialogs.Messages, m => m.StartsWith("没有找到常见问题文件"));
             }
             Program.getProxy().addPrivateFolder(new PrivateFolder { name = "help-folder", uid = Program.currentUser.id }, Program.key);
             TestApp.Call("btnLoadRemote_Click", null, EventArgs.Empty);

@@ -116,6 +116,12 @@ namespace velveTo.Tests.Jobs
                 // Offline the only root is the public one, and it gets the public menu.
                 Assert.Equal(new[] { false, false, false, false, false }, RightClick(Find("公共RSS频道组")));
                 Assert.Equal(new[] { false, false, false, false, false }, RightClick(Find("公共频道")));
+                // Offline there is no group of the user's to copy a public channel into.
+                Assert.True(RightClick(Find("每日新闻"))[2]);
+                Select(Find("每日新闻"));
+                var opened = Dialogs.Expect(f => !(f is FrmMain), f => f.Close(), 3000);
+                Menu("moveOrCopyToolStripMenuItem_Click");
+                Assert.False(opened.WaitOne(3000));
                 TestApp.CloseMain();
             }
             finally { Program.currentUser = online; }
