@@ -86,7 +86,7 @@ namespace velveTo.Tests.Jobs
         {
             TestApp.Ui(() =>
             {
-                if (text != null) ((TextBox)typeof(TreeView).GetField("edit_text_box", BF).GetValue(Tv)).Text = text;
+                if (text != null) TestApp.Get<TextBox>(Tv, "edit_text_box").Text = text;
                 n.EndEdit(text == null);
             });
         }

@@ -165,7 +165,7 @@ namespace velveTo.Tests.Support
             // The window's endless pollers would outlive it here (the program's process ends with it):
             // stop them, or they would act on the next window (a second relogin dialog, say).
             foreach (string t in new[] { "m_thdSub_commWithRemote", "m_thdSub_processLocalMsg" })
-                velveTo.Helper.MiscUtil.abortThread((Thread)typeof(FrmMain).GetField(t, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(frm));
+                velveTo.Helper.MiscUtil.abortThread(Get<Thread>(frm, t));
             // Hidden, not disposed: a worker still running may call it. Mono's WebBrowser also fails
             // in a later window once an earlier one on the thread is disposed. m_closeWnd lets a later
             // Application.Exit close it.
