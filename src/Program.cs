@@ -147,7 +147,7 @@ namespace velveTo
                 {
                     //Make sure that the process is running from the exe file. 
                     if (Assembly.GetExecutingAssembly().Location.
-                         Replace("/ ", "\\ ") == current.MainModule.FileName)
+                         Replace("/ ", "\\ ") == process.MainModule.FileName)
                     {
                         //Return the other process instance.  
                         return process;

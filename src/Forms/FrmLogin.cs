@@ -25,7 +25,7 @@ namespace velveTo.Forms
             this.txtUserName.Text = Configuration.lastUser;
             try
             {
-                // 注册表项不存在时getPasswd会抛出异常，视为没有记住密码
+                // 没有记住密码时getPasswd返回空串；读取失败也视为没有记住密码
                 string passwd = PasswordHelper.getPasswd();
                 if (passwd != "")
                 {

@@ -17,13 +17,17 @@ namespace velveTo.Helper
             // CreateSubKey opens the key if it exists, so saving overwrites the previous value.
             RegistryKey rkey = Registry.CurrentUser.CreateSubKey("Software\\dorbevo\\config");
             rkey.SetValue("salt", passwd_enc);
+            rkey.Close();
         }
 
         public static String getPasswd()
         {
             RegistryKey rkey = Registry.CurrentUser.OpenSubKey("Software\\dorbevo\\config", true);
-            // A missing value reads as empty, which callers treat as no saved password.
+            // A missing key or value reads as empty, which callers treat as no saved password.
+            if (rkey == null)
+                return "";
             String passwd = (String)rkey.GetValue("salt", "");
+            rkey.Close();
 
             if(passwd != "")
             {

@@ -84,6 +84,9 @@ namespace velveTo.Helper
                             sw.WriteLine(line);
                         }
 
+                        line = "标题：" + note.title;
+                        sw.WriteLine(line);
+
                         line = "内容：" + note.text;
                         sw.WriteLine(line);
                     }
@@ -120,6 +123,11 @@ namespace velveTo.Helper
                             nodeTags.InnerText = tags;
                             nodeNote.AppendChild(nodeTags);
                         }
+
+                        //title
+                        XmlNode nodeTitle = xmldoc.CreateElement("title");
+                        nodeTitle.InnerText = note.title;
+                        nodeNote.AppendChild(nodeTitle);
 
                         //text
                         XmlNode nodeText = xmldoc.CreateElement("text");

@@ -327,6 +327,7 @@ namespace velveTo.Tests.Jobs
             Configuration.openFileAfterExport = false;
             string txt = export("n.txt", f => tick(f, NoTag));
             Assert.True(txt.Contains("无标签的记事") && !txt.Contains("有标签的记事") && !txt.Contains("三月"), txt);
+            Assert.Contains("标题：t2", txt);
             export("n.xml", f =>
             {
                 TestApp.Get<RadioButton>(f, "rb_byTime").Checked = true;
@@ -337,6 +338,7 @@ namespace velveTo.Tests.Jobs
             x.Load(Path.Combine(dir, "n.xml"));
             Assert.Equal(new[] { "三月的记事" }, x.SelectNodes("/DorbeVo_Notes/note/text").Cast<XmlNode>().Select(n => n.InnerText).ToArray());
             Assert.Equal("[甲] ", x.SelectSingleNode("/DorbeVo_Notes/note/tags").InnerText);
+            Assert.Equal("t3", x.SelectSingleNode("/DorbeVo_Notes/note/title").InnerText);
             Configuration.openFileAfterExport = true;
             Directory.Delete(dir, true);
             TestApp.CloseMain();

@@ -126,6 +126,9 @@ namespace velveTo.Tests.Jobs
         [Fact]
         public void RememberedPasswordIsSavedReadBackAndCleared()
         {
+            // Before any password was saved on this machine there is no key: that reads as no password.
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\dorbevo\config", false);
+            Assert.Equal("", PasswordHelper.getPasswd());
             PasswordHelper.savePasswd("s3cret pw");
             Assert.Equal("s3cret pw", PasswordHelper.getPasswd());
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\dorbevo\config"))
