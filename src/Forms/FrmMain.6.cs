@@ -42,7 +42,7 @@ namespace velveTo.Forms
                 RssGroupWrapper rgw = new RssGroupWrapper(rssGroup);
                 rgwList.Add(rgw);
             }
-            Rss rss = (Rss)selectedNode.Tag;
+            Rss rss = selectedNode.Tag as Rss;
             // Level 0 is a root, level 1 a group or tag, and level 2 a feed. A feed under the
             // group root is moved as the same object with a new gid, keeping its id.
             if (selectedNode.Level == 2 && selectedNode.Parent.Parent==tnGroupRoot)//需要移动的是频道

@@ -103,6 +103,16 @@ namespace velveTo.Tests.Jobs
             Assert.True(TestApp.WaitFor(() => Texts(TestApp.Ui(() => Tv.Nodes[0])).SequenceEqual(new[] { "后加组" })));
             Assert.Equal(new[] { false, true, false, false, false }, RightClick(TestApp.Ui(() => Tv.Nodes[0])));
             Assert.Equal(new[] { false, false, false, false, false }, RightClick(Find("公共RSS频道组")));
+            // The menu keeps the copy item a public channel's right-click turned on when it opens over
+            // a group selected since (right-clicking beside the nodes): nothing is offered for a group.
+            Assert.True(RightClick(Find("每日新闻"))[2]);
+            var offered = Dialogs.Expect(f => !(f is FrmMain), f => f.Close(), 3000);
+            foreach (string group in new[] { "后加组", "公共频道" })
+            {
+                Select(Find(group));
+                Menu("moveOrCopyToolStripMenuItem_Click");
+            }
+            Assert.False(offered.WaitOne(3000));
             TestApp.CloseMain();
 
             User online = Program.currentUser;
