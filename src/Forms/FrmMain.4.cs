@@ -348,7 +348,7 @@ namespace velveTo.Forms
                 // The header line uses a bold font in orange-red with a small indent; the message
                 // body that follows is black with a deeper indent of 20.
                 Font fontH1 = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                frmChat.txt_history.Font = fontH1;
+                frmChat.txt_history.SelectionFont = fontH1;
                 frmChat.txt_history.SelectionColor = Color.OrangeRed;
                 frmChat.txt_history.SelectionIndent = 5;
                 // The header names the sender: the friend, or the user for a message sent from
@@ -359,6 +359,7 @@ namespace velveTo.Forms
                                                 msg.create_time.ToShortTimeString() + "\r\n");
 
                 frmChat.txt_history.SelectionStart = frmChat.txt_history.TextLength;
+                frmChat.txt_history.SelectionFont = frmChat.txt_history.Font;
                 frmChat.txt_history.SelectionColor = Color.Black;
                 frmChat.txt_history.SelectionIndent = 20;
                 frmChat.txt_history.AppendText(msg.content + "\r\n");
@@ -411,8 +412,8 @@ namespace velveTo.Forms
                 newGroup.uid = Program.currentUser.id;
                 try
                 {
-                    // If the server call fails the error is only logged and the node is still
-                    // added, keeping the group's default id.
+                    // If the server call fails the error is logged and no node is added, so no
+                    // group is shown without a server id.
                     newGroup.id = Program.getProxy().addRssGroup(
                                 newGroup,
                                 Program.key);
@@ -420,6 +421,7 @@ namespace velveTo.Forms
                 catch (Exception ex)
                 {
                     Logger.log(ex.Message);
+                    return;
                 }
 
                 // Nodes[0] is the private channel root; new groups always go under it.
@@ -480,6 +482,7 @@ namespace velveTo.Forms
                 catch (Exception ex)
                 {
                     Logger.log(ex.Message);
+                    return;
                 }
 
                 TreeNode newNode = new TreeNode(newGroup.name);
@@ -522,8 +525,7 @@ namespace velveTo.Forms
             if (farss.ShowDialog(this) == DialogResult.OK)
             {
                 obbeRa.Rss myrss = new Rss();
-                // The channel is tied to its group by the group's server id, which is the default
-                // value if adding the group failed earlier.
+                // The channel is tied to its group by the group's server id.
                 myrss.gid = parentTag.id;
                 myrss.name = farss.txt_name.Text.Trim();
                 myrss.url = farss.txt_url.Text.Trim();
@@ -537,6 +539,7 @@ namespace velveTo.Forms
                 catch (Exception ex)
                 {
                     Logger.log(ex.Message);
+                    return;
                 }
 
                 TreeNode newNode = new TreeNode(myrss.name);
@@ -576,14 +579,14 @@ namespace velveTo.Forms
                     try
                     {
                         // The local cache file is removed before the server delete is queued; a
-                        // failure in either is logged and the node is removed from the tree
-                        // anyway.
+                        // failure in either is logged and the node stays in the tree.
                         MemRss.delLocalFile(myrss);
                         Program.getProxy().delRssAsync(myrss.id, Program.key, new object());
                     }
                     catch (Exception ex)
                     {
                         Logger.log(ex.Message);
+                        return;
                     }
                     curNode.Remove();
                 }
@@ -612,6 +615,7 @@ namespace velveTo.Forms
                     catch (Exception ex)
                     {
                         Logger.log(ex.Message);
+                        return;
                     }
                     curNode.Remove();
                 }
@@ -643,6 +647,7 @@ namespace velveTo.Forms
                     && (farss.txt_name.Text.Trim() != myrss.name ||
                     farss.txt_url.Text.Trim() != myrss.url))
                 {
+                    string name = myrss.name, url = myrss.url;
                     myrss.name = farss.txt_name.Text.Trim();
                     myrss.url = farss.txt_url.Text.Trim();
                     try
@@ -654,6 +659,9 @@ namespace velveTo.Forms
                     catch (Exception ex)
                     {
                         Logger.log(ex.Message);
+                        myrss.name = name;
+                        myrss.url = url;
+                        return;
                     }
                     curNode.Text = myrss.name;
                 }
@@ -683,6 +691,8 @@ namespace velveTo.Forms
                     catch (Exception ex)
                     {
                         Logger.log(ex.Message);
+                        myrssgroup.name = curNode.Text;
+                        return;
                     }
                     curNode.Text = myrssgroup.name;
                 }
@@ -913,6 +923,8 @@ namespace velveTo.Forms
                     catch (Exception ex)
                     {
                         Logger.log(ex.Message);
+                        fg.name = curNode.Text;
+                        return;
                     }
                     curNode.Text = fg.name;
                 }
@@ -923,6 +935,7 @@ namespace velveTo.Forms
                 FrmInputData fid = new FrmInputData("修改好友备注", "备注信息", fi.remark);
                 if (fid.ShowDialog(this) == DialogResult.OK && fi.remark != fid.m_data.Trim())
                 {
+                    string remark = fi.remark;
                     fi.remark = fid.m_data.Trim();
                     try
                     {
@@ -933,7 +946,8 @@ namespace velveTo.Forms
                     catch (Exception ex)
                     {
                         Logger.log(ex.Message);
-
+                        fi.remark = remark;
+                        return;
                     }
                     curNode.Text = fi.remark;
                 }
