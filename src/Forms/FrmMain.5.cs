@@ -464,12 +464,20 @@ namespace velveTo.Forms
 
         private void mi_shareBookmark_Click(object sender, EventArgs e)
         {
-            if (lv_bookmark.SelectedItems.Count == 0)
+            // The first selected bookmark decides between sharing and unsharing; selected folders are skipped.
+            MemBookmark mbk = null;
+            foreach (ListViewItem lv in lv_bookmark.SelectedItems)
+            {
+                if (mbk == null && lv.Tag.GetType() == typeof(MemBookmark))
+                {
+                    mbk = (MemBookmark)lv.Tag;
+                }
+            }
+            if (mbk == null)
             {
                 MessageBox.Show("请至少选择一个书签", "提示");
                 return;
             }
-            MemBookmark mbk = (MemBookmark)lv_bookmark.SelectedItems[0].Tag;
             if (mbk._data.share == 0)
             {
                 foreach (ListViewItem lv in lv_bookmark.SelectedItems)
@@ -727,6 +735,8 @@ namespace velveTo.Forms
                     {
                         MessageBox.Show(LanguageUtil.translate("覆盖Firefox收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
+                    // Not cleared: re-adding every bookmark would duplicate them in Firefox.
+                    return;
                 }
                 MemUtil.updateAllStatus(_memPriFoldersRoot, Store_ID.Firefox, Syn_status.Need_New);
                 btnUpdateFF.PerformClick();

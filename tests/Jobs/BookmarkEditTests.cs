@@ -343,6 +343,23 @@ namespace velveTo.Tests.Jobs
         }
 
         [Fact]
+        public void ShareWithAFolderSelectedFirst()
+        {
+            Open(true);
+            MemPriFolder a = Folder(Root, "A");
+            MemBookmark mb = Bk(Root, "b", "http://b.example/");
+            Refresh();
+            SelectRow(a);
+            Assert.Equal("请至少选择一个书签", Msg(() => TestApp.Call("mi_shareBookmark_Click", null, EventArgs.Empty)));
+            TestApp.Ui(() => Row(mb).Selected = true);
+            TestApp.Call("mi_shareBookmark_Click", null, EventArgs.Empty);
+            Assert.Equal(1, mb._data.share);
+            Assert.Equal(2, TestApp.Ui(() => Row(mb).ImageIndex));
+            Assert.Equal(0, TestApp.Ui(() => Row(a).ImageIndex));
+            TestApp.CloseMain();
+        }
+
+        [Fact]
         public void ViewsAndSnapshots()
         {
             Open(true);

@@ -197,5 +197,22 @@ namespace velveTo.Tests.Jobs
             Assert.Equal(Other, BrowserData.Chrome());
             Assert.Contains("确定要覆盖本地Chrome收藏夹？", Dialogs.Messages);
         }
+
+        [Fact]
+        public void OverwriteFirefoxWhileItRunsLeavesItAsItWas()
+        {
+            Open(false, true, false);
+            Run("btnLoadFF_Click");
+            // A running Firefox holds places.sqlite, so it cannot be cleared.
+            using (System.IO.File.Open(FirefoxUtil.getFFBkPath(), System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None))
+            {
+                new Thread(() => { Dialogs.MessageBox(DialogResult.OK).WaitOne(20000); Thread.Sleep(800); Dialogs.MessageBox(DialogResult.OK); }) { IsBackground = true }.Start();
+                TestApp.Call("btn_overwriteFF_Click", null, EventArgs.Empty);
+                Assert.Equal("系统检测到Firefox正在运行。Firefox收藏夹只有在其关闭的情况下才能覆盖。", Dialogs.Messages.Last());
+                Assert.All(Mem().Values, s => Assert.Equal('0', s[2]));
+            }
+            Run("btnUpdateFF_Click");
+            Assert.Equal(BrowserData.Base, BrowserData.Firefox());
+        }
     }
 }
