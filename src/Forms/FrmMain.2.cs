@@ -493,7 +493,10 @@ namespace velveTo.Forms
             Bitmap bitmap = new Bitmap(rectBounds.Width + tv_bookmarkNav.Indent, dragNode.Bounds.Height);
             Graphics graphic = Graphics.FromImage(bitmap);
             graphic.DrawImage(imageList.Images[0], 0, 0);
-            graphic.DrawString(dragNode.Text, tv_bookmarkNav.Font, new SolidBrush(tv_bookmarkNav.ForeColor), (float)tv_bookmarkNav.Indent, 1.0f);
+            SolidBrush brush = new SolidBrush(tv_bookmarkNav.ForeColor);
+            graphic.DrawString(dragNode.Text, tv_bookmarkNav.Font, brush, (float)tv_bookmarkNav.Indent, 1.0f);
+            brush.Dispose();
+            graphic.Dispose();
             imageListDrag.Images.Add(bitmap);
             Point pt = tv_bookmarkNav.PointToClient(Control.MousePosition);
             // Offsets the hotspot so the image keeps the same position under the cursor where the
@@ -641,14 +644,14 @@ namespace velveTo.Forms
         /// </summary>
         private void timer_for_drag_Tick(object sender, EventArgs e)
         {
-            Point pt = this.PointToClient(Control.MousePosition);
+            Point pt = this.tv_bookmarkNav.PointToClient(Control.MousePosition);
             TreeNode tn = this.tv_bookmarkNav.GetNodeAt(pt);
             if (tn == null)
             {
                 return;
             }
-            // The point is taken relative to the form, not the tree, so the 30-pixel band is
-            // measured from the form's client origin.
+            // The point is taken relative to the tree, so the 30-pixel band is measured from the
+            // tree's top and bottom edges.
             if (pt.Y < 30)
             {
                 if (tn.PrevVisibleNode != null)
@@ -781,11 +784,14 @@ namespace velveTo.Forms
             {
                 graphic.DrawImage(imageList.Images[2], 0, 0);
             }
+            SolidBrush brush = new SolidBrush(lv_bookmark.ForeColor);
             graphic.DrawString(dragItems[0].Text,
                               lv_bookmark.Font,
-                              new SolidBrush(lv_bookmark.ForeColor),
+                              brush,
                               16,
                               1f);
+            brush.Dispose();
+            graphic.Dispose();
             imageListDrag.Images.Add(bitmap);
             System.Drawing.Point pt = lv_bookmark.PointToClient(Control.MousePosition);
             int dragX = pt.X - dragItems[0].Bounds.Left;

@@ -182,14 +182,11 @@ namespace velveTo.Forms
         {
             if (Configuration.ieInstalled)
             {
-                // An installed browser that is not in use keeps its buttons' earlier state. The
+                // The load/update/overwrite buttons follow whether the browser is in use. The
                 // open-with menu depends only on whether the browser is installed.
-                if (Configuration.useIE)
-                {
-                    this.btnLoadIE.Enabled = true;
-                    this.btnUpdateIE.Enabled = true;
-                    this.btn_overwriteIE.Enabled = true;
-                }
+                this.btnLoadIE.Enabled = Configuration.useIE;
+                this.btnUpdateIE.Enabled = Configuration.useIE;
+                this.btn_overwriteIE.Enabled = Configuration.useIE;
                 this.mi_openWithIE.Enabled = true;
             }
             else
@@ -201,12 +198,9 @@ namespace velveTo.Forms
             }
             if (Configuration.firefoxInstalled)
             {
-                if (Configuration.useFirefox)
-                {
-                    this.btnLoadFF.Enabled = true;
-                    this.btnUpdateFF.Enabled = true;
-                    this.btn_overwriteFF.Enabled = true;
-                }
+                this.btnLoadFF.Enabled = Configuration.useFirefox;
+                this.btnUpdateFF.Enabled = Configuration.useFirefox;
+                this.btn_overwriteFF.Enabled = Configuration.useFirefox;
                 this.mi_openWithFF.Enabled = true;
             }
             else
@@ -218,12 +212,9 @@ namespace velveTo.Forms
             }
             if (Configuration.chromeInstalled)
             {
-                if (Configuration.useChrome)
-                {
-                    this.btnLoadChrome.Enabled = true;
-                    this.btnUpdateChrome.Enabled = true;
-                    this.btn_overwriteChrome.Enabled = true;
-                }
+                this.btnLoadChrome.Enabled = Configuration.useChrome;
+                this.btnUpdateChrome.Enabled = Configuration.useChrome;
+                this.btn_overwriteChrome.Enabled = Configuration.useChrome;
                 this.mi_openWithChrome.Enabled = true;
             }
             else
@@ -461,9 +452,8 @@ namespace velveTo.Forms
                     }
                     if (rssNode != null) {
                         Rss rss = (Rss)rssNode.Tag;
-                        // The count is the current lv_rss item count. When the node is not
-                        // selected, that count comes from whatever list is showing.
-                        rssNode.Text = rss.name + "(" + this.lv_rss.Items.Count + ")";
+                        // The count is the channel's own item count, whichever list is showing.
+                        rssNode.Text = rss.name + "(" + memRss._xmldoc.SelectNodes("/root/item").Count + ")";
                     }
                 }
                 catch (Exception ex) {
