@@ -25,8 +25,8 @@ namespace velveTo.Extentions
         {
             count_folder = 0;
             count_bookmark = 0;
-            // Serializes remote calls with the other users of mutexCallRemote. Every exception is
-            // caught below, so the release is always reached.
+            // Serializes remote calls with the other users of mutexCallRemote. The release is in
+            // the finally, so it is reached on failure too.
             Program.mutexCallRemote.WaitOne();
             Logger.log("RemoteUtil locked the mutex");
             try
@@ -36,12 +36,16 @@ namespace velveTo.Extentions
             }
             catch (Exception e)
             {
-                // Remote failures are only logged, so the caller's catch never sees them. A failed
-                // load leaves the tree as it was.
+                // Rethrown, so the caller's catch tells the user, as for the other stores. Items
+                // merged before the failure stay in the tree.
                 Logger.log(e.Message);
+                throw;
             }
-            Program.mutexCallRemote.ReleaseMutex();
-            Logger.log("RemoteUtil released the mutex");
+            finally
+            {
+                Program.mutexCallRemote.ReleaseMutex();
+                Logger.log("RemoteUtil released the mutex");
+            }
         }
 
         public static void updateData(object obj)
@@ -184,14 +188,17 @@ namespace velveTo.Extentions
                             // The id returned by the server is stored so that children visited
                             // later use it as their pid or privatefid.
                             memPriFolder.data.id = Program.getProxy().addPrivateFolder(memPriFolder.data, Program.key);
+                            memPriFolder.status[0] = Syn_status.Synchronized;
                         }
                         catch (Exception e)
                         {
+                            // The folder stays Need_New for the next update, and so do its
+                            // children, which need its id.
                             Logger.log(e.Message);
+                            isRecursive = false;
                         }
                         Program.mutexCallRemote.ReleaseMutex();
                         Logger.log("RemoteUtil released the mutex");
-                        memPriFolder.status[0] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         if (memPriFolder.parent.data != null)
@@ -206,23 +213,23 @@ namespace velveTo.Extentions
                         try
                         {
                             Program.getProxy().updatePrivateFolder(memPriFolder.data, Program.key);
+                            memPriFolder.status[0] = Syn_status.Synchronized;
                         }
                         catch (Exception e)
                         {
                             Logger.log(e.Message);
                         }
-                        memPriFolder.status[0] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         try
                         {
                             Program.getProxy().delPrivateFolder(memPriFolder.data.id, Program.key);
+                            memPriFolder.status[0] = Syn_status.Deleted;
                         }
                         catch (Exception e)
                         {
                             Logger.log(e.Message);
                         }
-                        memPriFolder.status[0] = Syn_status.Deleted;
                         // After a delete, the subtree is not visited, so none of its pending
                         // changes are sent.
                         isRecursive = false;
@@ -276,6 +283,7 @@ namespace velveTo.Extentions
                         try
                         {
                             memBookmark._data.id = Program.getProxy().addBookmark(memBookmark._data, Program.key);
+                            memBookmark.status[0] = Syn_status.Synchronized;
                         }
                         catch (Exception e)
                         {
@@ -283,7 +291,6 @@ namespace velveTo.Extentions
                         }
                         Program.mutexCallRemote.ReleaseMutex();
                         Logger.log("RemoteUtil released the mutex");
-                        memBookmark.status[0] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         if (memBookmark.parent.data != null)
@@ -297,23 +304,23 @@ namespace velveTo.Extentions
                         try
                         {
                             Program.getProxy().updateBookmark(memBookmark._data, Program.key);
+                            memBookmark.status[0] = Syn_status.Synchronized;
                         }
                         catch (Exception e)
                         {
                             Logger.log(e.Message);
                         }
-                        memBookmark.status[0] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         try
                         {
                             Program.getProxy().delBookmark(memBookmark._data.id, Program.key);
+                            memBookmark.status[0] = Syn_status.Deleted;
                         }
                         catch (Exception e)
                         {
                             Logger.log(e.Message);
                         }
-                        memBookmark.status[0] = Syn_status.Deleted;
                         break;
                     case Syn_status.Synchronized:
                         break;

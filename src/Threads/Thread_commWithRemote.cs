@@ -55,13 +55,13 @@ namespace velveTo.Threads
 											break;
 										}
 									}
-								}
-								if (!isExists)
-								{
-									LocalMessage msg = new LocalMessage(msg_remote);
-									// Only the duplicate check holds the list lock; the add runs
-									// after it is released.
-									MessageManager.UniqueInstance._msgs.Add(msg);
+									// The add runs under the same lock as the duplicate check and
+									// the other threads' removals.
+									if (!isExists)
+									{
+										LocalMessage msg = new LocalMessage(msg_remote);
+										MessageManager.UniqueInstance._msgs.Add(msg);
+									}
 								}
 							}
 						}

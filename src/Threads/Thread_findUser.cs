@@ -49,7 +49,7 @@ namespace velveTo.Threads
                 switch (_option)
                 {
                     case 0://by name
-                        users = Program.getProxy().getUserByNameFuzzy(_name, 20, 1, Program.key);
+                        users = Program.getProxy().getUserByNameFuzzy(_name, _pageSize, _pageNumber, Program.key);
                         break;
                     case 1:
                         User user = Program.getProxy().getUserByID(MultiUtils.getIDByXMID(_xmid), Program.key);
@@ -57,7 +57,7 @@ namespace velveTo.Threads
                         users[0] = user;
                         break;
                     case 2://get user randomly
-                        users = Program.getProxy().getUserRadom(20, Program.key);
+                        users = Program.getProxy().getUserRadom(_pageSize, Program.key);
                         break;
                 }
 

@@ -163,6 +163,7 @@ namespace velveTo.Threads
                 if (delItemCount > 0)
                 {
                     MessageBox.Show("当前Rss源的条目已经达到最大量，且所有条目都被锁定，无法读入新条目。请取消一些条目的锁定后重试");
+                    Program.frmMain.setBackgroundBusy(false);
                     return;
                 }
 

@@ -26,8 +26,8 @@ namespace velveTo.Threads
                 }
                 catch (Exception ex)
                 {
-                    // RemoteUtil.loadData logs failures of the remote call itself, so only errors
-                    // raised outside that call reach this dialog.
+                    // RemoteUtil.loadData logs a failure of the remote call and rethrows it, so it
+                    // reaches this dialog too.
                     MessageBox.Show(LanguageUtil.translate("读取远程收藏夹出错") + ": " + ex.Message, LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }

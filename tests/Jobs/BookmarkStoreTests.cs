@@ -183,6 +183,34 @@ namespace velveTo.Tests.Jobs
         }
 
         [Fact]
+        public void ServiceOutOfReachFailsLoadAloudAndKeepsEditsPending()
+        {
+            Open(true, false, false);
+            BrowserData.SetRemote(BrowserData.Base);
+            Run("btnLoadRemote_Click");
+            Edit();
+            // A folder in the new folder, which needs that folder's id.
+            TreeView tv = TestApp.Field<TreeView>("tv_bookmarkNav");
+            TestApp.Ui(() => tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "新建文件夹"));
+            TestApp.Call("mi_NewPriFolder_Click", null, EventArgs.Empty);
+            TestApp.Ui(() => tv.SelectedNode.LastNode.EndEdit(true));
+            // Nothing listens on port 1: every call fails.
+            string url = Program.getProxy().Url;
+            Program.getProxy().Url = new UriBuilder(url) { Port = 1 }.Uri.ToString();
+            try
+            {
+                Dialogs.MessageBox(DialogResult.OK);
+                Run("btnLoadRemote_Click");
+                Assert.StartsWith("读取远程收藏夹出错", Dialogs.Messages.LastOrDefault() ?? "");
+                Run("btnUpdateRemote_Click");
+            }
+            finally { Program.getProxy().Url = url; }
+            Assert.Equal(BrowserData.Base, BrowserData.Remote());
+            Run("btnUpdateRemote_Click");
+            Assert.Equal(Edited.Concat(new[] { "新建文件夹/新建文件夹/" }), BrowserData.Remote());
+        }
+
+        [Fact]
         public void OverwriteClearsStoreAndRewritesItFromMemory()
         {
             Open(false, true, true);

@@ -155,6 +155,17 @@ namespace velveTo.Tests.Jobs
             Assert.Contains(find("rb_byName", b.name.ToUpper()), r => r[1] == b.name && r[0] == xmid);
             var random = find("rb_random", "");
             Assert.DoesNotContain(random, r => r[1] == a.name);
+            // A search keeps the paging it is given: one user a page, the second page.
+            string tag = Guid.NewGuid().ToString("N");
+            foreach (string n in new[] { tag + "a", tag + "b" }) pb.register(new User { name = n, passwd = "", nick = n });
+            Func<velveTo.Threads.Thread_findUser, string[]> page = th =>
+            {
+                ff.Invoke(new MethodInvoker(() => TestApp.Get<ListView>(ff, "lv_users").Items.Clear()));
+                th.run();
+                return On(ff, () => TestApp.Get<ListView>(ff, "lv_users").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+            };
+            Assert.Equal(new[] { tag + "b" }, page(new velveTo.Threads.Thread_findUser(ff, 0, tag, 1, 2)));
+            Assert.Single(page(new velveTo.Threads.Thread_findUser(ff, 2, 1, 1)));
             var byId = find("rb_byXMID", xmid);
             Assert.Equal(b.name, byId.Single()[1]);
 
