@@ -238,11 +238,9 @@ namespace velveTo.Extentions
                             {
                                 // The last name is popped temporarily so the parent can be looked
                                 // up with the same list, then pushed back so the stored route
-                                // stays intact. Remove(s) deletes the first equal string, so a
-                                // route that repeats a name, such as [a, a], would not restore to
-                                // the same order.
+                                // stays intact, also when it repeats a name, such as [a, b, a].
                                 string s = subFolder.Chrome_traceRoute[subFolder.Chrome_traceRoute.Count - 1];
-                                subFolder.Chrome_traceRoute.Remove(s);
+                                subFolder.Chrome_traceRoute.RemoveAt(subFolder.Chrome_traceRoute.Count - 1);
                                 FolderOrUrl parentFolder = getFolderFromTraceRoute(subFolder.Chrome_traceRoute, bookmark_bar);
                                 subFolder.Chrome_traceRoute.Add(s);
                                 parentFolder.children.Remove(folder_exist);
@@ -291,7 +289,8 @@ namespace velveTo.Extentions
                         traceRoute = getTraceRouteOfBookmark(memBookmark);
                         if (bookmark_exist == null)
                         {//如果链接文件不存在，就创建一个
-                            createBookmarkIfNotExist(traceRoute, memBookmark._data, bookmark_bar);
+                            // A same-named link already at the new route is reused, so it takes the new URL.
+                            createBookmarkIfNotExist(traceRoute, memBookmark._data, bookmark_bar).url = memBookmark._data.url;
                         }
                         else
                         {//否则就将Chrome_traceRoute路径的链接文件移动到新的路径
@@ -307,7 +306,7 @@ namespace velveTo.Extentions
                             if (bookmark_exist != null)
                             {
                                 string s = memBookmark.Chrome_traceRoute[memBookmark.Chrome_traceRoute.Count - 1];
-                                memBookmark.Chrome_traceRoute.Remove(s);
+                                memBookmark.Chrome_traceRoute.RemoveAt(memBookmark.Chrome_traceRoute.Count - 1);
                                 FolderOrUrl parentFolder = getFolderFromTraceRoute(memBookmark.Chrome_traceRoute, bookmark_bar);
                                 memBookmark.Chrome_traceRoute.Add(s);
                                 parentFolder.children.Remove(bookmark_exist);
@@ -347,12 +346,12 @@ namespace velveTo.Extentions
             }
             FolderOrUrl parentFolder = null;
             string s = oldTraceRoute[oldTraceRoute.Count - 1];
-            oldTraceRoute.Remove(s);
+            oldTraceRoute.RemoveAt(oldTraceRoute.Count - 1);
             parentFolder = getFolderFromTraceRoute(oldTraceRoute, bookmark_bar);
             oldTraceRoute.Add(s);
             parentFolder.children.Remove(folder_exist);
             string target = newTraceRoute[newTraceRoute.Count - 1];
-            newTraceRoute.Remove(target);
+            newTraceRoute.RemoveAt(newTraceRoute.Count - 1);
             FolderOrUrl targetParent = getFolderFromTraceRoute(newTraceRoute, bookmark_bar);
             newTraceRoute.Add(target);
             targetParent.children.Add(folder_exist);
@@ -396,12 +395,12 @@ namespace velveTo.Extentions
                 return;
             }
             string s = oldTraceRoute[oldTraceRoute.Count - 1];
-            oldTraceRoute.Remove(s);
+            oldTraceRoute.RemoveAt(oldTraceRoute.Count - 1);
             FolderOrUrl parentFolder = getFolderFromTraceRoute(oldTraceRoute, bookmark_bar);
             oldTraceRoute.Add(s);
             parentFolder.children.Remove(bookmark_exist);
             string sNew = newTraceRoute[newTraceRoute.Count - 1];
-            newTraceRoute.Remove(sNew);
+            newTraceRoute.RemoveAt(newTraceRoute.Count - 1);
             FolderOrUrl parentFolderNew = getFolderFromTraceRoute(newTraceRoute, bookmark_bar);
             newTraceRoute.Add(sNew);
             parentFolderNew.children.Add(bookmark_exist);
@@ -484,7 +483,7 @@ namespace velveTo.Extentions
             else
             {
                 string s = traceRoute[traceRoute.Count - 1];
-                traceRoute.Remove(s);
+                traceRoute.RemoveAt(traceRoute.Count - 1);
                 parent = getFolderFromTraceRoute(traceRoute, bookmark_bar);
                 traceRoute.Add(s);
             }
@@ -507,9 +506,9 @@ namespace velveTo.Extentions
         }
 
         /// <summary>
-        /// Works like mkdir -p: any missing levels are created along the way. Dates use FILETIME
-        /// ticks, the same scale as Chrome's date fields. An empty route returns null rather than
-        /// the bar.
+        /// Works like mkdir -p: any missing levels are created along the way. Dates are FILETIME
+        /// ticks over 10, microseconds since 1601 as in Chrome's date fields. An empty route
+        /// returns null rather than the bar.
         /// </summary>
         private static FolderOrUrl createFolderIfNotExist(List<string> traceRoute, FolderOrUrl bookmark_bar)
         {
@@ -533,8 +532,8 @@ namespace velveTo.Extentions
                     item_exist = new FolderOrUrl();
                     item_exist.name = traceRoute[i];
                     item_exist.type = "folder";
-                    item_exist.date_added = DateTime.Now.ToFileTime();
-                    item_exist.date_modified = DateTime.Now.ToFileTime();
+                    item_exist.date_added = DateTime.Now.ToFileTime() / 10;
+                    item_exist.date_modified = DateTime.Now.ToFileTime() / 10;
                     item_exist.children = new List<FolderOrUrl>();
                     current.children.Add(item_exist);
                 }
@@ -555,7 +554,7 @@ namespace velveTo.Extentions
             else
             {
                 string s = traceRoute[traceRoute.Count - 1];
-                traceRoute.Remove(s);
+                traceRoute.RemoveAt(traceRoute.Count - 1);
                 parent = createFolderIfNotExist(traceRoute, bookmark_bar);
                 traceRoute.Add(s);
             }
@@ -575,8 +574,8 @@ namespace velveTo.Extentions
                 bookmark_exist.name = bookmark.name;
                 bookmark_exist.type = "url";
                 bookmark_exist.url = bookmark.url;
-                bookmark_exist.date_added = DateTime.Now.ToFileTime();
-                bookmark_exist.date_modified = DateTime.Now.ToFileTime();
+                bookmark_exist.date_added = DateTime.Now.ToFileTime() / 10;
+                bookmark_exist.date_modified = DateTime.Now.ToFileTime() / 10;
                 parent.children.Add(bookmark_exist);
             }
             return bookmark_exist;
@@ -584,15 +583,15 @@ namespace velveTo.Extentions
 
         /// <summary>
         /// Despite the name, this only rewrites the HKCR HTTP open command and DDE application to
-        /// point at Chrome. It needs write access to HKCR, and it runs only when IE is flagged as
-        /// installed. HTTPS is not touched.
+        /// point at Chrome, creating the keys where they are missing. It needs write access to HKCR,
+        /// and it runs only when Chrome is flagged as installed. HTTPS is not touched.
         /// </summary>
         public static void setSysDefaultBrowser()
         {
-            if (!Configuration.ieInstalled)
+            if (!Configuration.chromeInstalled)
                 return;
-            RegistryKey httpCommand = Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\command",true);
-            RegistryKey httpDde = Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\ddeexec\\Application",true);
+            RegistryKey httpCommand = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
+            RegistryKey httpDde = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
             // This produces "<chromeExePath>" -- "%1". The -- stops Chrome from reading the URL as
             // a switch.
             httpCommand.SetValue(null, "\"" + Configuration.chromeExePath + "\" -- \"%1\"");

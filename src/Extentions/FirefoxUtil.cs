@@ -24,10 +24,12 @@ namespace velveTo.Extentions
             {
                 Microsoft.Win32.RegistryKey Registry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Mozilla\\Mozilla Firefox");
                 string CurrentVersion = Registry.GetValue("CurrentVersion").ToString();
-                Microsoft.Win32.RegistryKey Registry2 = Registry.OpenSubKey(CurrentVersion).OpenSubKey("Main");
+                Microsoft.Win32.RegistryKey Registry1 = Registry.OpenSubKey(CurrentVersion);
+                Microsoft.Win32.RegistryKey Registry2 = Registry1.OpenSubKey("Main");
                 exePath = Registry2.GetValue("PathToExe").ToString();
 
                 Registry2.Close();
+                Registry1.Close();
                 Registry.Close();
                 System.IO.FileInfo exeFile = new System.IO.FileInfo(exePath);
                 if (exeFile.Exists)
@@ -288,9 +290,14 @@ namespace velveTo.Extentions
 
             sqlite_connection.Open();
 
-            doUpdateData(memPriFolder, sqlite_connection);
-
-            sqlite_connection.Close();
+            try
+            {
+                doUpdateData(memPriFolder, sqlite_connection);
+            }
+            finally
+            {
+                sqlite_connection.Close();
+            }
         }
         /// <summary>
         /// Folders are handled before bookmarks at each level, so a bookmark's parent folder
@@ -409,11 +416,10 @@ namespace velveTo.Extentions
                 sqlite_cmd_insert.Parameters.Add("folder_type", System.Data.DbType.String);
                 sqlite_cmd_insert.Parameters["folder_type"].Value = null;
                 sqlite_cmd_insert.Parameters.Add("dateAdded", System.Data.DbType.Int64);
-                // dateAdded and lastModified are set with ToFileTime, which counts 100-nanosecond
-                // ticks since 1601.
-                sqlite_cmd_insert.Parameters["dateAdded"].Value = DateTime.Now.ToFileTime();
+                // dateAdded and lastModified are microseconds since 1970, as Firefox keeps them.
+                sqlite_cmd_insert.Parameters["dateAdded"].Value = (DateTime.UtcNow - new DateTime(1970, 1, 1)).Ticks / 10;
                 sqlite_cmd_insert.Parameters.Add("lastModified", System.Data.DbType.Int64);
-                sqlite_cmd_insert.Parameters["lastModified"].Value = DateTime.Now.ToFileTime();
+                sqlite_cmd_insert.Parameters["lastModified"].Value = (DateTime.UtcNow - new DateTime(1970, 1, 1)).Ticks / 10;
                 sqlite_cmd_insert.ExecuteNonQuery();
 
                 SQLiteCommand sqlite_cmd_select_id = sqlite_connection.CreateCommand();
@@ -502,9 +508,9 @@ namespace velveTo.Extentions
                 sqlite_cmd_insert.Parameters.Add("folder_type", System.Data.DbType.String);
                 sqlite_cmd_insert.Parameters["folder_type"].Value = null;
                 sqlite_cmd_insert.Parameters.Add("dateAdded", System.Data.DbType.Int64);
-                sqlite_cmd_insert.Parameters["dateAdded"].Value = DateTime.Now.ToFileTime();
+                sqlite_cmd_insert.Parameters["dateAdded"].Value = (DateTime.UtcNow - new DateTime(1970, 1, 1)).Ticks / 10;
                 sqlite_cmd_insert.Parameters.Add("lastModified", System.Data.DbType.Int64);
-                sqlite_cmd_insert.Parameters["lastModified"].Value = DateTime.Now.ToFileTime();
+                sqlite_cmd_insert.Parameters["lastModified"].Value = (DateTime.UtcNow - new DateTime(1970, 1, 1)).Ticks / 10;
                 sqlite_cmd_insert.ExecuteNonQuery();
 
                 SQLiteCommand sqlite_cmd_select_id = sqlite_connection.CreateCommand();
@@ -686,14 +692,16 @@ namespace velveTo.Extentions
             sqlite_datareader.Close();
 
             SQLiteCommand sqlite_cmd_insert = sqlite_connection.CreateCommand();
-            // New places get a fixed rev_host value and no favicon.
+            // New places get the URL's host reversed, with a trailing dot, as rev_host (as Firefox
+            // stores it) and no favicon.
             sqlite_cmd_insert.CommandText = "insert into moz_places (url, title, rev_host, favicon_id) values(:url, :title, :rev_host, :favicon_id)";
             sqlite_cmd_insert.Parameters.Add("url", System.Data.DbType.String);
             sqlite_cmd_insert.Parameters["url"].Value = url;
             sqlite_cmd_insert.Parameters.Add("title", System.Data.DbType.String);
             sqlite_cmd_insert.Parameters["title"].Value = title;
             sqlite_cmd_insert.Parameters.Add("rev_host", System.Data.DbType.String);
-            sqlite_cmd_insert.Parameters["rev_host"].Value = "www.dorbevo.example";
+            Uri uri;
+            sqlite_cmd_insert.Parameters["rev_host"].Value = new string((Uri.TryCreate(url, UriKind.Absolute, out uri) ? uri.Host : "").Reverse().ToArray()) + ".";
             sqlite_cmd_insert.Parameters.Add("favicon_id", System.Data.DbType.Int32);
             sqlite_cmd_insert.Parameters["favicon_id"].Value = null;
 
@@ -729,8 +737,8 @@ namespace velveTo.Extentions
         }
 
         /// <summary>
-        /// Writes the default handler for HTTP under HKEY_CLASSES_ROOT. This needs write access to
-        /// that key, and it throws if either key is missing.
+        /// Writes the default handler for HTTP under HKEY_CLASSES_ROOT, creating either key where it
+        /// is missing. This needs write access to that key.
         /// </summary>
         public static void setSysDefaultBrowser()
         {
@@ -743,8 +751,8 @@ namespace velveTo.Extentions
             // HKEY_CLASSES_ROOT\HTTP\shell\open\command 和
             // HKEY_CLASSES_ROOT\HTTP\shell\open\ddeexec\Application 默认值
 
-            Microsoft.Win32.RegistryKey Registry1 = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\command", true);
-            Microsoft.Win32.RegistryKey Registry2 = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\ddeexec\\Application", true);
+            Microsoft.Win32.RegistryKey Registry1 = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
+            Microsoft.Win32.RegistryKey Registry2 = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
 
             // %1 is replaced by the shell with the URL being opened. The exe path is quoted so
             // paths with spaces work.

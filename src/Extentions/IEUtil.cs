@@ -450,17 +450,23 @@ namespace velveTo.Extentions
             }
 
             //定位到类型为HTTP的打开默认值
-            RegistryKey key1 = Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\command", true);
-            RegistryKey key2 = Registry.ClassesRoot.OpenSubKey("HTTP\\shell\\open\\ddeexec\\Application", true);
+            // CreateSubKey opens either key for writing, and creates it where it is missing.
+            RegistryKey key1 = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
+            RegistryKey key2 = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
 
-            // The executable path is quoted so that spaces in Program Files do not split the
-            // command.
-            key1.SetValue(null, "\"" + Configuration.IEExePath + "\" -nohome");
-            key2.SetValue(null, "IExplore");
-
-            //关闭
-            key1.Close();
-            key2.Close();
+            try
+            {
+                // The executable path is quoted so that spaces in Program Files do not split the
+                // command.
+                key1.SetValue(null, "\"" + Configuration.IEExePath + "\" -nohome");
+                key2.SetValue(null, "IExplore");
+            }
+            finally
+            {
+                //关闭
+                key1.Close();
+                key2.Close();
+            }
         }
         #endregion
 

@@ -168,12 +168,46 @@ namespace velveTo.Tests.Jobs
         public void SyncFirefoxWritesEditsAndReadsThemBack()
         {
             Sync(false, true, false, "FF", BrowserData.Firefox);
+            // New rows are dated in microseconds since 1970, as Firefox keeps them.
+            long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() * 1000;
+            Assert.NotEmpty(BrowserData.FirefoxDates());
+            Assert.All(BrowserData.FirefoxDates(), d => Assert.InRange(d, now - 600000000L, now));
         }
 
         [Fact]
         public void SyncChromeWritesEditsAndReadsThemBack()
         {
             Sync(false, false, true, "Chrome", BrowserData.Chrome);
+            // New nodes are dated in microseconds since 1601, as Chrome keeps them.
+            long now = (DateTime.UtcNow - new DateTime(1601, 1, 1)).Ticks / 10;
+            Assert.NotEmpty(BrowserData.ChromeDates());
+            Assert.All(BrowserData.ChromeDates(), d => Assert.InRange(d, now - 600000000L, now));
+        }
+
+        [Fact]
+        public void SyncChromeWritesEditsUnderRepeatedNamesAndToItemsChromeMoved()
+        {
+            Open(false, false, true);
+            string[] tree = { "A/", "A/B/", "A/B/A/", "A/B/A=" + U + "a", "D/", "D/E/", "D/E/D/", "D/E/D=" + U + "d", "F/", "G/" };
+            BrowserData.SetChrome(tree.Concat(new[] { "F/X=" + U + "x" }).ToArray());
+            Run("btnLoadChrome_Click");
+            // Chrome itself moves X into G, and the program does the same with a new address.
+            BrowserData.SetChrome(tree.Concat(new[] { "G/X=" + U + "x" }).ToArray());
+            // Routes such as [A, B, A]: a folder renamed, a bookmark given a new address, a folder and a bookmark deleted.
+            TestApp.Ui(() =>
+            {
+                MemPriFolder root = Program.frmMain._memPriFoldersRoot;
+                MemPriFolder b = root.subFolders.First(f => f.data.name == "A").subFolders[0], e = root.subFolders.First(f => f.data.name == "D").subFolders[0];
+                MemUtil.modifyFolder(b.subFolders[0], "C", null);
+                MemUtil.modifyBookmark(b.bookmarks[0], "A", U + "a2", "");
+                MemUtil.delFolder(e.subFolders[0]);
+                MemUtil.delBookmark(e.bookmarks[0]);
+                MemBookmark x = root.subFolders.First(f => f.data.name == "F").bookmarks[0];
+                MemUtil.moveBookmark(x, root.subFolders.First(f => f.data.name == "G"));
+                MemUtil.modifyBookmark(x, "X", U + "x2", "");
+            });
+            Run("btnUpdateChrome_Click");
+            Assert.Equal(new[] { "A/", "A/B/", "A/B/A=" + U + "a2", "A/B/C/", "D/", "D/E/", "F/", "G/", "G/X=" + U + "x2" }, BrowserData.Chrome());
         }
 
         [Fact]

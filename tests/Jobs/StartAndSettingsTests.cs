@@ -7,6 +7,7 @@ using Microsoft.Win32;
 using Xunit;
 using obbeRa;
 using velveTo.Enum;
+using velveTo.Extentions;
 using velveTo.Forms;
 using velveTo.Helper;
 using velveTo.Public;
@@ -92,6 +93,39 @@ namespace velveTo.Tests.Jobs
                 Configuration.language = null;
                 Configuration.init();
             }
+        }
+
+        [Fact]
+        public void DefaultBrowserIsWrittenWhereTheHttpKeysAreMissing()
+        {
+            object[] old = { Configuration.ieInstalled, Configuration.IEExePath, Configuration.firefoxInstalled, Configuration.FFExePath, Configuration.chromeInstalled, Configuration.chromeExePath };
+            try
+            {
+                Configuration.IEExePath = "/x/iexplore.exe"; Configuration.FFExePath = "/x/firefox.exe"; Configuration.chromeExePath = "/x/chrome.exe";
+                Configuration.ieInstalled = Configuration.firefoxInstalled = Configuration.chromeInstalled = true;
+                Assert.Equal("\"/x/iexplore.exe\" -nohome|IExplore", SetDefaultBrowser(IEUtil.setSysDefaultBrowser));
+                Assert.Equal("\"/x/firefox.exe\" -requestPending -osint -url \"%1\"|Firefox", SetDefaultBrowser(FirefoxUtil.setSysDefaultBrowser));
+                // Chrome's needs Chrome, not IE.
+                Configuration.ieInstalled = false;
+                Assert.Equal("\"/x/chrome.exe\" -- \"%1\"|Chrome", SetDefaultBrowser(ChromeUtil.setSysDefaultBrowser));
+            }
+            finally
+            {
+                Registry.ClassesRoot.DeleteSubKeyTree("HTTP", false);
+                Configuration.ieInstalled = (bool)old[0]; Configuration.IEExePath = (string)old[1];
+                Configuration.firefoxInstalled = (bool)old[2]; Configuration.FFExePath = (string)old[3];
+                Configuration.chromeInstalled = (bool)old[4]; Configuration.chromeExePath = (string)old[5];
+            }
+        }
+
+        // Sets the default browser with no HTTP key in (Mono's own) HKCR; gives the open command and the DDE application.
+        static string SetDefaultBrowser(Action set)
+        {
+            Registry.ClassesRoot.DeleteSubKeyTree("HTTP", false);
+            set();
+            using (RegistryKey c = Registry.ClassesRoot.OpenSubKey(@"HTTP\shell\open\command"))
+            using (RegistryKey d = Registry.ClassesRoot.OpenSubKey(@"HTTP\shell\open\ddeexec\Application"))
+                return c.GetValue(null) + "|" + d.GetValue(null);
         }
 
         [Fact]

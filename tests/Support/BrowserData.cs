@@ -166,6 +166,20 @@ namespace velveTo.Tests.Support
         }
 
         /// <summary>
+        /// dateAdded and lastModified of the rows the program wrote (SetFirefox leaves them empty).
+        /// </summary>
+        public static List<long> FirefoxDates()
+        {
+            List<long> l = new List<long>();
+            using (SQLiteConnection c = Db())
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT dateAdded, lastModified FROM moz_bookmarks WHERE dateAdded IS NOT NULL", c))
+            using (SQLiteDataReader r = cmd.ExecuteReader())
+                while (r.Read())
+                    l.AddRange(new[] { r.GetInt64(0), r.GetInt64(1) });
+            return l;
+        }
+
+        /// <summary>
         /// A Chrome-style Bookmarks file (string ids and dates, guids) with the tree on the bookmark bar.
         /// </summary>
         public static void SetChrome(params string[] tree)
@@ -201,6 +215,15 @@ namespace velveTo.Tests.Support
             List<string> l = new List<string>();
             ReadChrome((JObject)JObject.Parse(File.ReadAllText(ChromeFile))["roots"]["bookmark_bar"], "", l);
             return Sorted(l);
+        }
+
+        /// <summary>
+        /// date_added and date_modified of the nodes the program wrote (SetChrome gives one fixed date, or none).
+        /// </summary>
+        public static List<long> ChromeDates()
+        {
+            return JObject.Parse(File.ReadAllText(ChromeFile)).Descendants().OfType<JProperty>().Where(p => p.Name.StartsWith("date_"))
+                .Select(p => (long)p.Value).Where(d => d != 13300000000000000 && d != 0).ToList();
         }
 
         static void ReadChrome(JObject folder, string path, List<string> l)
