@@ -205,9 +205,8 @@ namespace velveTo.Extentions
         /// </summary>
         public static void updateData(MemPriFolder memPriFolder)
         {
-            // This checks ieInstalled, while loadData checks useIE, so the write-back can run even
-            // when loading was skipped.
-            if (!Configuration.ieInstalled)
+            // This checks useIE, as loadData does, so nothing is written back when loading was skipped.
+            if (!Configuration.ieInstalled || !Configuration.useIE)
             {
                 return;
             }

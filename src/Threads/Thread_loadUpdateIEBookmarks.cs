@@ -10,7 +10,7 @@ namespace velveTo.Threads
     /// <summary>
     /// Runs IE favorites load and update off the UI thread, under the same lock on the tree as the
     /// Firefox and Chrome threads. IEUtil.loadData checks useIE and IEUtil.updateData checks
-    /// ieInstalled itself.
+    /// ieInstalled and useIE itself.
     /// </summary>
     class Thread_loadUpdateIEBookmarks
     {
