@@ -468,9 +468,10 @@ namespace velveTo.Forms
             MemBookmark mbk = null;
             foreach (ListViewItem lv in lv_bookmark.SelectedItems)
             {
-                if (mbk == null && lv.Tag.GetType() == typeof(MemBookmark))
+                if (lv.Tag.GetType() == typeof(MemBookmark))
                 {
                     mbk = (MemBookmark)lv.Tag;
+                    break;
                 }
             }
             if (mbk == null)
