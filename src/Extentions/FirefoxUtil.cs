@@ -307,7 +307,7 @@ namespace velveTo.Extentions
         {
             foreach (MemPriFolder memFolder in parentMemFolder.subFolders)
             {
-                bool icouldIntoSubFolder = true;
+                bool couldEnterSubFolder = true;
                 // Each case sets slot 2 to its final state, so a second run does not repeat the
                 // same write.
                 switch (memFolder.status[2])
@@ -331,10 +331,10 @@ namespace velveTo.Extentions
                         memFolder.status[2] = Syn_status.Deleted;
                         // The subtree is skipped because delFolder has already removed its
                         // children from the database.
-                        icouldIntoSubFolder = false;
+                        couldEnterSubFolder = false;
                         break;
                     case Syn_status.Deleted:
-                        icouldIntoSubFolder = false;
+                        couldEnterSubFolder = false;
                         break;
                     case Syn_status.Synchronized:
                         //nothing to do
@@ -344,7 +344,7 @@ namespace velveTo.Extentions
                 // only feed the progress text.
                 count_folder++;
                 Program.frmMain.updateProcessInfo("更新Firefox收藏夹：" + MultiUtils.generateProcessInfo(count_folder, count_bookmark));
-                if (icouldIntoSubFolder)
+                if (couldEnterSubFolder)
                 {
                     doUpdateData(memFolder, sqlite_connection);
                 }

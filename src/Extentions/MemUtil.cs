@@ -328,9 +328,9 @@ namespace velveTo.Extentions
                 updateAllStatus(childSubFolder, store_id, syn_status);
             }
             memPriFolder.status[(int)store_id] = syn_status;
-            foreach (MemBookmark childBookamrk in memPriFolder.bookmarks)
+            foreach (MemBookmark childBookmark in memPriFolder.bookmarks)
             {
-                childBookamrk.status[(int)store_id] = syn_status;
+                childBookmark.status[(int)store_id] = syn_status;
             }
         }
     }

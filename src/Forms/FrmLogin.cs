@@ -79,7 +79,7 @@ namespace velveTo.Forms
             Program.currentUser = user;
             try
             {
-                Configuration.savetLastUser(user.name);
+                Configuration.saveLastUser(user.name);
                 if (this.cb_rememberPasswd.Checked)
                     PasswordHelper.savePasswd(this.txtPassword.Text);
                 else

@@ -176,13 +176,13 @@ namespace velveTo.Forms
             if (tabControl_main.SelectedTab == tabPage_bookmark)
             {
                 bookmark_count.Visible = true;
-                status_seperator.Visible = true;
+                status_separator.Visible = true;
                 current_bkobj.Visible = true;
             }
             else
             {
                 bookmark_count.Visible = false;
-                status_seperator.Visible = false;
+                status_separator.Visible = false;
                 current_bkobj.Visible = false;
             }
         }

@@ -206,7 +206,7 @@ namespace velveTo.Forms
             this.btn_webgo = new System.Windows.Forms.ToolStripButton();
             this.statusStrip_main = new System.Windows.Forms.StatusStrip();
             this.thread_status = new System.Windows.Forms.ToolStripStatusLabel();
-            this.status_seperator = new System.Windows.Forms.ToolStripSeparator();
+            this.status_separator = new System.Windows.Forms.ToolStripSeparator();
             this.bookmark_count = new System.Windows.Forms.ToolStripStatusLabel();
             this.current_bkobj = new System.Windows.Forms.ToolStripStatusLabel();
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
@@ -2030,7 +2030,7 @@ namespace velveTo.Forms
             // 
             this.statusStrip_main.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.thread_status,
-            this.status_seperator,
+            this.status_separator,
             this.bookmark_count,
             this.current_bkobj});
             this.statusStrip_main.Location = new System.Drawing.Point(0, 578);
@@ -2045,10 +2045,10 @@ namespace velveTo.Forms
             this.thread_status.Size = new System.Drawing.Size(29, 17);
             this.thread_status.Text = "就绪";
             // 
-            // status_seperator
+            // status_separator
             // 
-            this.status_seperator.Name = "status_seperator";
-            this.status_seperator.Size = new System.Drawing.Size(6, 22);
+            this.status_separator.Name = "status_separator";
+            this.status_separator.Size = new System.Drawing.Size(6, 22);
             // 
             // bookmark_count
             // 
@@ -2407,7 +2407,7 @@ namespace velveTo.Forms
         private System.Windows.Forms.ToolStripButton btn_webgo;
         private System.Windows.Forms.StatusStrip statusStrip_main;
         private System.Windows.Forms.ToolStripStatusLabel thread_status;
-        private System.Windows.Forms.ToolStripSeparator status_seperator;
+        private System.Windows.Forms.ToolStripSeparator status_separator;
         private System.Windows.Forms.ToolStripStatusLabel bookmark_count;
         private System.Windows.Forms.ToolStripStatusLabel current_bkobj;
         private System.Windows.Forms.NotifyIcon notifyIcon;

@@ -533,7 +533,7 @@ namespace velveTo.Forms
             MemPriFolder parentFolder = (MemPriFolder)tn.Tag;
             for (int i = 0; i < MultiUtils.STORE_COUNT; i++) {
                 // Slots 0 to 3 are the remote, IE, Firefox and Chrome stores, matching
-                // displayOjbInfo's indexes. A folder marked for deletion in any store cannot take
+                // displayObjInfo's indexes. A folder marked for deletion in any store cannot take
                 // a new child.
                 if (parentFolder.status[i] == Syn_status.Need_Delete) {
                     MessageBox.Show(LanguageUtil.translate("不能在已经删除的文件夹下建立子文件夹"), LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -507,7 +507,7 @@ namespace velveTo.Public
         /// This writes only the file. The static lastUser field is left unchanged until the next
         /// load.
         /// </summary>
-        public static void savetLastUser(string username)
+        public static void saveLastUser(string username)
         {
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one

@@ -28,7 +28,7 @@ namespace velveTo.Public
 
         public static int TitleTextMaxLength = 60;
 
-        public static int CommReomte_Interval = 3000;
+        public static int CommRemote_Interval = 3000;
 
         public static int ProcessLocalMsg_Interval = 1000;
 
@@ -89,7 +89,7 @@ namespace velveTo.Public
             return version_string;
         }
 
-        public static Color getColorByStauts(Syn_status status)
+        public static Color getColorByStatus(Syn_status status)
         {
             switch (status)
             {

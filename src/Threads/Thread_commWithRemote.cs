@@ -115,7 +115,7 @@ namespace velveTo.Threads
 					Logger.log("Thread_commWithRemote released the mutex");
 				}
 
-				System.Threading.Thread.Sleep(MultiUtils.CommReomte_Interval);
+				System.Threading.Thread.Sleep(MultiUtils.CommRemote_Interval);
 			}
 			#endregion
 		}

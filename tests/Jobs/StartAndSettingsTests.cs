@@ -43,7 +43,7 @@ namespace velveTo.Tests.Jobs
             FrmMain oldMain = Program.frmMain;
             Program.currentUser = null;
             string oldKey = Program.key, name = TestApp.NewUserName("start"), shown = null;
-            Configuration.savetLastUser(name);
+            Configuration.saveLastUser(name);
             Configuration.setAutoLogin(false);
             ManualResetEvent answered = Dialogs.Expect<FrmLogin>(f => { shown = f.txtUserName.Text; TestApp.Get<Button>(f, "btn_cancel").PerformClick(); });
             Thread main = RunMain();
@@ -67,7 +67,7 @@ namespace velveTo.Tests.Jobs
                 Configuration.FFExePath = "/bin/sh"; Configuration.useFirefox = true; Configuration.myDefaultBrowser = Browser_type.Firefox;
                 Configuration.msgSendType = Msg_Send_Type.Ctrl_S; Configuration.hotkeys[0]._action = "new_note";
                 Configuration.saveToCfgFile();
-                Configuration.savetLastUser("ann");
+                Configuration.saveLastUser("ann");
                 Configuration.setAutoLogin(true);
                 Configuration.setLanguage("English");
                 Configuration.useRemote = true; Configuration.autoLoadFF = false; Configuration.useHotKey = true; Configuration.FFExePath = null;
