@@ -816,13 +816,13 @@ namespace velveTo.Forms
                         objdesc = objdesc + " " + LanguageUtil.translate("远程") + "[" + MultiUtils.getStatusDesc(folder.status[0]) + "]";
                     }
                     if (Configuration.useIE) {
-                        objdesc = objdesc + " IE[" + MultiUtils.getStatusDesc(folder.status[1]) + "]";
+                        objdesc = objdesc + " IE[" + MultiUtils.getStatusDesc(folder.status[(int)Store_ID.IE]) + "]";
                     }
                     if (Configuration.useFirefox) {
-                        objdesc = objdesc + " Firefox[" + MultiUtils.getStatusDesc(folder.status[2]) + "]";
+                        objdesc = objdesc + " Firefox[" + MultiUtils.getStatusDesc(folder.status[(int)Store_ID.Firefox]) + "]";
                     }
                     if (Configuration.useChrome) {
-                        objdesc = objdesc + " Chrome[" + MultiUtils.getStatusDesc(folder.status[3]) + "]";
+                        objdesc = objdesc + " Chrome[" + MultiUtils.getStatusDesc(folder.status[(int)Store_ID.Chrome]) + "]";
                     }
                     this.current_bkobj.Text = objdesc;
                     this.txt_objName.Text = folder.data.name;
@@ -847,13 +847,13 @@ namespace velveTo.Forms
                             objdesc = objdesc + " " + LanguageUtil.translate("远程") + "[" + MultiUtils.getStatusDesc(folder.status[0]) + "]";
                         }
                         if (Configuration.useIE) {
-                            objdesc = objdesc + " IE[" + MultiUtils.getStatusDesc(folder.status[1]) + "]";
+                            objdesc = objdesc + " IE[" + MultiUtils.getStatusDesc(folder.status[(int)Store_ID.IE]) + "]";
                         }
                         if (Configuration.useFirefox) {
-                            objdesc = objdesc + " Firefox[" + MultiUtils.getStatusDesc(folder.status[2]) + "]";
+                            objdesc = objdesc + " Firefox[" + MultiUtils.getStatusDesc(folder.status[(int)Store_ID.Firefox]) + "]";
                         }
                         if (Configuration.useChrome) {
-                            objdesc = objdesc + " Chrome[" + MultiUtils.getStatusDesc(folder.status[3]) + "]";
+                            objdesc = objdesc + " Chrome[" + MultiUtils.getStatusDesc(folder.status[(int)Store_ID.Chrome]) + "]";
                         }
                         this.current_bkobj.Text = objdesc;
                         this.txt_objName.Text = folder.data.name;
@@ -869,13 +869,13 @@ namespace velveTo.Forms
                             objdesc = objdesc + " " + LanguageUtil.translate("远程") + "[" + MultiUtils.getStatusDesc(bookmark.status[0]) + "]";
                         }
                         if (Configuration.useIE) {
-                            objdesc = objdesc + " IE[" + MultiUtils.getStatusDesc(bookmark.status[1]) + "]";
+                            objdesc = objdesc + " IE[" + MultiUtils.getStatusDesc(bookmark.status[(int)Store_ID.IE]) + "]";
                         }
                         if (Configuration.useFirefox) {
-                            objdesc = objdesc + " Firefox[" + MultiUtils.getStatusDesc(bookmark.status[2]) + "]";
+                            objdesc = objdesc + " Firefox[" + MultiUtils.getStatusDesc(bookmark.status[(int)Store_ID.Firefox]) + "]";
                         }
                         if (Configuration.useChrome) {
-                            objdesc = objdesc + " Chrome[" + MultiUtils.getStatusDesc(bookmark.status[3]) + "]";
+                            objdesc = objdesc + " Chrome[" + MultiUtils.getStatusDesc(bookmark.status[(int)Store_ID.Chrome]) + "]";
                         }
                         this.current_bkobj.Text = objdesc;
                         this.txt_objName.Text = bookmark._data.name;
