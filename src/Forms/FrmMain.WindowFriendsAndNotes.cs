@@ -14,6 +14,7 @@ using velveTo.Threads;
 using velveTo.Entity;
 using velveTo.Public;
 using velveTo.MemEntity;
+using velveTo.DataEntity;
 using System.Web;
 
 
@@ -607,7 +608,7 @@ namespace velveTo.Forms
                 {
                     MessageBox.Show(user.name + LanguageUtil.translate("拒绝了您的添加好友请求"), LanguageUtil.translate("提示"));
                 }
-                else if (localMsg._msg.type == 4)
+                else if (localMsg._msg.type == (int)MsgType.Common)
                 {
                     FrmChat chatform = this.findChatForm(localMsg._msg.sender_id);
                     if (chatform == null)
