@@ -494,7 +494,7 @@ namespace velveTo.Forms
             Graphics graphic = Graphics.FromImage(bitmap);
             graphic.DrawImage(imageList.Images[0], 0, 0);
             SolidBrush brush = new SolidBrush(tv_bookmarkNav.ForeColor);
-            graphic.DrawString(dragNode.Text, tv_bookmarkNav.Font, brush, (float)tv_bookmarkNav.Indent, 1.0f);
+            graphic.DrawString(dragNode.Text, tv_bookmarkNav.Font, brush, tv_bookmarkNav.Indent, 1.0f);
             brush.Dispose();
             graphic.Dispose();
             imageListDrag.Images.Add(bitmap);
@@ -700,7 +700,7 @@ namespace velveTo.Forms
             }
             Point formP = new Point(e.X, e.Y);
             Point p = lv_bookmark.PointToClient(formP);
-            ListViewItem lvi = (ListViewItem)this.lv_bookmark.GetItemAt(p.X, p.Y);
+            ListViewItem lvi = this.lv_bookmark.GetItemAt(p.X, p.Y);
             // Only a folder item can take a drop. Dropping on a bookmark or on empty space does
             // nothing.
             if (lvi == null || (lvi.Tag.GetType() == typeof(MemBookmark)))

@@ -343,7 +343,7 @@ namespace velveTo.Forms
                 Program.frmMain.Invoke(new refreshRssNavTreeHandler(refreshRssNavTree), new object[] { myRssGroups, pubRssGroups });
             }
             else {
-                Font nodeFont = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, ((Byte)(134)));
+                Font nodeFont = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
                 this.tv_rss.Nodes.Clear();
 
                 if (myRssGroups != null) {
