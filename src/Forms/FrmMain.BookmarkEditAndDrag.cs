@@ -489,8 +489,7 @@ namespace velveTo.Forms
             // indent so the icon fits before the text. For example, a node 80 pixels wide with a
             // 19-pixel indent gives a 99-pixel image.
             imageListDrag.ImageSize = new Size(dragNode.Bounds.Size.Width + tv_bookmarkNav.Indent, dragNode.Bounds.Height);
-            Rectangle rectBounds = dragNode.Bounds;
-            Bitmap bitmap = new Bitmap(rectBounds.Width + tv_bookmarkNav.Indent, dragNode.Bounds.Height);
+            Bitmap bitmap = new Bitmap(dragNode.Bounds.Width + tv_bookmarkNav.Indent, dragNode.Bounds.Height);
             Graphics graphic = Graphics.FromImage(bitmap);
             graphic.DrawImage(imageList.Images[0], 0, 0);
             SolidBrush brush = new SolidBrush(tv_bookmarkNav.ForeColor);
@@ -515,8 +514,7 @@ namespace velveTo.Forms
 
         private void tvPriFolder_DragOver(object sender, DragEventArgs e)
         {
-            Point formP = new Point(e.X, e.Y);
-            Point p = tv_bookmarkNav.PointToClient(formP);
+            Point p = tv_bookmarkNav.PointToClient(new Point(e.X, e.Y));
             XMUtils.Utils.APIWrapper.ImageList_DragMove(p.X, p.Y);
 
             TreeNode dropNode = this.tv_bookmarkNav.GetNodeAt(this.tv_bookmarkNav.PointToClient(new Point(e.X, e.Y)));
@@ -698,8 +696,7 @@ namespace velveTo.Forms
             {
                 return;
             }
-            Point formP = new Point(e.X, e.Y);
-            Point p = lv_bookmark.PointToClient(formP);
+            Point p = lv_bookmark.PointToClient(new Point(e.X, e.Y));
             ListViewItem lvi = this.lv_bookmark.GetItemAt(p.X, p.Y);
             // Only a folder item can take a drop. Dropping on a bookmark or on empty space does
             // nothing.

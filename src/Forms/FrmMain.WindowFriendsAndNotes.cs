@@ -212,8 +212,7 @@ namespace velveTo.Forms
 
         private void mi_about_Click(object sender, EventArgs e)
         {
-            FrmAbout about = new FrmAbout();
-            about.ShowDialog(this);
+            new FrmAbout().ShowDialog(this);
         }
 
         private void FrmMain_SizeChanged(object sender, EventArgs e)

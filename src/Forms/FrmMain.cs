@@ -417,12 +417,10 @@ namespace velveTo.Forms
                     // either way.
                     if (rssNode == this.tv_rss.SelectedNode) {
                         this.lv_rss.Items.Clear();
-                        XmlDocument xmlDoc = memRss._xmldoc;
-                        XmlElement root = xmlDoc.DocumentElement;
+                        XmlElement root = memRss._xmldoc.DocumentElement;
                         this.txt_channelName.Tag = memRss;
                         this.txt_channelName.Text = root.GetAttribute("title");
-                        XmlNodeList xmlnl = root.SelectNodes("/root/item");
-                        foreach (XmlNode xn in xmlnl) {
+                        foreach (XmlNode xn in root.SelectNodes("/root/item")) {
                             ListViewItem lvi = new ListViewItem("");
                             lvi.SubItems.Add(XmlUtil.getNodeValue(xn, "title"));
                             // Ages under one day show as hours and minutes. For example, an age of
