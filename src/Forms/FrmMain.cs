@@ -547,7 +547,7 @@ namespace velveTo.Forms
             // is case-sensitive.
             while (true) {
                 flg = true;
-                foreach (MemPriFolder folder in ((MemPriFolder)tn.Tag).subFolders) {
+                foreach (MemPriFolder folder in parentFolder.subFolders) {
                     if (folder.data.name == folderName) {
                         flg = false;
                         break;
@@ -565,17 +565,17 @@ namespace velveTo.Forms
             pf.name = folderName;
             // The root wrapper has no data, so a folder made directly under the root gets a null
             // parent id.
-            if (((MemPriFolder)tn.Tag).data != null) {
-                pf.pid = ((MemPriFolder)tn.Tag).data.id;
+            if (parentFolder.data != null) {
+                pf.pid = parentFolder.data.id;
             }
             else {
                 pf.pid = null;
             }
 
-            MemPriFolder newMemFolder = new MemPriFolder((MemPriFolder)tn.Tag);
+            MemPriFolder newMemFolder = new MemPriFolder(parentFolder);
             newMemFolder.data = pf;
             //新文件夹加在后面
-            ((MemPriFolder)tn.Tag).subFolders.Add(newMemFolder);
+            parentFolder.subFolders.Add(newMemFolder);
             // The new folder exists in no store yet, so every store slot starts as Need_New and
             // the next sync creates it everywhere.
             for (int i = 0; i < MultiUtils.STORE_COUNT; i++) {
