@@ -26,12 +26,12 @@ namespace velveTo.Forms
         
         private void lvBookmark_DragOver(object sender, DragEventArgs e)
         {
-            Point point4 = lv_bookmark.PointToClient(new Point(e.X, e.Y));
+            Point clientPoint = lv_bookmark.PointToClient(new Point(e.X, e.Y));
             // The drag image is positioned relative to the list view. The toolbar height is added
             // because the drag image is anchored to a surface that includes the toolbar above the
             // list. Without it the ghost image would sit above the cursor by that height.
-            APIWrapper.ImageList_DragMove(point4.X - lv_bookmark.Left, point4.Y - lv_bookmark.Top + tb_bookmark.Height);
-            ListViewItem itemAt = this.lv_bookmark.GetItemAt(point4.X, point4.Y);
+            APIWrapper.ImageList_DragMove(clientPoint.X - lv_bookmark.Left, clientPoint.Y - lv_bookmark.Top + tb_bookmark.Height);
+            ListViewItem itemAt = this.lv_bookmark.GetItemAt(clientPoint.X, clientPoint.Y);
             // Dropping is allowed only onto an existing item. Empty space in the list gives no
             // drop effect.
             if (itemAt == null)
@@ -78,15 +78,15 @@ namespace velveTo.Forms
             {
                 //get name dependency
                 List<string> nameDependency = new List<string>();
-                MemPriFolder temp=folder;
+                MemPriFolder current=folder;
                 // The climb stops at the node whose data is null, treated as the root. That root
                 // contributes no name, so the walk starts from the tree's first root node instead.
                 // The list is built leaf-first. A folder nested as root > A > B yields ["B","A"]
                 // and is walked from index 1 down to 0.
-                while (temp.data!=null)
+                while (current.data!=null)
                 {
-                    nameDependency.Add(temp.data.name);
-                    temp = temp.parent;
+                    nameDependency.Add(current.data.name);
+                    current = current.parent;
                 }
 
                 //find corresponding tree node
@@ -490,17 +490,17 @@ namespace velveTo.Forms
                     DialogResult confirmResult = frm.ShowDialog(this);
                     if (confirmResult == DialogResult.OK)
                     {
-                        obbeRa.Message initmsg = new obbeRa.Message();
-                        initmsg.sender_id = Program.currentUser.id;
-                        initmsg.target_id = localMsg._msg.sender_id;
+                        obbeRa.Message acceptReply = new obbeRa.Message();
+                        acceptReply.sender_id = Program.currentUser.id;
+                        acceptReply.target_id = localMsg._msg.sender_id;
                         // Accepting sends type 2 and rejecting sends type 3. Cancelling the dialog
                         // sends nothing, but the message is still deleted below.
-                        initmsg.type = 2;
-                        initmsg.create_time = DateTime.Now;
-                        initmsg.content = localMsg._msg.content;
+                        acceptReply.type = 2;
+                        acceptReply.create_time = DateTime.Now;
+                        acceptReply.content = localMsg._msg.content;
                         try
                         {
-                            Program.getProxy().addMessageAsync(initmsg, Program.key, new object());
+                            Program.getProxy().addMessageAsync(acceptReply, Program.key, new object());
                             // Adding the requester back is optional. It goes into the group picked
                             // in the dialog, and the node is added once the server returns the id.
                             if (frm.cb_addFriend.Checked)
@@ -521,19 +521,19 @@ namespace velveTo.Forms
                     }
                     else if (confirmResult == DialogResult.No)
                     {
-                        obbeRa.Message message2 = new obbeRa.Message();
-                        message2.sender_id = Program.currentUser.id;
-                        message2.target_id = localMsg._msg.sender_id;
-                        message2.type = 3;
-                        message2.create_time = DateTime.Now;
-                        message2.content = localMsg._msg.content;
+                        obbeRa.Message rejectReply = new obbeRa.Message();
+                        rejectReply.sender_id = Program.currentUser.id;
+                        rejectReply.target_id = localMsg._msg.sender_id;
+                        rejectReply.type = 3;
+                        rejectReply.create_time = DateTime.Now;
+                        rejectReply.content = localMsg._msg.content;
                         try
                         {
-                            Program.getProxy().addMessageAsync(message2, Program.key, new object());
+                            Program.getProxy().addMessageAsync(rejectReply, Program.key, new object());
                         }
-                        catch (Exception exception2)
+                        catch (Exception exception)
                         {
-                            Logger.log(exception2.Message);
+                            Logger.log(exception.Message);
                         }
                     }
                 }
@@ -589,18 +589,18 @@ namespace velveTo.Forms
                                 {
                                     content += "(" + info.friend.status.Trim() + ")";
                                 }
-                                TreeNode sNode = new TreeNode(content);
-                                sNode.Tag = info;
-                                sNode.ImageIndex = 2;
-                                sNode.SelectedImageIndex = 2;
-                                node.Nodes.Add(sNode);
+                                TreeNode friendNode = new TreeNode(content);
+                                friendNode.Tag = info;
+                                friendNode.ImageIndex = 2;
+                                friendNode.SelectedImageIndex = 2;
+                                node.Nodes.Add(friendNode);
                                 break;
                             }
                         }
                     }
-                    catch (Exception exception3)
+                    catch (Exception exception)
                     {
-                        Logger.log(exception3.Message);
+                        Logger.log(exception.Message);
                     }
                 }
                 else if (localMsg._msg.type == 3)
@@ -733,8 +733,8 @@ namespace velveTo.Forms
                 Thread_loadTopicsByTime thread_loadTopics = new Thread_loadTopicsByTime(fInfo.friend_id, start, end);                
                 MiscUtil.startThread(m_thdSub_loadFriendTopics, thread_loadTopics.run);
                 //获取分享的收藏夹
-                Thread_loadFriendSharedBookmarks thread_load = new Thread_loadFriendSharedBookmarks(fInfo.friend_id);
-                MiscUtil.startThread(m_thdSub_loadFriendSharedBKs, thread_load.run);
+                Thread_loadFriendSharedBookmarks thread_loadSharedBookmarks = new Thread_loadFriendSharedBookmarks(fInfo.friend_id);
+                MiscUtil.startThread(m_thdSub_loadFriendSharedBKs, thread_loadSharedBookmarks.run);
             }
         }
 

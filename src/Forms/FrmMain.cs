@@ -315,20 +315,20 @@ namespace velveTo.Forms
                     fgNode.SelectedImageIndex = 0;//显示快捷面板图标
                     fgNode.Tag = fg;
                     this.tv_friends.Nodes.Add(fgNode);
-                    foreach (FriendInfo fir in fg.friendInfos)
+                    foreach (FriendInfo friendInfo in fg.friendInfos)
                     {
-                        if (fir.friend != null) {
-                            string userdesc = fir.remark;
-                            if (fir.friend.status.Trim() != "") {
-                                userdesc += "(" + fir.friend.status.Trim() + ")";
+                        if (friendInfo.friend != null) {
+                            string userdesc = friendInfo.remark;
+                            if (friendInfo.friend.status.Trim() != "") {
+                                userdesc += "(" + friendInfo.friend.status.Trim() + ")";
                             }
-                            System.Windows.Forms.TreeNode firNode = new System.Windows.Forms.TreeNode(userdesc);
-                            firNode.Tag = fir;
-                            firNode.ImageIndex = 2;        //显示个人图标
-                            firNode.SelectedImageIndex = 2;//显示个人图标
-                            fgNode.Nodes.Add(firNode);
-                            BufferManager.UniqueInstance.friendInfos.Add(fir);
-                            BufferManager.UniqueInstance.bufferUser(fir.friend);
+                            System.Windows.Forms.TreeNode friendNode = new System.Windows.Forms.TreeNode(userdesc);
+                            friendNode.Tag = friendInfo;
+                            friendNode.ImageIndex = 2;        //显示个人图标
+                            friendNode.SelectedImageIndex = 2;//显示个人图标
+                            fgNode.Nodes.Add(friendNode);
+                            BufferManager.UniqueInstance.friendInfos.Add(friendInfo);
+                            BufferManager.UniqueInstance.bufferUser(friendInfo.friend);
                         }
                     }
                 }
@@ -540,24 +540,24 @@ namespace velveTo.Forms
             }
 
             string folderName = MultiUtils.DEFAULT_FOLDER_NAME;
-            int i2 = 1;
-            bool flg = false;
+            int suffix = 1;
+            bool nameFree = false;
             // Looks for the first free name among siblings. For example, if "X" and "X (1)" exist,
             // the loop settles on "X (2)". Only direct subfolders are compared, and the comparison
             // is case-sensitive.
             while (true) {
-                flg = true;
+                nameFree = true;
                 foreach (MemPriFolder folder in parentFolder.subFolders) {
                     if (folder.data.name == folderName) {
-                        flg = false;
+                        nameFree = false;
                         break;
                     }
                 }
-                if (flg) {
+                if (nameFree) {
                     break;
                 }
-                folderName = MultiUtils.DEFAULT_FOLDER_NAME + " (" + i2.ToString() + ")";
-                i2++;
+                folderName = MultiUtils.DEFAULT_FOLDER_NAME + " (" + suffix.ToString() + ")";
+                suffix++;
             }
 
             PrivateFolder pf = new PrivateFolder();
@@ -892,50 +892,50 @@ namespace velveTo.Forms
 
         private void mi_openWithIE_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem lvi2 in lv_bookmark.SelectedItems) {
+            foreach (ListViewItem lvi in lv_bookmark.SelectedItems) {
                 // The loop returns at the first selected row that is not a bookmark. Bookmarks
                 // after a folder in the selection are not opened.
-                if (lvi2.Tag.GetType() != typeof(MemBookmark)) {
+                if (lvi.Tag.GetType() != typeof(MemBookmark)) {
                     return;
                 }
                 else {
-                    APIWrapper.WinExec(Configuration.IEExePath + " " + quoteUrlArg(((MemBookmark)lvi2.Tag)._data.url), 5);
+                    APIWrapper.WinExec(Configuration.IEExePath + " " + quoteUrlArg(((MemBookmark)lvi.Tag)._data.url), 5);
                 }
             }
         }
 
         private void mi_openWithFF_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem lvi2 in lv_bookmark.SelectedItems) {
-                if (lvi2.Tag.GetType() != typeof(MemBookmark)) {
+            foreach (ListViewItem lvi in lv_bookmark.SelectedItems) {
+                if (lvi.Tag.GetType() != typeof(MemBookmark)) {
                     return;
                 }
                 else {
-                    APIWrapper.WinExec(Configuration.FFExePath + " " + quoteUrlArg(((MemBookmark)lvi2.Tag)._data.url), 5);
+                    APIWrapper.WinExec(Configuration.FFExePath + " " + quoteUrlArg(((MemBookmark)lvi.Tag)._data.url), 5);
                 }
             }
         }
 
         private void mi_openWithChrome_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem lvi2 in lv_bookmark.SelectedItems) {
-                if (lvi2.Tag.GetType() != typeof(MemBookmark)) {
+            foreach (ListViewItem lvi in lv_bookmark.SelectedItems) {
+                if (lvi.Tag.GetType() != typeof(MemBookmark)) {
                     return;
                 }
                 else {
-                    APIWrapper.WinExec(Configuration.chromeExePath + " " + quoteUrlArg(((MemBookmark)lvi2.Tag)._data.url), 5);
+                    APIWrapper.WinExec(Configuration.chromeExePath + " " + quoteUrlArg(((MemBookmark)lvi.Tag)._data.url), 5);
                 }
             }
         }
 
         private void mi_openWithSysDefault_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem lvi2 in lv_bookmark.SelectedItems) {
-                if (lvi2.Tag.GetType() != typeof(MemBookmark)) {
+            foreach (ListViewItem lvi in lv_bookmark.SelectedItems) {
+                if (lvi.Tag.GetType() != typeof(MemBookmark)) {
                     return;
                 }
                 else {
-                    string url = ((MemBookmark)lvi2.Tag)._data.url;
+                    string url = ((MemBookmark)lvi.Tag)._data.url;
                     if (!isShellOpenableUrl(url)) {
                         MessageBox.Show(LanguageUtil.translate("打开书签失败，请检查数据"), LanguageUtil.translate("提示"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // A bad URL skips only that row, and the rest of the selection still
