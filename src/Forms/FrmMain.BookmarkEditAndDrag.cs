@@ -527,12 +527,12 @@ namespace velveTo.Forms
             // The drag image is hidden while the selection moves and shown again afterwards, so
             // the tree can repaint beneath it without leaving trails. This is done only when the
             // hovered node changes, to avoid repainting on every mouse move.
-            if (this.tempDropNode != dropNode)
+            if (this.lastDropNode != dropNode)
             {
                 XMUtils.Utils.APIWrapper.ImageList_DragShowNolock(false);
                 this.tv_bookmarkNav.SelectedNode = dropNode;
                 XMUtils.Utils.APIWrapper.ImageList_DragShowNolock(true);
-                this.tempDropNode = dropNode;
+                this.lastDropNode = dropNode;
             }
             // Climbs from the node under the cursor to the root. If the dragged node appears as
             // any ancestor, the drop would put a folder inside its own subtree, so the drop is

@@ -328,15 +328,15 @@ namespace velveTo.Forms
         {
             // Each tick toggles between the online and blank icons, which makes the tray icon
             // blink.
-            if (this.m_blink_flag)
+            if (this.m_blinkNextOnline)
             {
                 this.notifyIcon.Icon = this.m_IconOnline;
-                this.m_blink_flag = false;
+                this.m_blinkNextOnline = false;
             }
             else
             {
                 this.notifyIcon.Icon = this.m_IconBlank;
-                this.m_blink_flag = true;
+                this.m_blinkNextOnline = true;
             }
         }
 

@@ -28,13 +28,13 @@ namespace velveTo.Forms
         public bool m_isOffLineUse;
         public bool m_isUserOnline;
         private bool m_closeWnd;
-        private bool m_blink_flag;
+        private bool m_blinkNextOnline;
         private bool runningFullScreenApp;
         private bool dontBotherMe;
         private int uCallBackMsg;
         private object selectedObj;
         private TreeNode dragNode;
-        private TreeNode tempDropNode;
+        private TreeNode lastDropNode;
         private List<ListViewItem> dragItems;
         private Icon m_IconOnline;
         private Icon m_IconOffline;
