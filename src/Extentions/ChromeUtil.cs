@@ -98,7 +98,7 @@ namespace velveTo.Extentions
                         if (memPriFolder.data.name == folder_child.name)
                         {
                             memPriFolder_exist = memPriFolder;
-                            memPriFolder_exist.status[3] = Enum.Syn_status.Synchronized;
+                            memPriFolder_exist.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                             break;
                         }
                     }
@@ -116,7 +116,7 @@ namespace velveTo.Extentions
                         {
                             memPriFolder_exist.status[i] = Enum.Syn_status.Need_New;
                         }
-                        memPriFolder_exist.status[3] = Enum.Syn_status.Synchronized;
+                        memPriFolder_exist.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                         parentMemFolder.subFolders.Add(memPriFolder_exist);
                     }
                     count_folder++;
@@ -135,7 +135,7 @@ namespace velveTo.Extentions
                         if (memBookmark._data.name == url_child)
                         {
                             memBookmark_exist = memBookmark;
-                            memBookmark_exist.status[3] = Enum.Syn_status.Synchronized;
+                            memBookmark_exist.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                             break;
                         }
                     }
@@ -151,7 +151,7 @@ namespace velveTo.Extentions
                         {
                             memBookmark_exist.status[i] = Enum.Syn_status.Need_New;
                         }
-                        memBookmark_exist.status[3] = Enum.Syn_status.Synchronized;
+                        memBookmark_exist.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                         parentMemFolder.bookmarks.Add(memBookmark_exist);
                     }
                     memBookmark_exist.Chrome_traceRoute = getTraceRouteOfBookmark(memBookmark_exist);
@@ -200,13 +200,13 @@ namespace velveTo.Extentions
                 List<string> traceRoute = null;
                 bool needLoopChildren = true;
 
-                switch (subFolder.status[3])
+                switch (subFolder.status[(int)Enum.Store_ID.Chrome])
                 {
                     case Enum.Syn_status.Need_New:
                         traceRoute = getTraceRouteOfFolder(subFolder);
                         createFolderIfNotExist(traceRoute, bookmark_bar);
                         subFolder.Chrome_traceRoute = getTraceRouteOfFolder(subFolder);
-                        subFolder.status[3] = Enum.Syn_status.Synchronized;
+                        subFolder.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                         break;
                     case Enum.Syn_status.Need_Update:
                         // Chrome_traceRoute holds where the folder was last written to Chrome,
@@ -228,7 +228,7 @@ namespace velveTo.Extentions
                         while (top.parent != null) top = top.parent;
                         reRoute(top, subFolder.Chrome_traceRoute, traceRoute);
                         subFolder.Chrome_traceRoute = traceRoute;
-                        subFolder.status[3] = Enum.Syn_status.Synchronized;
+                        subFolder.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                         break;
                     case Enum.Syn_status.Need_Delete:
                         if (subFolder.Chrome_traceRoute != null)
@@ -249,7 +249,7 @@ namespace velveTo.Extentions
                             // pass skips the lookup.
                             subFolder.Chrome_traceRoute = null;
                         }
-                        subFolder.status[3] = Enum.Syn_status.Deleted;
+                        subFolder.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Deleted;
                         // The folder's Chrome subtree was removed together with it, so its
                         // children need no separate handling.
                         needLoopChildren = false;
@@ -276,13 +276,13 @@ namespace velveTo.Extentions
                 FolderOrUrl bookmark_exist = null;
                 List<string> traceRoute = null;
 
-                switch (memBookmark.status[3])
+                switch (memBookmark.status[(int)Enum.Store_ID.Chrome])
                 {
                     case Enum.Syn_status.Need_New:
                         traceRoute = getTraceRouteOfBookmark(memBookmark);
                         createBookmarkIfNotExist(traceRoute, memBookmark._data, bookmark_bar);
                         memBookmark.Chrome_traceRoute = traceRoute;
-                        memBookmark.status[3] = Enum.Syn_status.Synchronized;
+                        memBookmark.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                         break;
                     case Enum.Syn_status.Need_Update:
                         bookmark_exist = getBookmarkFromTraceRoute(memBookmark.Chrome_traceRoute, bookmark_bar);
@@ -297,7 +297,7 @@ namespace velveTo.Extentions
                             moveBookmark(memBookmark.Chrome_traceRoute, traceRoute, memBookmark._data, bookmark_bar);
                         }
                         memBookmark.Chrome_traceRoute = traceRoute;
-                        memBookmark.status[3] = Enum.Syn_status.Synchronized;
+                        memBookmark.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
                         break;
                     case Enum.Syn_status.Need_Delete:
                         if (memBookmark.Chrome_traceRoute != null)
@@ -315,7 +315,7 @@ namespace velveTo.Extentions
                         // The route is cleared even when no Chrome node was found, so the bookmark
                         // ends up as Deleted either way.
                         memBookmark.Chrome_traceRoute = null;
-                        memBookmark.status[3] = Enum.Syn_status.Deleted;
+                        memBookmark.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Deleted;
                         break;
                     case Enum.Syn_status.Synchronized:
                         break;

@@ -163,7 +163,7 @@ namespace velveTo.Extentions
                                 // Slot 2 of status is the one this class reads and writes. A
                                 // folder found here is marked as already matching Firefox, and its
                                 // Firefox row id is recorded for later updates.
-                                memFolder_temp.status[2] = Syn_status.Synchronized;
+                                memFolder_temp.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                                 memFolder = memFolder_temp;
                                 memFolder.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
                                 break;
@@ -184,7 +184,7 @@ namespace velveTo.Extentions
                             {
                                 memFolder.status[i] = Syn_status.Need_New;
                             }
-                            memFolder.status[2] = Syn_status.Synchronized;
+                            memFolder.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                             memFolder.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
                             parentMemFolder.subFolders.Add(memFolder);
                         }
@@ -208,7 +208,7 @@ namespace velveTo.Extentions
                             {
                                 membk = membk_temp;
                                 membk.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
-                                membk.status[2] = Syn_status.Synchronized;
+                                membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                                 break;
                             }
                         }
@@ -232,7 +232,7 @@ namespace velveTo.Extentions
                             {
                                 membk.status[i] = Syn_status.Need_New;
                             }
-                            membk.status[2] = Syn_status.Synchronized;
+                            membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                             membk.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
                             parentMemFolder.bookmarks.Add(membk);
                         }
@@ -310,25 +310,25 @@ namespace velveTo.Extentions
                 bool couldEnterSubFolder = true;
                 // Each case sets slot 2 to its final state, so a second run does not repeat the
                 // same write.
-                switch (memFolder.status[2])
+                switch (memFolder.status[(int)Store_ID.Firefox])
                 {
                     case Syn_status.Need_New:
                         // A new folder is found or created under the parent's Firefox id. The
                         // parent must already have a Firefox id, so parents are handled before
                         // their subfolders in this walk.
                         memFolder.Firefox_innerID = getOrCreateFolder(memFolder.data.name, parentMemFolder.Firefox_innerID, sqlite_connection);
-                        memFolder.status[2] = Syn_status.Synchronized;
+                        memFolder.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         updateFolder(memFolder.Firefox_innerID, parentMemFolder.Firefox_innerID, memFolder.data.name, sqlite_connection);
-                        memFolder.status[2] = Syn_status.Synchronized;
+                        memFolder.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         delFolder(memFolder.Firefox_innerID, sqlite_connection);
                         // After a delete the id is set to -1. delFolder and delBookmark return at
                         // once for -1, so a second delete does nothing.
                         memFolder.Firefox_innerID = -1;
-                        memFolder.status[2] = Syn_status.Deleted;
+                        memFolder.status[(int)Store_ID.Firefox] = Syn_status.Deleted;
                         // The subtree is skipped because delFolder has already removed its
                         // children from the database.
                         couldEnterSubFolder = false;
@@ -352,22 +352,22 @@ namespace velveTo.Extentions
 
             foreach (MemBookmark membk in parentMemFolder.bookmarks)
             {
-                switch (membk.status[2])
+                switch (membk.status[(int)Store_ID.Firefox])
                 {
                     case Syn_status.Need_New:
                         // If a bookmark with the same title already exists in the target folder,
                         // it is reused and only its place link is changed.
                         membk.Firefox_innerID = getOrCreateBookmark(membk._data.name, membk._data.url, parentMemFolder.Firefox_innerID, sqlite_connection);
-                        membk.status[2] = Syn_status.Synchronized;
+                        membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         updateBookmark(membk.Firefox_innerID, parentMemFolder.Firefox_innerID, membk._data.name, membk._data.url, sqlite_connection);
-                        membk.status[2] = Syn_status.Synchronized;
+                        membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         delBookmark(membk.Firefox_innerID, sqlite_connection);
                         membk.Firefox_innerID = -1;
-                        membk.status[2] = Syn_status.Deleted;
+                        membk.status[(int)Store_ID.Firefox] = Syn_status.Deleted;
                         break;
                     case Syn_status.Synchronized:
                         //nothing to do

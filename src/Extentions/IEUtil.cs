@@ -96,7 +96,7 @@ namespace velveTo.Extentions
                         mSubFolder = memSubFolder;
                         // Slot 1 of status is the IE store; only that slot is marked synchronized,
                         // so other stores keep whatever state they already had.
-                        mSubFolder.status[1] = Syn_status.Synchronized;
+                        mSubFolder.status[(int)Store_ID.IE] = Syn_status.Synchronized;
                         break;
                     }
                 }
@@ -116,7 +116,7 @@ namespace velveTo.Extentions
                     {
                         mSubFolder.status[i] = Syn_status.Need_New;
                     }
-                    mSubFolder.status[1] = Syn_status.Synchronized;
+                    mSubFolder.status[(int)Store_ID.IE] = Syn_status.Synchronized;
 
                     parentMemFolder.subFolders.Add(mSubFolder);
                 }
@@ -158,7 +158,7 @@ namespace velveTo.Extentions
                     if (memBookmarkItor._data.name == currentName)
                     {
                         memBookmark = memBookmarkItor;
-                        memBookmark.status[1] = Syn_status.Synchronized;
+                        memBookmark.status[(int)Store_ID.IE] = Syn_status.Synchronized;
                         break;
                     }
                 }
@@ -180,7 +180,7 @@ namespace velveTo.Extentions
                     {
                         memBookmark.status[i] = Syn_status.Need_New;
                     }
-                    memBookmark.status[1] = Syn_status.Synchronized;
+                    memBookmark.status[(int)Store_ID.IE] = Syn_status.Synchronized;
 
                     parentMemFolder.bookmarks.Add(memBookmark);
                 }
@@ -293,7 +293,7 @@ namespace velveTo.Extentions
 
                 // Only the IE slot drives this switch. Each branch that writes to disk leaves the
                 // item Synchronized or Deleted, so running it again does nothing.
-                switch (folder.status[1])
+                switch (folder.status[(int)Store_ID.IE])
                 {
                     case Syn_status.Need_New:
                         dir = new DirectoryInfo(getDiskFullName(folder));
@@ -302,7 +302,7 @@ namespace velveTo.Extentions
                             dir.Create();
                         }
                         folder.IE_fullName = dir.FullName;
-                        folder.status[1] = Syn_status.Synchronized;
+                        folder.status[(int)Store_ID.IE] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         oldDir = new DirectoryInfo(folder.IE_fullName);
@@ -319,7 +319,7 @@ namespace velveTo.Extentions
                             oldDir.MoveTo(dir.FullName);
                         }
                         folder.IE_fullName = dir.FullName;
-                        folder.status[1] = Syn_status.Synchronized;
+                        folder.status[(int)Store_ID.IE] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         //必须判定是否已存在。如果服务器中已经不存在，却要求删除本地，该咋办？跳过不判定了
@@ -336,7 +336,7 @@ namespace velveTo.Extentions
                             folder.IE_fullName = null; //设为空值
                         }
 
-                        folder.status[1] = Syn_status.Deleted;
+                        folder.status[(int)Store_ID.IE] = Syn_status.Deleted;
 
                         toForeachSubFolder = false;
                         break;
@@ -370,7 +370,7 @@ namespace velveTo.Extentions
                 FileInfo file = null;
                 FileInfo oldFile = null;
 
-                switch (bookmark.status[1])
+                switch (bookmark.status[(int)Store_ID.IE])
                 {
                     case Syn_status.Need_New:
                         file = new FileInfo(getDiskFullName(bookmark));
@@ -383,7 +383,7 @@ namespace velveTo.Extentions
                         }
                         APIWrapper.WritePrivateProfileString("InternetShortcut", "URL", bookmark._data.url, file.FullName);
                         bookmark.IE_fullName = file.FullName;
-                        bookmark.status[1] = Syn_status.Synchronized;
+                        bookmark.status[(int)Store_ID.IE] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         oldFile = new FileInfo(bookmark.IE_fullName);
@@ -404,7 +404,7 @@ namespace velveTo.Extentions
                         // edits reach the shortcut.
                         APIWrapper.WritePrivateProfileString("InternetShortcut", "URL", bookmark._data.url, file.FullName);
                         bookmark.IE_fullName = file.FullName;
-                        bookmark.status[1] = Syn_status.Synchronized;
+                        bookmark.status[(int)Store_ID.IE] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         //必须判定是否已存在。
@@ -418,7 +418,7 @@ namespace velveTo.Extentions
                             bookmark.IE_fullName = null; //设为空值
                         }
 
-                        bookmark.status[1] = Syn_status.Deleted;
+                        bookmark.status[(int)Store_ID.IE] = Syn_status.Deleted;
 
                         break;
                     case Syn_status.Synchronized:
