@@ -532,7 +532,7 @@ namespace velveTo.Extentions
                 // when the URL is unchanged.
                 if (fk != new_fk)
                 {
-                    SQLiteCommand sqlite_cmd2 = (SQLiteCommand)sqlite_connection.CreateCommand();
+                    SQLiteCommand sqlite_cmd2 = sqlite_connection.CreateCommand();
                     sqlite_cmd2.CommandText = "update moz_bookmarks set fk=:fk where id=:id";
                     sqlite_cmd2.Parameters.Add("id", System.Data.DbType.Int32);
                     sqlite_cmd2.Parameters["id"].Value = newID;
@@ -619,7 +619,7 @@ namespace velveTo.Extentions
             // place.
             if (id > 8)
             {
-                SQLiteCommand sqlite_cmd2 = (SQLiteCommand)sqlite_connection.CreateCommand();
+                SQLiteCommand sqlite_cmd2 = sqlite_connection.CreateCommand();
                 sqlite_cmd2.CommandText = "delete from moz_bookmarks where id=:id";
                 sqlite_cmd2.Parameters.Add("id", System.Data.DbType.Int32);
                 sqlite_cmd2.Parameters["id"].Value = id;
