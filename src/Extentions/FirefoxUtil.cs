@@ -400,7 +400,7 @@ namespace velveTo.Extentions
                 sqlite_cmd_insert = sqlite_connection.CreateCommand();
                 sqlite_cmd_insert.CommandText = "insert into moz_bookmarks (type, fk, parent, position, title, keyword_id, folder_type, dateAdded, lastModified) values(:type, :fk, :parent, :position, :title, :keyword_id, :folder_type, :dateAdded, :lastModified)";
                 sqlite_cmd_insert.Parameters.Add("type", System.Data.DbType.Int32);
-                sqlite_cmd_insert.Parameters["type"].Value = 2;
+                sqlite_cmd_insert.Parameters["type"].Value = folder_flag;
                 sqlite_cmd_insert.Parameters.Add("fk", System.Data.DbType.Int32);
                 sqlite_cmd_insert.Parameters["fk"].Value = null;
                 sqlite_cmd_insert.Parameters.Add("parent", System.Data.DbType.Int32);
@@ -494,7 +494,7 @@ namespace velveTo.Extentions
                 sqlite_cmd_insert = sqlite_connection.CreateCommand();
                 sqlite_cmd_insert.CommandText = "insert into moz_bookmarks (type, fk, parent, position, title, keyword_id, folder_type, dateAdded, lastModified) values(:type, :fk, :parent, :position, :title, :keyword_id, :folder_type, :dateAdded, :lastModified)";
                 sqlite_cmd_insert.Parameters.Add("type", System.Data.DbType.Int32);
-                sqlite_cmd_insert.Parameters["type"].Value = 1;
+                sqlite_cmd_insert.Parameters["type"].Value = bookmark_flag;
                 sqlite_cmd_insert.Parameters.Add("fk", System.Data.DbType.Int32);
                 sqlite_cmd_insert.Parameters["fk"].Value = placeID;
                 sqlite_cmd_insert.Parameters.Add("parent", System.Data.DbType.Int32);
