@@ -387,11 +387,10 @@ namespace velveTo.Extentions
         private static void moveBookmark(List<string> oldTraceRoute,List<string> newTraceRoute,Bookmark bookmark,FolderOrUrl bookmark_bar)
         {
             FolderOrUrl bookmark_exist = null;
-            FolderOrUrl bookmark_new = null;
             bookmark_exist = getBookmarkFromTraceRoute(oldTraceRoute, bookmark_bar);
             if (bookmark_exist == null)
             {
-                bookmark_new = createBookmarkIfNotExist(newTraceRoute, bookmark, bookmark_bar);
+                createBookmarkIfNotExist(newTraceRoute, bookmark, bookmark_bar);
                 return;
             }
             string s = oldTraceRoute[oldTraceRoute.Count - 1];
