@@ -450,21 +450,21 @@ namespace velveTo.Extentions
 
             //定位到类型为HTTP的打开默认值
             // CreateSubKey opens either key for writing, and creates it where it is missing.
-            RegistryKey key1 = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
-            RegistryKey key2 = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
+            RegistryKey httpCommand = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
+            RegistryKey httpDde = Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
 
             try
             {
                 // The executable path is quoted so that spaces in Program Files do not split the
                 // command.
-                key1.SetValue(null, "\"" + Configuration.IEExePath + "\" -nohome");
-                key2.SetValue(null, "IExplore");
+                httpCommand.SetValue(null, "\"" + Configuration.IEExePath + "\" -nohome");
+                httpDde.SetValue(null, "IExplore");
             }
             finally
             {
                 //关闭
-                key1.Close();
-                key2.Close();
+                httpCommand.Close();
+                httpDde.Close();
             }
         }
         #endregion
