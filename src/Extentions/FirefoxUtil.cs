@@ -22,15 +22,15 @@ namespace velveTo.Extentions
             string exePath;
             try
             {
-                Microsoft.Win32.RegistryKey Registry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Mozilla\\Mozilla Firefox");
-                string CurrentVersion = Registry.GetValue("CurrentVersion").ToString();
-                Microsoft.Win32.RegistryKey Registry1 = Registry.OpenSubKey(CurrentVersion);
-                Microsoft.Win32.RegistryKey Registry2 = Registry1.OpenSubKey("Main");
-                exePath = Registry2.GetValue("PathToExe").ToString();
+                Microsoft.Win32.RegistryKey firefoxKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Mozilla\\Mozilla Firefox");
+                string currentVersion = firefoxKey.GetValue("CurrentVersion").ToString();
+                Microsoft.Win32.RegistryKey versionKey = firefoxKey.OpenSubKey(currentVersion);
+                Microsoft.Win32.RegistryKey mainKey = versionKey.OpenSubKey("Main");
+                exePath = mainKey.GetValue("PathToExe").ToString();
 
-                Registry2.Close();
-                Registry1.Close();
-                Registry.Close();
+                mainKey.Close();
+                versionKey.Close();
+                firefoxKey.Close();
                 System.IO.FileInfo exeFile = new System.IO.FileInfo(exePath);
                 if (exeFile.Exists)
                 {
@@ -63,14 +63,14 @@ namespace velveTo.Extentions
                 {
                     //Firefox书签文件的地址，从profiles.ini中读取
 
-                    String FFFloder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Mozilla\\Firefox";
-                    String iniFile = FFFloder + "\\profiles.ini";
+                    String FFFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Mozilla\\Firefox";
+                    String iniFile = FFFolder + "\\profiles.ini";
                     System.Text.StringBuilder readBuff = new StringBuilder(100);
                     // Only Profile0 is read, and the value is limited to 100 characters. If it
                     // cannot be read, the fallback text becomes part of the path, and the
                     // existence check below then throws.
                     APIWrapper.GetPrivateProfileString("Profile0", "Path", "无法读取Firefox配置文件位置", readBuff, 100, iniFile);
-                    ffBkPath = FFFloder + "\\" + readBuff.ToString() + "\\" + "places.sqlite";
+                    ffBkPath = FFFolder + "\\" + readBuff.ToString() + "\\" + "places.sqlite";
                 }
                 else //其他浏览器有可能是内核为firefox
                 {
@@ -600,11 +600,11 @@ namespace velveTo.Extentions
             while (sqlite_datareader.Read())
             {
                 int type = int.Parse(sqlite_datareader["type"].ToString());
-                int fidt = int.Parse(sqlite_datareader["id"].ToString());
+                int childId = int.Parse(sqlite_datareader["id"].ToString());
                 // Only bookmark rows with an id above 8 are deleted, and folders recurse, so rows
                 // with id 8 or below are never removed here, even when they sit under the folder
                 // being cleared.
-                if (type == FirefoxUtil.bookmark_flag&&fidt>8)
+                if (type == FirefoxUtil.bookmark_flag&&childId>8)
                 {
                     delBookmark(int.Parse(sqlite_datareader["id"].ToString()), sqlite_connection);
                 }
@@ -751,15 +751,15 @@ namespace velveTo.Extentions
             // HKEY_CLASSES_ROOT\HTTP\shell\open\command 和
             // HKEY_CLASSES_ROOT\HTTP\shell\open\ddeexec\Application 默认值
 
-            Microsoft.Win32.RegistryKey Registry1 = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
-            Microsoft.Win32.RegistryKey Registry2 = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
+            Microsoft.Win32.RegistryKey httpCommand = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
+            Microsoft.Win32.RegistryKey httpDde = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
 
             // %1 is replaced by the shell with the URL being opened. The exe path is quoted so
             // paths with spaces work.
-            Registry1.SetValue(null, "\"" + Configuration.FFExePath + "\" -requestPending -osint -url \"%1\"");
-            Registry2.SetValue(null, "Firefox");
-            Registry1.Close();
-            Registry2.Close();
+            httpCommand.SetValue(null, "\"" + Configuration.FFExePath + "\" -requestPending -osint -url \"%1\"");
+            httpDde.SetValue(null, "Firefox");
+            httpCommand.Close();
+            httpDde.Close();
 
 
         }
