@@ -128,11 +128,11 @@ namespace velveTo.Extentions
                 }
                 else if (folder_child.type.Equals("url", StringComparison.OrdinalIgnoreCase))
                 {
-                    string url_child = folder_child.name;
+                    string childName = folder_child.name;
                     MemBookmark memBookmark_exist = null;
                     foreach (MemBookmark memBookmark in parentMemFolder.bookmarks)
                     {
-                        if (memBookmark._data.name == url_child)
+                        if (memBookmark._data.name == childName)
                         {
                             memBookmark_exist = memBookmark;
                             memBookmark_exist.status[(int)Enum.Store_ID.Chrome] = Enum.Syn_status.Synchronized;
@@ -143,7 +143,7 @@ namespace velveTo.Extentions
                     {
                         Bookmark bookmark = new Bookmark();
                         bookmark.uid = Program.currentUser.id;
-                        bookmark.name = url_child;
+                        bookmark.name = childName;
                         bookmark.url = folder_child.url;
                         bookmark.remark = "";
                         memBookmark_exist = new MemBookmark(bookmark, parentMemFolder);
@@ -239,10 +239,10 @@ namespace velveTo.Extentions
                                 // The last name is popped temporarily so the parent can be looked
                                 // up with the same list, then pushed back so the stored route
                                 // stays intact, also when it repeats a name, such as [a, b, a].
-                                string s = subFolder.Chrome_traceRoute[subFolder.Chrome_traceRoute.Count - 1];
+                                string lastName = subFolder.Chrome_traceRoute[subFolder.Chrome_traceRoute.Count - 1];
                                 subFolder.Chrome_traceRoute.RemoveAt(subFolder.Chrome_traceRoute.Count - 1);
                                 FolderOrUrl parentFolder = getFolderFromTraceRoute(subFolder.Chrome_traceRoute, bookmark_bar);
-                                subFolder.Chrome_traceRoute.Add(s);
+                                subFolder.Chrome_traceRoute.Add(lastName);
                                 parentFolder.children.Remove(folder_exist);
                             }
                             // Clearing the route marks the folder as gone from Chrome, so a later
@@ -305,10 +305,10 @@ namespace velveTo.Extentions
                             bookmark_exist = getBookmarkFromTraceRoute(memBookmark.Chrome_traceRoute, bookmark_bar);
                             if (bookmark_exist != null)
                             {
-                                string s = memBookmark.Chrome_traceRoute[memBookmark.Chrome_traceRoute.Count - 1];
+                                string lastName = memBookmark.Chrome_traceRoute[memBookmark.Chrome_traceRoute.Count - 1];
                                 memBookmark.Chrome_traceRoute.RemoveAt(memBookmark.Chrome_traceRoute.Count - 1);
                                 FolderOrUrl parentFolder = getFolderFromTraceRoute(memBookmark.Chrome_traceRoute, bookmark_bar);
-                                memBookmark.Chrome_traceRoute.Add(s);
+                                memBookmark.Chrome_traceRoute.Add(lastName);
                                 parentFolder.children.Remove(bookmark_exist);
                             }
                         }
@@ -345,10 +345,10 @@ namespace velveTo.Extentions
                 return;
             }
             FolderOrUrl parentFolder = null;
-            string s = oldTraceRoute[oldTraceRoute.Count - 1];
+            string lastName = oldTraceRoute[oldTraceRoute.Count - 1];
             oldTraceRoute.RemoveAt(oldTraceRoute.Count - 1);
             parentFolder = getFolderFromTraceRoute(oldTraceRoute, bookmark_bar);
-            oldTraceRoute.Add(s);
+            oldTraceRoute.Add(lastName);
             parentFolder.children.Remove(folder_exist);
             string target = newTraceRoute[newTraceRoute.Count - 1];
             newTraceRoute.RemoveAt(newTraceRoute.Count - 1);
@@ -393,15 +393,15 @@ namespace velveTo.Extentions
                 createBookmarkIfNotExist(newTraceRoute, bookmark, bookmark_bar);
                 return;
             }
-            string s = oldTraceRoute[oldTraceRoute.Count - 1];
+            string lastName = oldTraceRoute[oldTraceRoute.Count - 1];
             oldTraceRoute.RemoveAt(oldTraceRoute.Count - 1);
             FolderOrUrl parentFolder = getFolderFromTraceRoute(oldTraceRoute, bookmark_bar);
-            oldTraceRoute.Add(s);
+            oldTraceRoute.Add(lastName);
             parentFolder.children.Remove(bookmark_exist);
-            string sNew = newTraceRoute[newTraceRoute.Count - 1];
+            string newLastName = newTraceRoute[newTraceRoute.Count - 1];
             newTraceRoute.RemoveAt(newTraceRoute.Count - 1);
             FolderOrUrl parentFolderNew = getFolderFromTraceRoute(newTraceRoute, bookmark_bar);
-            newTraceRoute.Add(sNew);
+            newTraceRoute.Add(newLastName);
             parentFolderNew.children.Add(bookmark_exist);
             bookmark_exist.name = bookmark.name;
             bookmark_exist.url = bookmark.url;
@@ -439,35 +439,35 @@ namespace velveTo.Extentions
         }
 
         /// <summary>
-        /// An empty route returns the bookmark bar itself, because temp starts as the bar and the
+        /// An empty route returns the bookmark bar itself, because found starts as the bar and the
         /// loop never runs. Name comparison is case-sensitive, while the type check is not.
         /// </summary>
         private static FolderOrUrl getFolderFromTraceRoute(List<string> traceRoute,FolderOrUrl bookmark_bar)
         {
             FolderOrUrl current = bookmark_bar;
-            FolderOrUrl temp = bookmark_bar;
+            FolderOrUrl found = bookmark_bar;
             for (int i = 0; i < traceRoute.Count; i++)
             {
-                temp = null;
+                found = null;
                 //循环检查current目录下有没有文件夹，如果有，跟传过来的traceRoute进行比较
                 foreach (FolderOrUrl folderOrUrl in current.children)
                 {//找存储某收藏的文件夹
                     if (folderOrUrl.type.ToLower() == "folder" && folderOrUrl.name == traceRoute[i])
                     {
-                        temp = folderOrUrl;
+                        found = folderOrUrl;
                         break;
                     }
                 }
-                if (temp != null)
+                if (found != null)
                 {//如果能找到，应该继续，从已存在的文件夹里找前进寻找，直到traceRoute结束
-                    current = temp;
+                    current = found;
                 }
                 else
                 {//如果不能找到，则应立即返回null，表示没找到
                     return null;
                 }
             }
-            return temp;
+            return found;
         }
 
         private static FolderOrUrl getBookmarkFromTraceRoute(List<string> traceRoute, FolderOrUrl bookmark_bar)
@@ -481,10 +481,10 @@ namespace velveTo.Extentions
             }
             else
             {
-                string s = traceRoute[traceRoute.Count - 1];
+                string lastName = traceRoute[traceRoute.Count - 1];
                 traceRoute.RemoveAt(traceRoute.Count - 1);
                 parent = getFolderFromTraceRoute(traceRoute, bookmark_bar);
-                traceRoute.Add(s);
+                traceRoute.Add(lastName);
             }
             if (parent == null)
                 return null;
@@ -552,10 +552,10 @@ namespace velveTo.Extentions
             }
             else
             {
-                string s = traceRoute[traceRoute.Count - 1];
+                string lastName = traceRoute[traceRoute.Count - 1];
                 traceRoute.RemoveAt(traceRoute.Count - 1);
                 parent = createFolderIfNotExist(traceRoute, bookmark_bar);
-                traceRoute.Add(s);
+                traceRoute.Add(lastName);
             }
             FolderOrUrl bookmark_exist = null;
             //检查parent下有没有对应名称的url
