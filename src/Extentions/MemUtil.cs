@@ -160,21 +160,21 @@ namespace velveTo.Extentions
         }
 
         /// <summary>
-        /// folder1包含folder2
+        /// ancestor包含folder
         /// </summary>
-        public static bool containsFolder(MemPriFolder folder1, MemPriFolder folder2)
+        public static bool containsFolder(MemPriFolder ancestor, MemPriFolder folder)
         {
-            // Walks up from folder2 to the root; folder1 counts as containing folder2 only as a
-            // strict ancestor, so folder1 == folder2 gives false.
-            if (folder2.parent == null)
+            // Walks up from folder to the root; ancestor counts as containing folder only as a
+            // strict ancestor, so ancestor == folder gives false.
+            if (folder.parent == null)
             {
                 return false;
             }
-            if (folder2.parent.Equals(folder1))
+            if (folder.parent.Equals(ancestor))
             {
                 return true;
             }
-            return containsFolder(folder1, folder2.parent);
+            return containsFolder(ancestor, folder.parent);
         }
 
         /// <summary>
@@ -224,9 +224,9 @@ namespace velveTo.Extentions
             testModify(folder.status);
             // The clash test trims the new title, but the stored name is the untrimmed one, so "
             // A" can be saved beside "A" only if "A" is not a sibling.
-            foreach (MemPriFolder bro in folder.parent.subFolders)
+            foreach (MemPriFolder sibling in folder.parent.subFolders)
             {
-                if (bro != folder && bro.data.name == new_title.Trim())
+                if (sibling != folder && sibling.data.name == new_title.Trim())
                 {
                     throw new Exception("同级文件夹中已经存在名称为" + new_title + "的文件夹");
                 }
@@ -267,9 +267,9 @@ namespace velveTo.Extentions
                 throw new Exception("请输入新的URL地址");
             }
             testModify(bookmark.status);
-            foreach (MemBookmark bro in bookmark.parent.bookmarks)
+            foreach (MemBookmark sibling in bookmark.parent.bookmarks)
             {
-                if (bro != bookmark && bro._data.name == new_title.Trim())
+                if (sibling != bookmark && sibling._data.name == new_title.Trim())
                 {
                     throw new Exception("同级文件夹中已经存在名称为" + new_title.Trim() + "的文件夹");
                 }
