@@ -22,15 +22,15 @@ namespace velveTo.Extentions
             string exePath;
             try
             {
-                Microsoft.Win32.RegistryKey Registry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Mozilla\\Mozilla Firefox");
-                string CurrentVersion = Registry.GetValue("CurrentVersion").ToString();
-                Microsoft.Win32.RegistryKey Registry1 = Registry.OpenSubKey(CurrentVersion);
-                Microsoft.Win32.RegistryKey Registry2 = Registry1.OpenSubKey("Main");
-                exePath = Registry2.GetValue("PathToExe").ToString();
+                Microsoft.Win32.RegistryKey firefoxKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Mozilla\\Mozilla Firefox");
+                string currentVersion = firefoxKey.GetValue("CurrentVersion").ToString();
+                Microsoft.Win32.RegistryKey versionKey = firefoxKey.OpenSubKey(currentVersion);
+                Microsoft.Win32.RegistryKey mainKey = versionKey.OpenSubKey("Main");
+                exePath = mainKey.GetValue("PathToExe").ToString();
 
-                Registry2.Close();
-                Registry1.Close();
-                Registry.Close();
+                mainKey.Close();
+                versionKey.Close();
+                firefoxKey.Close();
                 System.IO.FileInfo exeFile = new System.IO.FileInfo(exePath);
                 if (exeFile.Exists)
                 {
@@ -63,14 +63,14 @@ namespace velveTo.Extentions
                 {
                     //Firefox书签文件的地址，从profiles.ini中读取
 
-                    String FFFloder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Mozilla\\Firefox";
-                    String iniFile = FFFloder + "\\profiles.ini";
+                    String FFFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Mozilla\\Firefox";
+                    String iniFile = FFFolder + "\\profiles.ini";
                     System.Text.StringBuilder readBuff = new StringBuilder(100);
                     // Only Profile0 is read, and the value is limited to 100 characters. If it
                     // cannot be read, the fallback text becomes part of the path, and the
                     // existence check below then throws.
                     APIWrapper.GetPrivateProfileString("Profile0", "Path", "无法读取Firefox配置文件位置", readBuff, 100, iniFile);
-                    ffBkPath = FFFloder + "\\" + readBuff.ToString() + "\\" + "places.sqlite";
+                    ffBkPath = FFFolder + "\\" + readBuff.ToString() + "\\" + "places.sqlite";
                 }
                 else //其他浏览器有可能是内核为firefox
                 {
@@ -163,7 +163,7 @@ namespace velveTo.Extentions
                                 // Slot 2 of status is the one this class reads and writes. A
                                 // folder found here is marked as already matching Firefox, and its
                                 // Firefox row id is recorded for later updates.
-                                memFolder_temp.status[2] = Syn_status.Synchronized;
+                                memFolder_temp.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                                 memFolder = memFolder_temp;
                                 memFolder.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
                                 break;
@@ -184,7 +184,7 @@ namespace velveTo.Extentions
                             {
                                 memFolder.status[i] = Syn_status.Need_New;
                             }
-                            memFolder.status[2] = Syn_status.Synchronized;
+                            memFolder.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                             memFolder.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
                             parentMemFolder.subFolders.Add(memFolder);
                         }
@@ -208,7 +208,7 @@ namespace velveTo.Extentions
                             {
                                 membk = membk_temp;
                                 membk.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
-                                membk.status[2] = Syn_status.Synchronized;
+                                membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                                 break;
                             }
                         }
@@ -232,7 +232,7 @@ namespace velveTo.Extentions
                             {
                                 membk.status[i] = Syn_status.Need_New;
                             }
-                            membk.status[2] = Syn_status.Synchronized;
+                            membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                             membk.Firefox_innerID = int.Parse(sqlite_datareader["id"].ToString());
                             parentMemFolder.bookmarks.Add(membk);
                         }
@@ -310,25 +310,25 @@ namespace velveTo.Extentions
                 bool couldEnterSubFolder = true;
                 // Each case sets slot 2 to its final state, so a second run does not repeat the
                 // same write.
-                switch (memFolder.status[2])
+                switch (memFolder.status[(int)Store_ID.Firefox])
                 {
                     case Syn_status.Need_New:
                         // A new folder is found or created under the parent's Firefox id. The
                         // parent must already have a Firefox id, so parents are handled before
                         // their subfolders in this walk.
                         memFolder.Firefox_innerID = getOrCreateFolder(memFolder.data.name, parentMemFolder.Firefox_innerID, sqlite_connection);
-                        memFolder.status[2] = Syn_status.Synchronized;
+                        memFolder.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         updateFolder(memFolder.Firefox_innerID, parentMemFolder.Firefox_innerID, memFolder.data.name, sqlite_connection);
-                        memFolder.status[2] = Syn_status.Synchronized;
+                        memFolder.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         delFolder(memFolder.Firefox_innerID, sqlite_connection);
                         // After a delete the id is set to -1. delFolder and delBookmark return at
                         // once for -1, so a second delete does nothing.
                         memFolder.Firefox_innerID = -1;
-                        memFolder.status[2] = Syn_status.Deleted;
+                        memFolder.status[(int)Store_ID.Firefox] = Syn_status.Deleted;
                         // The subtree is skipped because delFolder has already removed its
                         // children from the database.
                         couldEnterSubFolder = false;
@@ -352,22 +352,22 @@ namespace velveTo.Extentions
 
             foreach (MemBookmark membk in parentMemFolder.bookmarks)
             {
-                switch (membk.status[2])
+                switch (membk.status[(int)Store_ID.Firefox])
                 {
                     case Syn_status.Need_New:
                         // If a bookmark with the same title already exists in the target folder,
                         // it is reused and only its place link is changed.
                         membk.Firefox_innerID = getOrCreateBookmark(membk._data.name, membk._data.url, parentMemFolder.Firefox_innerID, sqlite_connection);
-                        membk.status[2] = Syn_status.Synchronized;
+                        membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Update:
                         updateBookmark(membk.Firefox_innerID, parentMemFolder.Firefox_innerID, membk._data.name, membk._data.url, sqlite_connection);
-                        membk.status[2] = Syn_status.Synchronized;
+                        membk.status[(int)Store_ID.Firefox] = Syn_status.Synchronized;
                         break;
                     case Syn_status.Need_Delete:
                         delBookmark(membk.Firefox_innerID, sqlite_connection);
                         membk.Firefox_innerID = -1;
-                        membk.status[2] = Syn_status.Deleted;
+                        membk.status[(int)Store_ID.Firefox] = Syn_status.Deleted;
                         break;
                     case Syn_status.Synchronized:
                         //nothing to do
@@ -400,7 +400,7 @@ namespace velveTo.Extentions
                 sqlite_cmd_insert = sqlite_connection.CreateCommand();
                 sqlite_cmd_insert.CommandText = "insert into moz_bookmarks (type, fk, parent, position, title, keyword_id, folder_type, dateAdded, lastModified) values(:type, :fk, :parent, :position, :title, :keyword_id, :folder_type, :dateAdded, :lastModified)";
                 sqlite_cmd_insert.Parameters.Add("type", System.Data.DbType.Int32);
-                sqlite_cmd_insert.Parameters["type"].Value = 2;
+                sqlite_cmd_insert.Parameters["type"].Value = folder_flag;
                 sqlite_cmd_insert.Parameters.Add("fk", System.Data.DbType.Int32);
                 sqlite_cmd_insert.Parameters["fk"].Value = null;
                 sqlite_cmd_insert.Parameters.Add("parent", System.Data.DbType.Int32);
@@ -494,7 +494,7 @@ namespace velveTo.Extentions
                 sqlite_cmd_insert = sqlite_connection.CreateCommand();
                 sqlite_cmd_insert.CommandText = "insert into moz_bookmarks (type, fk, parent, position, title, keyword_id, folder_type, dateAdded, lastModified) values(:type, :fk, :parent, :position, :title, :keyword_id, :folder_type, :dateAdded, :lastModified)";
                 sqlite_cmd_insert.Parameters.Add("type", System.Data.DbType.Int32);
-                sqlite_cmd_insert.Parameters["type"].Value = 1;
+                sqlite_cmd_insert.Parameters["type"].Value = bookmark_flag;
                 sqlite_cmd_insert.Parameters.Add("fk", System.Data.DbType.Int32);
                 sqlite_cmd_insert.Parameters["fk"].Value = placeID;
                 sqlite_cmd_insert.Parameters.Add("parent", System.Data.DbType.Int32);
@@ -532,7 +532,7 @@ namespace velveTo.Extentions
                 // when the URL is unchanged.
                 if (fk != new_fk)
                 {
-                    SQLiteCommand sqlite_cmd2 = (SQLiteCommand)sqlite_connection.CreateCommand();
+                    SQLiteCommand sqlite_cmd2 = sqlite_connection.CreateCommand();
                     sqlite_cmd2.CommandText = "update moz_bookmarks set fk=:fk where id=:id";
                     sqlite_cmd2.Parameters.Add("id", System.Data.DbType.Int32);
                     sqlite_cmd2.Parameters["id"].Value = newID;
@@ -600,11 +600,11 @@ namespace velveTo.Extentions
             while (sqlite_datareader.Read())
             {
                 int type = int.Parse(sqlite_datareader["type"].ToString());
-                int fidt = int.Parse(sqlite_datareader["id"].ToString());
+                int childId = int.Parse(sqlite_datareader["id"].ToString());
                 // Only bookmark rows with an id above 8 are deleted, and folders recurse, so rows
                 // with id 8 or below are never removed here, even when they sit under the folder
                 // being cleared.
-                if (type == FirefoxUtil.bookmark_flag&&fidt>8)
+                if (type == FirefoxUtil.bookmark_flag&&childId>8)
                 {
                     delBookmark(int.Parse(sqlite_datareader["id"].ToString()), sqlite_connection);
                 }
@@ -619,7 +619,7 @@ namespace velveTo.Extentions
             // place.
             if (id > 8)
             {
-                SQLiteCommand sqlite_cmd2 = (SQLiteCommand)sqlite_connection.CreateCommand();
+                SQLiteCommand sqlite_cmd2 = sqlite_connection.CreateCommand();
                 sqlite_cmd2.CommandText = "delete from moz_bookmarks where id=:id";
                 sqlite_cmd2.Parameters.Add("id", System.Data.DbType.Int32);
                 sqlite_cmd2.Parameters["id"].Value = id;
@@ -751,15 +751,15 @@ namespace velveTo.Extentions
             // HKEY_CLASSES_ROOT\HTTP\shell\open\command 和
             // HKEY_CLASSES_ROOT\HTTP\shell\open\ddeexec\Application 默认值
 
-            Microsoft.Win32.RegistryKey Registry1 = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
-            Microsoft.Win32.RegistryKey Registry2 = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
+            Microsoft.Win32.RegistryKey httpCommand = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\command");
+            Microsoft.Win32.RegistryKey httpDde = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("HTTP\\shell\\open\\ddeexec\\Application");
 
             // %1 is replaced by the shell with the URL being opened. The exe path is quoted so
             // paths with spaces work.
-            Registry1.SetValue(null, "\"" + Configuration.FFExePath + "\" -requestPending -osint -url \"%1\"");
-            Registry2.SetValue(null, "Firefox");
-            Registry1.Close();
-            Registry2.Close();
+            httpCommand.SetValue(null, "\"" + Configuration.FFExePath + "\" -requestPending -osint -url \"%1\"");
+            httpDde.SetValue(null, "Firefox");
+            httpCommand.Close();
+            httpDde.Close();
 
 
         }
