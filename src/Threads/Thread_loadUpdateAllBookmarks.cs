@@ -18,8 +18,7 @@ namespace velveTo.Threads
     {
         public void load()
         {
-            MethodInvoker handle_showProcessDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(handle_showProcessDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock (Program.frmMain._memPriFoldersRoot)
             {
@@ -49,8 +48,7 @@ namespace velveTo.Threads
 
         public void update()
         {
-            MethodInvoker handle_showProcessDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(handle_showProcessDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock (Program.frmMain._memPriFoldersRoot)
             {

@@ -16,8 +16,7 @@ namespace velveTo.Threads
     {
         public void load()
         {
-            MethodInvoker showDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(showDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock(Program.frmMain._memPriFoldersRoot)
             {
@@ -37,8 +36,7 @@ namespace velveTo.Threads
 
         public void update()
         {
-            MethodInvoker showDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(showDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock (Program.frmMain._memPriFoldersRoot)
             {

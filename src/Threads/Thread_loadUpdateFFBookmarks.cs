@@ -14,10 +14,9 @@ namespace velveTo.Threads
     {
         public void load()
         {
-            MethodInvoker handle_showProcessDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
             // The dialog is opened through BeginInvoke because this method runs on a worker
             // thread.
-            Program.frmMain.BeginInvoke(handle_showProcessDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             // Locking the shared root keeps a load or update from another thread from changing the
             // same tree at the same time.
@@ -40,8 +39,7 @@ namespace velveTo.Threads
 
         public void update()
         {
-            MethodInvoker handle_showProcessDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(handle_showProcessDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock (Program.frmMain._memPriFoldersRoot)
             {

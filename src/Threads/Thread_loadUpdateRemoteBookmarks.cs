@@ -15,8 +15,7 @@ namespace velveTo.Threads
     {
         public void load()
         {
-            MethodInvoker handle_showProcessDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(handle_showProcessDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock (Program.frmMain._memPriFoldersRoot)
             {
@@ -38,8 +37,7 @@ namespace velveTo.Threads
 
         public void update()
         {
-            MethodInvoker handle_showProcessDlg = new MethodInvoker(Program.frmMain.showProcessDlg);
-            Program.frmMain.BeginInvoke(handle_showProcessDlg);
+            Program.frmMain.BeginInvoke(new MethodInvoker(Program.frmMain.showProcessDlg));
 
             lock (Program.frmMain._memPriFoldersRoot)
             {
