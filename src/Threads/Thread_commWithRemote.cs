@@ -59,8 +59,7 @@ namespace velveTo.Threads
 									// the other threads' removals.
 									if (!isExists)
 									{
-										LocalMessage msg = new LocalMessage(msg_remote);
-										MessageManager.UniqueInstance._msgs.Add(msg);
+										MessageManager.UniqueInstance._msgs.Add(new LocalMessage(msg_remote));
 									}
 								}
 							}
@@ -90,11 +89,10 @@ namespace velveTo.Threads
 				catch (SoapException ex)
 				{
 					SoapExceptionUtil util = new SoapExceptionUtil(ex);
-					int errorCode = util.ErrorCode;
 
 					// Error code 1004 means the account logged in elsewhere; any other SOAP error
 					// is only logged and polling continues.
-					if (errorCode == 1004)
+					if (util.ErrorCode == 1004)
 					{
 						if (!Program.frmMain.IsDisposed) Program.frmMain.forcedDisconnect(DisconnectReason.OtherSiteLogin);
 					} 

@@ -58,8 +58,7 @@ namespace velveTo.Threads
                 }
                 XmlElement servRoot = servxmldoc.DocumentElement;
                 XmlNode rssNode = servxmldoc.SelectSingleNode("rss").SelectSingleNode("channel");
-                string channelTitle = XmlUtil.getNodeValue(rssNode, "title");
-                localRoot.SetAttribute("title", channelTitle);
+                localRoot.SetAttribute("title", XmlUtil.getNodeValue(rssNode, "title"));
                 XmlNodeList itemNodes = servRoot.SelectNodes("/rss/channel/item");
 
                 //将新主题插入本地文档
@@ -70,9 +69,8 @@ namespace velveTo.Threads
                     //只有新的主题才加入本地xml文档的主题列表
                     if (time.CompareTo(baseTime) > 0)
                     {
-                        XmlNodeList localNodes = localRoot.ChildNodes;
                         bool isFind = false;
-                        foreach (XmlNode ln in localNodes)
+                        foreach (XmlNode ln in localRoot.ChildNodes)
                         {
                             string newTitle = XmlUtil.getNodeValue(node, "title");
                             string localTitle = XmlUtil.getNodeValue(ln, "title");
@@ -89,8 +87,7 @@ namespace velveTo.Threads
                             localRoot.InsertAfter(newNode, null);
 
                             //标题
-                            XmlElement tnode = XmlUtil.createXmlElement(memRss._xmldoc, "title", XmlUtil.getNodeValue(node, "title"));
-                            newNode.AppendChild(tnode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "title", XmlUtil.getNodeValue(node, "title")));
 
                             //链接
                             string origin = null;
@@ -106,32 +103,25 @@ namespace velveTo.Threads
                             {
                                 origin = "http://" + origin;
                             }
-                            XmlElement lnode = XmlUtil.createXmlElement(memRss._xmldoc, "link", origin);
-                            newNode.AppendChild(lnode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "link", origin));
 
                             //作者
-                            XmlElement anode = XmlUtil.createXmlElement(memRss._xmldoc, "author", XmlUtil.getNodeValue(node, "author"));
-                            newNode.AppendChild(anode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "author", XmlUtil.getNodeValue(node, "author")));
 
                             //分类
-                            XmlElement cnode = XmlUtil.createXmlElement(memRss._xmldoc, "category", XmlUtil.getNodeValue(node, "category"));
-                            newNode.AppendChild(cnode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "category", XmlUtil.getNodeValue(node, "category")));
 
                             //日期
-                            XmlElement dnode = XmlUtil.createXmlElement(memRss._xmldoc, "pubDate", XmlUtil.getNodeValue(node, "pubDate"));
-                            newNode.AppendChild(dnode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "pubDate", XmlUtil.getNodeValue(node, "pubDate")));
 
                             //概述
-                            XmlElement desnode = XmlUtil.createXmlElement(memRss._xmldoc, "description", XmlUtil.getNodeValue(node, "description"));
-                            newNode.AppendChild(desnode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "description", XmlUtil.getNodeValue(node, "description")));
 
                             //未锁定
-                            XmlElement lknode = XmlUtil.createXmlElement(memRss._xmldoc, "locked", "False");
-                            newNode.AppendChild(lknode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "locked", "False"));
 
                             //未打开
-                            XmlElement onode = XmlUtil.createXmlElement(memRss._xmldoc, "opened", "False");
-                            newNode.AppendChild(onode);
+                            newNode.AppendChild(XmlUtil.createXmlElement(memRss._xmldoc, "opened", "False"));
 
                             //标记改变过
                             if (somethingChanged == false)
