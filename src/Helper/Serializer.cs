@@ -47,8 +47,7 @@ namespace velveTo.Helper
                             sw.WriteLine(line + "<br/>");
                         }
 
-                        string temp = (note.title != null ? note.title : "");
-                        line = "<span style='font-weight: bold;'>标题：</span>" + temp;
+                        line = "<span style='font-weight: bold;'>标题：</span>" + (note.title != null ? note.title : "");
                         sw.WriteLine(line + "<br/>");
 
                         line = "<span style='font-weight: bold;'>内容：</span>" + note.text;
