@@ -73,14 +73,14 @@ namespace velveTo.Threads
 					{
 						friendIDs[index] = BufferManager.UniqueInstance.friendInfos[index].friend_id;
 					}
-					Display_Status[] ds = Program.getProxy().getUserDisplayStatusBatch(friendIDs,Program.key);
+					Display_Status[] displayStatuses = Program.getProxy().getUserDisplayStatusBatch(friendIDs,Program.key);
 
 					Dictionary<int, Display_Status> user_id_displayStatus = new Dictionary<int, Display_Status>();
 					// Pairs ids with statuses by position, so the server must return one status
 					// per id in the same order; a repeated friend id throws from Add.
 					for (int index = 0; index < friendIDs.Length; index++)
 					{
-						user_id_displayStatus.Add(friendIDs[index],ds[index]);
+						user_id_displayStatus.Add(friendIDs[index],displayStatuses[index]);
 					}		
 					if (!Program.frmMain.IsDisposed) Program.frmMain.updateFriendIcon(user_id_displayStatus);
 					#endregion

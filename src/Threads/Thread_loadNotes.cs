@@ -96,19 +96,19 @@ namespace velveTo.Threads
             {
                 try
                 {
-                    PrivateNote[] temp = null;
+                    PrivateNote[] tagNotes = null;
                     if (tag != null)
                     {
-                        temp = Program.getProxy().getPrivateNotesOfTag(tag.id, Program.key);
+                        tagNotes = Program.getProxy().getPrivateNotesOfTag(tag.id, Program.key);
                     }
                     else
                     {
                         // -1 is the id used to request untagged notes.
-                        temp = Program.getProxy().getPrivateNotesOfTag(-1, Program.key);
+                        tagNotes = Program.getProxy().getPrivateNotesOfTag(-1, Program.key);
                     }
-                    if (temp != null)
+                    if (tagNotes != null)
                     {
-                        foreach (PrivateNote note in temp)
+                        foreach (PrivateNote note in tagNotes)
                         {
                             result.Add(note);
                         }

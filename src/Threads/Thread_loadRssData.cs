@@ -57,8 +57,8 @@ namespace velveTo.Threads
                     nsmgr.AddNamespace("fs", "http://www.feedsky.com/namespace/feed");
                 }
                 XmlElement servRoot = servxmldoc.DocumentElement;
-                XmlNode rssNode = servxmldoc.SelectSingleNode("rss").SelectSingleNode("channel");
-                localRoot.SetAttribute("title", XmlUtil.getNodeValue(rssNode, "title"));
+                XmlNode channelNode = servxmldoc.SelectSingleNode("rss").SelectSingleNode("channel");
+                localRoot.SetAttribute("title", XmlUtil.getNodeValue(channelNode, "title"));
                 XmlNodeList itemNodes = servRoot.SelectNodes("/rss/channel/item");
 
                 //将新主题插入本地文档

@@ -33,12 +33,12 @@ namespace velveTo.Threads
                             {
                                 // Only common messages whose sender already has an open chat
                                 // window are handled here; all others stay queued.
-                                FrmChat fc = null;
-                                fc = Program.frmMain.findChatForm(toDo._msg.sender_id);
+                                FrmChat chatForm = null;
+                                chatForm = Program.frmMain.findChatForm(toDo._msg.sender_id);
                                 //显示
-                                if (fc != null)
+                                if (chatForm != null)
                                 {
-                                    Program.frmMain.showMsgInChatForm(fc, toDo._msg, false);
+                                    Program.frmMain.showMsgInChatForm(chatForm, toDo._msg, false);
                                     try
                                     {
                                         Program.getProxy().delMessageAsync(toDo._msg.id, Program.key, new object());
@@ -75,19 +75,19 @@ namespace velveTo.Threads
                     if (MessageManager.UniqueInstance._msgs.Count > 0)
                     {
                         Program.frmMain.setBlinkIcon(true, true);
-                        Boolean alarmFlag = false;
-                        foreach (LocalMessage lmInner in MessageManager.UniqueInstance._msgs)
+                        Boolean playAlarm = false;
+                        foreach (LocalMessage queuedMsg in MessageManager.UniqueInstance._msgs)
                         {
                             // Marks at most one unalarmed message per pass, so the sound plays no
                             // more than once per interval.
-                            if (!lmInner._alarmed)
+                            if (!queuedMsg._alarmed)
                             {
-                                alarmFlag = true;
-                                lmInner._alarmed = true;
+                                playAlarm = true;
+                                queuedMsg._alarmed = true;
                                 break;
                             }
                         }
-                        if (alarmFlag)
+                        if (playAlarm)
                         {
                             MiscUtil.playSound("msg.wav");
                         }
