@@ -59,8 +59,7 @@ namespace velveTo.Threads
 									// the other threads' removals.
 									if (!isExists)
 									{
-										LocalMessage msg = new LocalMessage(msg_remote);
-										MessageManager.UniqueInstance._msgs.Add(msg);
+										MessageManager.UniqueInstance._msgs.Add(new LocalMessage(msg_remote));
 									}
 								}
 							}
@@ -74,14 +73,14 @@ namespace velveTo.Threads
 					{
 						friendIDs[index] = BufferManager.UniqueInstance.friendInfos[index].friend_id;
 					}
-					Display_Status[] ds = Program.getProxy().getUserDisplayStatusBatch(friendIDs,Program.key);
+					Display_Status[] displayStatuses = Program.getProxy().getUserDisplayStatusBatch(friendIDs,Program.key);
 
 					Dictionary<int, Display_Status> user_id_displayStatus = new Dictionary<int, Display_Status>();
 					// Pairs ids with statuses by position, so the server must return one status
 					// per id in the same order; a repeated friend id throws from Add.
 					for (int index = 0; index < friendIDs.Length; index++)
 					{
-						user_id_displayStatus.Add(friendIDs[index],ds[index]);
+						user_id_displayStatus.Add(friendIDs[index],displayStatuses[index]);
 					}		
 					if (!Program.frmMain.IsDisposed) Program.frmMain.updateFriendIcon(user_id_displayStatus);
 					#endregion
@@ -90,11 +89,10 @@ namespace velveTo.Threads
 				catch (SoapException ex)
 				{
 					SoapExceptionUtil util = new SoapExceptionUtil(ex);
-					int errorCode = util.ErrorCode;
 
 					// Error code 1004 means the account logged in elsewhere; any other SOAP error
 					// is only logged and polling continues.
-					if (errorCode == 1004)
+					if (util.ErrorCode == 1004)
 					{
 						if (!Program.frmMain.IsDisposed) Program.frmMain.forcedDisconnect(DisconnectReason.OtherSiteLogin);
 					} 
