@@ -155,11 +155,11 @@ namespace velveTo.Public
             // 设置中勾选的当前浏览器，需要在其中被检查到
             List<int> browsersToCheck = new List<int>();
             if (Configuration.useIE)
-                browsersToCheck.Add(1);
+                browsersToCheck.Add((int)Store_ID.IE);
             if (Configuration.useFirefox)
-                browsersToCheck.Add(2);
+                browsersToCheck.Add((int)Store_ID.Firefox);
             if (Configuration.useChrome)
-                browsersToCheck.Add(3);
+                browsersToCheck.Add((int)Store_ID.Chrome);
             // The remote store counts only when online and enabled in the configuration.
             if (!Program.frmMain.m_isOffLineUse && Configuration.useRemote)
                 browsersToCheck.Add(0);
