@@ -131,9 +131,7 @@ namespace velveTo.Public
         /// </summary>
         private static FileInfo getConfigFile()
         {
-            String configFileName = Application.StartupPath + "\\" + MultiUtils.CONFIG_FILE;
-            FileInfo configFileInfo = new FileInfo(configFileName);
-            return configFileInfo;
+            return new FileInfo(Application.StartupPath + "\\" + MultiUtils.CONFIG_FILE);
 
         }
         public static void loadFromCfgFile()
@@ -458,8 +456,7 @@ namespace velveTo.Public
             // An empty file is created first so that every write below targets an existing file.
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             // A null language or search engine is skipped, so whatever value the file already
@@ -512,8 +509,7 @@ namespace velveTo.Public
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             APIWrapper.WritePrivateProfileString("Login", "lastuser", username, configFileInfo.FullName);
@@ -529,8 +525,7 @@ namespace velveTo.Public
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             APIWrapper.WritePrivateProfileString("Login", "autologin", autoLogin.ToString(), configFileInfo.FullName);
@@ -544,8 +539,7 @@ namespace velveTo.Public
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             APIWrapper.WritePrivateProfileString("General", "language", language_name, configFileInfo.FullName);
