@@ -250,18 +250,18 @@ namespace velveTo.Public
             {
                 FFExePath = sb.ToString().Trim();
                 //  check file validility
-                FileInfo f1 = null;
+                FileInfo exeFile = null;
                 try
                 {
-                    f1 = new FileInfo(FFExePath);
+                    exeFile = new FileInfo(FFExePath);
                 }
-                catch (Exception e1)
+                catch (Exception e)
                 {
-                    Logger.log(e1.Message);
+                    Logger.log(e.Message);
                 }
                 // The stored path is dropped for the registry lookup when the file is gone, or
-                // when FileInfo threw on a malformed path and left f1 null.
-                if (f1 == null || !f1.Exists)
+                // when FileInfo threw on a malformed path and left exeFile null.
+                if (exeFile == null || !exeFile.Exists)
                 {
                     FFExePath = FirefoxUtil.getExePathFromRegister();
                 }
@@ -275,19 +275,19 @@ namespace velveTo.Public
             {
                 chromeExePath = sb.ToString().Trim();
                 //  check file validility
-                FileInfo f1 = null;
+                FileInfo exeFile = null;
                 try
                 {
-                    f1 = new FileInfo(chromeExePath);
+                    exeFile = new FileInfo(chromeExePath);
                 }
-                catch (Exception e1)
+                catch (Exception e)
                 {
                     // A path FileInfo rejects is cleared here and then replaced by the system
                     // lookup just below.
                     chromeExePath = null;
-                    Logger.log(e1.Message);
+                    Logger.log(e.Message);
                 }
-                if (f1 == null || !f1.Exists)
+                if (exeFile == null || !exeFile.Exists)
                 {
                     chromeExePath = ChromeUtil.getExePathForSystem();
                 }
