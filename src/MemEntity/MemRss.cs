@@ -25,9 +25,9 @@ namespace velveTo.MemEntity
         public void loadFromLocal()
         {
             try {
-                FileInfo fifile = new FileInfo(Application.StartupPath + "\\UserData\\" + MultiUtils.getXMIDByID(Program.currentUser.id) + "\\RSS\\" + this._id.ToString() + ".rss");
-                if (fifile.Exists)
-                    _xmldoc.Load(fifile.FullName);
+                FileInfo rssFile = new FileInfo(Application.StartupPath + "\\UserData\\" + MultiUtils.getXMIDByID(Program.currentUser.id) + "\\RSS\\" + this._id.ToString() + ".rss");
+                if (rssFile.Exists)
+                    _xmldoc.Load(rssFile.FullName);
             } catch (Exception e)
             {
                 Logger.log(e.Message);
@@ -56,9 +56,9 @@ namespace velveTo.MemEntity
         public static void delLocalFile(Rss rss)
         {
             try {
-                FileInfo fifile = new FileInfo(Application.StartupPath + "\\UserData\\" + MultiUtils.getXMIDByID(Program.currentUser.id) + "\\RSS\\" + rss.id.ToString() + ".rss");
-                if (fifile.Exists)
-                    fifile.Delete();
+                FileInfo rssFile = new FileInfo(Application.StartupPath + "\\UserData\\" + MultiUtils.getXMIDByID(Program.currentUser.id) + "\\RSS\\" + rss.id.ToString() + ".rss");
+                if (rssFile.Exists)
+                    rssFile.Delete();
             } catch (Exception e)
             {
                 Logger.log(e.Message);
