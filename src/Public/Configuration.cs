@@ -131,9 +131,7 @@ namespace velveTo.Public
         /// </summary>
         private static FileInfo getConfigFile()
         {
-            String configFileName = Application.StartupPath + "\\" + MultiUtils.CONFIG_FILE;
-            FileInfo configFileInfo = new FileInfo(configFileName);
-            return configFileInfo;
+            return new FileInfo(Application.StartupPath + "\\" + MultiUtils.CONFIG_FILE);
 
         }
         public static void loadFromCfgFile()
@@ -252,18 +250,18 @@ namespace velveTo.Public
             {
                 FFExePath = sb.ToString().Trim();
                 //  check file validility
-                FileInfo f1 = null;
+                FileInfo exeFile = null;
                 try
                 {
-                    f1 = new FileInfo(FFExePath);
+                    exeFile = new FileInfo(FFExePath);
                 }
-                catch (Exception e1)
+                catch (Exception e)
                 {
-                    Logger.log(e1.Message);
+                    Logger.log(e.Message);
                 }
                 // The stored path is dropped for the registry lookup when the file is gone, or
-                // when FileInfo threw on a malformed path and left f1 null.
-                if (f1 == null || !f1.Exists)
+                // when FileInfo threw on a malformed path and left exeFile null.
+                if (exeFile == null || !exeFile.Exists)
                 {
                     FFExePath = FirefoxUtil.getExePathFromRegister();
                 }
@@ -277,19 +275,19 @@ namespace velveTo.Public
             {
                 chromeExePath = sb.ToString().Trim();
                 //  check file validility
-                FileInfo f1 = null;
+                FileInfo exeFile = null;
                 try
                 {
-                    f1 = new FileInfo(chromeExePath);
+                    exeFile = new FileInfo(chromeExePath);
                 }
-                catch (Exception e1)
+                catch (Exception e)
                 {
                     // A path FileInfo rejects is cleared here and then replaced by the system
                     // lookup just below.
                     chromeExePath = null;
-                    Logger.log(e1.Message);
+                    Logger.log(e.Message);
                 }
-                if (f1 == null || !f1.Exists)
+                if (exeFile == null || !exeFile.Exists)
                 {
                     chromeExePath = ChromeUtil.getExePathForSystem();
                 }
@@ -458,8 +456,7 @@ namespace velveTo.Public
             // An empty file is created first so that every write below targets an existing file.
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             // A null language or search engine is skipped, so whatever value the file already
@@ -512,8 +509,7 @@ namespace velveTo.Public
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             APIWrapper.WritePrivateProfileString("Login", "lastuser", username, configFileInfo.FullName);
@@ -529,8 +525,7 @@ namespace velveTo.Public
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             APIWrapper.WritePrivateProfileString("Login", "autologin", autoLogin.ToString(), configFileInfo.FullName);
@@ -544,8 +539,7 @@ namespace velveTo.Public
             FileInfo configFileInfo = getConfigFile();
             if (!configFileInfo.Exists) // not exists then create one
             {
-                FileStream f = configFileInfo.Create();
-                f.Close();
+                configFileInfo.Create().Close();
             }
 
             APIWrapper.WritePrivateProfileString("General", "language", language_name, configFileInfo.FullName);
