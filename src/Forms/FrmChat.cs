@@ -15,11 +15,11 @@ namespace velveTo.Forms
     {
         public User _chater;
 
-        public FrmChat(User chater, string remark)
+        public FrmChat(User friend, string remark)
         {
             InitializeComponent();
-            _chater = chater;
-            this.Text = "与 " + (String.IsNullOrEmpty(remark) ? chater.name : remark) + " 聊天中";
+            _chater = friend;
+            this.Text = "与 " + (String.IsNullOrEmpty(remark) ? friend.name : remark) + " 聊天中";
         }
 
         private void btn_send_Click(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace velveTo.Forms
 
         private void btn_find_Click(object sender, EventArgs e)
         {
-            Thread_findUser threadClass;
+            Thread_findUser finder;
             if (rb_byName.Checked)
             {
                 if (txt_keyword.Text.Trim() == "")
@@ -37,7 +37,7 @@ namespace velveTo.Forms
                     MessageBox.Show("请输入要查找的用户名", "提示");
                     return;
                 }
-                threadClass = new Thread_findUser(this, 0, txt_keyword.Text.Trim(), 20, 1);
+                finder = new Thread_findUser(this, 0, txt_keyword.Text.Trim(), 20, 1);
             }
             else if (rb_byXMID.Checked)
             {
@@ -47,15 +47,15 @@ namespace velveTo.Forms
                     MessageBox.Show("请输入正确的XMID", "提示");
                     return;
                 }
-                threadClass = new Thread_findUser(this, 1, xmid);
+                finder = new Thread_findUser(this, 1, xmid);
             }
             else
             {
-                threadClass = new Thread_findUser(this, 2, 20, 1);
+                finder = new Thread_findUser(this, 2, 20, 1);
             }
             btn_find.Enabled = false;
             lv_users.Items.Clear();
-            Thread newThread = new Thread(new ThreadStart(threadClass.run));
+            Thread newThread = new Thread(new ThreadStart(finder.run));
             newThread.IsBackground = true;
             newThread.Start();
         }
