@@ -64,7 +64,7 @@ namespace velveTo.Forms
             this.frmProcess = new FrmProcess();
             this.regularFont = new Font("NSimSun", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.boldFont = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
-            // Blank bitmaps serve as the tray icons, status images and image list entries.
+            // The art is missing: blank placeholders stand in for the icons and images.
             this.m_IconOnline = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
             this.m_IconOffline = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
             this.m_IconBlank = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
