@@ -17,7 +17,7 @@ namespace velveTo.Extentions
         /// on any failure, including a missing key or value, or when the file named there does not
         /// exist.
         /// </summary>
-        public static string getExePathFromRegister()
+        public static string getExePathFromRegistry()
         {
             string exePath;
             try

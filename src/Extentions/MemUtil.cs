@@ -122,7 +122,7 @@ namespace velveTo.Extentions
             //修改memPriFolder对象的各个status状态
             for (int i = 0; i < MultiUtils.STORE_COUNT; i++)
             {
-                folder.status[i] = MultiUtils.newStatsAfterUIMove(folder.status[i]);
+                folder.status[i] = MultiUtils.newStatusAfterUIMove(folder.status[i]);
             }
         }
 
@@ -155,7 +155,7 @@ namespace velveTo.Extentions
             //修改bookmark对象的各个status状态               
             for (int i = 0; i < MultiUtils.STORE_COUNT; i++)
             {
-                bookmark.status[i] = MultiUtils.newStatsAfterUIMove(bookmark.status[i]);
+                bookmark.status[i] = MultiUtils.newStatusAfterUIMove(bookmark.status[i]);
             }
         }
 
@@ -187,7 +187,7 @@ namespace velveTo.Extentions
             {
                 for (int i = 0; i < MultiUtils.STORE_COUNT; i++)
                 {
-                    MultiUtils.newStatsAfterUIMove(status[i]);
+                    MultiUtils.newStatusAfterUIMove(status[i]);
                 }
             }
             catch (Exception ex)
@@ -205,7 +205,7 @@ namespace velveTo.Extentions
             {
                 for (int i = 0; i < MultiUtils.STORE_COUNT; i++)
                 {
-                    MultiUtils.newStatsAfterUIModify(status[i]);
+                    MultiUtils.newStatusAfterUIModify(status[i]);
                 }
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace velveTo.Extentions
             //修改memPriFolder对象的各个status状态
             for (int i = 0; i < MultiUtils.STORE_COUNT; i++)
             {
-                folder.status[i] = MultiUtils.newStatsAfterUIModify(folder.status[i]);
+                folder.status[i] = MultiUtils.newStatusAfterUIModify(folder.status[i]);
             }
         }
 
@@ -254,7 +254,7 @@ namespace velveTo.Extentions
             bookmark._data.share = share_status;
             // Sharing is recorded as a pending change for storage slot 0 only; other storages keep
             // their status.
-            bookmark.status[0] = MultiUtils.newStatsAfterUIModify(bookmark.status[0]);
+            bookmark.status[0] = MultiUtils.newStatusAfterUIModify(bookmark.status[0]);
         }
         public static void modifyBookmark(MemBookmark bookmark, string new_title, string new_url, string new_remark)
         {
@@ -281,7 +281,7 @@ namespace velveTo.Extentions
             //修改bookmark对象的各个status状态
             for (int i = 0; i < MultiUtils.STORE_COUNT; i++)
             {
-                bookmark.status[i] = MultiUtils.newStatsAfterUIModify(bookmark.status[i]);
+                bookmark.status[i] = MultiUtils.newStatusAfterUIModify(bookmark.status[i]);
             }
         }
 

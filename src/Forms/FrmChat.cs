@@ -13,12 +13,12 @@ namespace velveTo.Forms
     /// </summary>
     public partial class FrmChat : Form
     {
-        public User _chater;
+        public User _friend;
 
         public FrmChat(User friend, string remark)
         {
             InitializeComponent();
-            _chater = friend;
+            _friend = friend;
             this.Text = "与 " + (String.IsNullOrEmpty(remark) ? friend.name : remark) + " 聊天中";
         }
 
@@ -29,7 +29,7 @@ namespace velveTo.Forms
             obbeRa.Message msg = new obbeRa.Message();
             msg.type = (int)MsgType.Common;
             msg.sender_id = Program.currentUser.id;
-            msg.target_id = _chater.id;
+            msg.target_id = _friend.id;
             msg.content = txt_input.Text;
             msg.create_time = DateTime.Now;
             try

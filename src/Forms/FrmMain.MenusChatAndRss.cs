@@ -290,7 +290,7 @@ namespace velveTo.Forms
         {
             foreach (FrmChat cf in this.m_frmChats)
             {
-                if (cf._chater.id == friend_id)
+                if (cf._friend.id == friend_id)
                     return cf;
             }
             return null;
@@ -353,7 +353,7 @@ namespace velveTo.Forms
                 frmChat.txt_history.SelectionIndent = 5;
                 // The header names the sender: the friend, or the user for a message sent from
                 // the chat window itself.
-                string sender = msg.sender_id == Program.currentUser.id ? Program.currentUser.name : frmChat._chater.name;
+                string sender = msg.sender_id == Program.currentUser.id ? Program.currentUser.name : frmChat._friend.name;
                 frmChat.txt_history.AppendText(sender + " " +
                                                 msg.create_time.ToShortDateString() + " " +
                                                 msg.create_time.ToShortTimeString() + "\r\n");

@@ -263,7 +263,7 @@ namespace velveTo.Public
                 // when FileInfo threw on a malformed path and left exeFile null.
                 if (exeFile == null || !exeFile.Exists)
                 {
-                    FFExePath = FirefoxUtil.getExePathFromRegister();
+                    FFExePath = FirefoxUtil.getExePathFromRegistry();
                 }
 
             }

@@ -106,7 +106,7 @@ namespace velveTo.Public
         /// Edits keep a pending create as create and turn a synchronized object into a pending
         /// update; deleted or delete-pending objects cannot be edited.
         /// </summary>
-        public static Syn_status newStatsAfterUIModify(Syn_status oldStatus)
+        public static Syn_status newStatusAfterUIModify(Syn_status oldStatus)
         {
             switch (oldStatus)
             {
@@ -121,7 +121,7 @@ namespace velveTo.Public
             }
         }
 
-        public static Syn_status newStatsAfterUIMove(Syn_status oldStatus)
+        public static Syn_status newStatusAfterUIMove(Syn_status oldStatus)
         {
             switch (oldStatus)
             {

@@ -77,7 +77,7 @@ namespace velveTo.Tests.Jobs
         static FrmChat Chat(int id)
         {
             FrmChat c = null;
-            TestApp.WaitFor(() => (c = TestApp.Ui(() => Application.OpenForms.OfType<FrmChat>().FirstOrDefault(f => f.Visible && f._chater.id == id))) != null);
+            TestApp.WaitFor(() => (c = TestApp.Ui(() => Application.OpenForms.OfType<FrmChat>().FirstOrDefault(f => f.Visible && f._friend.id == id))) != null);
             return c;
         }
 
