@@ -227,7 +227,7 @@ namespace velveTo.Forms
                 switch (uNotification)
                 {
                     case (int)APIWrapper.ABNotify.ABN_FULLSCREENAPP:
-                        IntPtr onOrOff = (IntPtr)m.LParam;
+                        IntPtr onOrOff = m.LParam;
                         // For ABN_FULLSCREENAPP an lParam of 1 means a full-screen program has
                         // opened, and any other value means it has closed.
                         if (onOrOff.ToInt32() == 1)

@@ -347,7 +347,7 @@ namespace velveTo.Forms
                 frmChat.txt_history.SelectionStart = frmChat.txt_history.TextLength;
                 // The header line uses a bold font in orange-red with a small indent; the message
                 // body that follows is black with a deeper indent of 20.
-                Font fontH1 = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+                Font fontH1 = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
                 frmChat.txt_history.SelectionFont = fontH1;
                 frmChat.txt_history.SelectionColor = Color.OrangeRed;
                 frmChat.txt_history.SelectionIndent = 5;
