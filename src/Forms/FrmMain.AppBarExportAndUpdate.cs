@@ -38,9 +38,7 @@ namespace velveTo.Forms
             List<RssGroupWrapper> rgwList = new List<RssGroupWrapper>();
             foreach (TreeNode tn in tnGroupRoot.Nodes)
             {
-                RssGroup rssGroup = (RssGroup)tn.Tag;
-                RssGroupWrapper rgw = new RssGroupWrapper(rssGroup);
-                rgwList.Add(rgw);
+                rgwList.Add(new RssGroupWrapper((RssGroup)tn.Tag));
             }
             Rss rss = selectedNode.Tag as Rss;
             // Level 0 is a root, level 1 a group or tag, and level 2 a feed. A feed under the
@@ -54,10 +52,9 @@ namespace velveTo.Forms
                     TreeNode tnGroup = null;
                     foreach (TreeNode tn in tnGroupRoot.Nodes)
                     {
-                        RssGroup trg = (RssGroup)tn.Tag;
                         // This matches by reference, so a node is found only if selectedGroup is
                         // one of the RssGroup objects wrapped above.
-                        if (trg == rg)
+                        if ((RssGroup)tn.Tag == rg)
                         {
                             tnGroup = tn;
                             break;
@@ -94,8 +91,7 @@ namespace velveTo.Forms
                     TreeNode tnGroup = null;
                     foreach (TreeNode tn in tnGroupRoot.Nodes)
                     {
-                        RssGroup trg = (RssGroup)tn.Tag;
-                        if (trg == rg)
+                        if ((RssGroup)tn.Tag == rg)
                         {
                             tnGroup = tn;
                             break;
@@ -222,15 +218,12 @@ namespace velveTo.Forms
         {
             if (m.Msg == uCallBackMsg)
             {
-                IntPtr wParam = m.WParam;
-                int uNotification = wParam.ToInt32();
-                switch (uNotification)
+                switch (m.WParam.ToInt32())
                 {
                     case (int)APIWrapper.ABNotify.ABN_FULLSCREENAPP:
-                        IntPtr onOrOff = m.LParam;
                         // For ABN_FULLSCREENAPP an lParam of 1 means a full-screen program has
                         // opened, and any other value means it has closed.
-                        if (onOrOff.ToInt32() == 1)
+                        if (m.LParam.ToInt32() == 1)
                         {
                             // The runningFullScreenApp guard makes repeated notifications of the
                             // same state do nothing. dontBotherMe is changed only when

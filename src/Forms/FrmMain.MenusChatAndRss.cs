@@ -347,8 +347,7 @@ namespace velveTo.Forms
                 frmChat.txt_history.SelectionStart = frmChat.txt_history.TextLength;
                 // The header line uses a bold font in orange-red with a small indent; the message
                 // body that follows is black with a deeper indent of 20.
-                Font fontH1 = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
-                frmChat.txt_history.SelectionFont = fontH1;
+                frmChat.txt_history.SelectionFont = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
                 frmChat.txt_history.SelectionColor = Color.OrangeRed;
                 frmChat.txt_history.SelectionIndent = 5;
                 // The header names the sender: the friend, or the user for a message sent from
@@ -602,13 +601,11 @@ namespace velveTo.Forms
                     RssGroup myrssgroup = (RssGroup)curNode.Tag;
                     try
                     {
-                        Rss srss;
                         // Deleting a group clears the local file of every channel under it; the
                         // server call deletes only by group id.
                         foreach (TreeNode tn in curNode.Nodes)
                         {
-                            srss = (obbeRa.Rss)tn.Tag;
-                            MemRss.delLocalFile(srss);
+                            MemRss.delLocalFile((obbeRa.Rss)tn.Tag);
                         }
                         Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key, new object());
                     }
@@ -808,16 +805,13 @@ namespace velveTo.Forms
             // Each feed item carries its XML node in Tag; marking the "opened" child and saving
             // the MemRss held in txt_channelName.Tag persists the read state locally.
             XmlNode node = (XmlNode)currentItem.Tag;
-            XmlNode node2 = node.SelectSingleNode("opened");
-            node2.InnerText = "True";
+            node.SelectSingleNode("opened").InnerText = "True";
 
-            MemRss mymemrss = (MemRss)this.txt_channelName.Tag;
-            mymemrss.saveToLocal();
+            ((MemRss)this.txt_channelName.Tag).saveToLocal();
             currentItem.Font = this.regularFont;
             currentItem.ImageIndex = 12;//已读图标
 
-            string html = MiscUtil.generateHtmlBodyByChannelItem(node);
-            this.displayHtmlInBrowser(this.wb_rss, html);
+            this.displayHtmlInBrowser(this.wb_rss, MiscUtil.generateHtmlBodyByChannelItem(node));
 
         }
 

@@ -184,8 +184,7 @@ namespace velveTo.Forms
             ToolStripMenuItem new_bookmark_mi;
             if (parentFolder.bookmarks.Count == 0)
             {
-                ToolStripMenuItem new_null_mi = new ToolStripMenuItem("空");
-                parentMenu.DropDownItems.Add(new_null_mi);
+                parentMenu.DropDownItems.Add(new ToolStripMenuItem("空"));
                 return;
             }
             foreach (MemBookmark bookmark in parentFolder.bookmarks)
@@ -485,8 +484,7 @@ namespace velveTo.Forms
                 {
                     if (lv.Tag.GetType() == typeof(MemBookmark))
                     {
-                        MemBookmark _mbk = (MemBookmark)lv.Tag;
-                        MemUtil.shareBookmark(_mbk, 1);
+                        MemUtil.shareBookmark((MemBookmark)lv.Tag, 1);
                         lv.ImageIndex = 2;
                     }
                 }
@@ -497,8 +495,7 @@ namespace velveTo.Forms
                 {
                     if (lv.Tag.GetType() == typeof(MemBookmark))
                     {
-                        MemBookmark _mbk = (MemBookmark)lv.Tag;
-                        MemUtil.shareBookmark(_mbk, 0);
+                        MemUtil.shareBookmark((MemBookmark)lv.Tag, 0);
                         lv.ImageIndex = 1;
                     }
                 }
