@@ -113,11 +113,11 @@ namespace velveTo.Forms
                     // The id comes back from the server. The local copy has none until addRss
                     // returns.
                     newRss.id=Program.getProxy().addRss(newRss,Program.key);
-                    TreeNode tn2 = new TreeNode(newRss.name);
-                    tn2.ImageIndex = 10;
-                    tn2.SelectedImageIndex = 10;
-                    tn2.Tag = newRss;
-                    tnGroup.Nodes.Add(tn2);
+                    TreeNode newNode = new TreeNode(newRss.name);
+                    newNode.ImageIndex = 10;
+                    newNode.SelectedImageIndex = 10;
+                    newNode.Tag = newRss;
+                    tnGroup.Nodes.Add(newNode);
                     tnGroup.Expand();
                    
                     
@@ -286,8 +286,8 @@ namespace velveTo.Forms
             {
                 // The keyword search runs on a background thread through m_thdSub_loadNotes, so
                 // the form stays responsive.
-                Thread_loadNotes th1 = new Thread_loadNotes(frmSn.keywords, frmSn.searchType, DataUsage.display);
-                MiscUtil.startThread(m_thdSub_loadNotes, th1.loadByKeywords);
+                Thread_loadNotes tln = new Thread_loadNotes(frmSn.keywords, frmSn.searchType, DataUsage.display);
+                MiscUtil.startThread(m_thdSub_loadNotes, tln.loadByKeywords);
             }
         }
 

@@ -440,16 +440,16 @@ namespace velveTo.Forms
         /// <returns></returns>
         private bool isRssNodeBelongToPrivate(TreeNode node)
         {
-            TreeNode test_node, private_rss_nodes;
+            TreeNode test_node, private_rss_root;
             // Walks up the parent chain until it reaches the private root, so any group or channel
             // at any depth under Nodes[0] counts as private. Offline Nodes[0] is the public root
             // (tag 1), so nothing counts as private.
-            private_rss_nodes = tv_rss.Nodes[0];
+            private_rss_root = tv_rss.Nodes[0];
 
             test_node = node;
             while (test_node != null)
             {
-                if (test_node == private_rss_nodes && private_rss_nodes.Tag.Equals(0))
+                if (test_node == private_rss_root && private_rss_root.Tag.Equals(0))
                     return true;
                 else
                     test_node = test_node.Parent;
@@ -557,13 +557,13 @@ namespace velveTo.Forms
         {
 
             TreeNode curNode = this.tv_rss.SelectedNode;
-            TreeNode private_rss_nodes = this.tv_rss.Nodes[0];
+            TreeNode private_rss_root = this.tv_rss.Nodes[0];
             
             // Only nodes inside the private tree can be deleted, and the private root itself is
             // protected.
             if (curNode == null ||
                 !isRssNodeBelongToPrivate(this.tv_rss.SelectedNode) ||
-                curNode == private_rss_nodes)
+                curNode == private_rss_root)
                 return;
 
             if (curNode.Tag.GetType() == typeof(obbeRa.Rss))
@@ -714,9 +714,9 @@ namespace velveTo.Forms
                 this.txt_channelName.Text = crss.name;
 
 
-                Thread_loadRssData thread1 = new Thread_loadRssData(curNode);
+                Thread_loadRssData rssLoader = new Thread_loadRssData(curNode);
 
-                MiscUtil.startThread(this.m_thdSub_loadRssData, thread1.run);
+                MiscUtil.startThread(this.m_thdSub_loadRssData, rssLoader.run);
             }
             else
                 this.txt_channelName.Text = curNode.Text;
@@ -997,10 +997,10 @@ namespace velveTo.Forms
             // Restarts the remote communication and local message threads; needReconnect stops
             // them first, so they do not run twice.
             this.notifyIcon.Icon = this.m_IconOnline;
-            Thread_commWithRemote t1 = new Thread_commWithRemote();
-            this.m_thdSub_commWithRemote = MiscUtil.startThread(this.m_thdSub_commWithRemote, t1.run);
-            Thread_processLocalMsg t2 = new Thread_processLocalMsg();
-            this.m_thdSub_processLocalMsg = MiscUtil.startThread(this.m_thdSub_processLocalMsg, t2.run);
+            Thread_commWithRemote commWithRemote = new Thread_commWithRemote();
+            this.m_thdSub_commWithRemote = MiscUtil.startThread(this.m_thdSub_commWithRemote, commWithRemote.run);
+            Thread_processLocalMsg processLocalMsg = new Thread_processLocalMsg();
+            this.m_thdSub_processLocalMsg = MiscUtil.startThread(this.m_thdSub_processLocalMsg, processLocalMsg.run);
         }
 
         public delegate void forcedDisconnectHandler(velveTo.Enum.DisconnectReason reason);

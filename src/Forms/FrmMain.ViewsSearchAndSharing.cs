@@ -283,18 +283,18 @@ namespace velveTo.Forms
             {
                 imageList_large.Images.RemoveAt(i);
             }
-            foreach (ListViewItem lv in lv_bookmark.Items)
+            foreach (ListViewItem lvi in lv_bookmark.Items)
             {
-                if (lv.Tag.GetType() == typeof(MemBookmark))
+                if (lvi.Tag.GetType() == typeof(MemBookmark))
                 {
-                    MemBookmark mbk = (MemBookmark)lv.Tag;
+                    MemBookmark mbk = (MemBookmark)lvi.Tag;
                     if (mbk._data.share == 0)
                     {
-                        lv.ImageIndex = 1;
+                        lvi.ImageIndex = 1;
                     }
                     else
                     {
-                        lv.ImageIndex = 2;
+                        lvi.ImageIndex = 2;
                     }
                 }
             }
@@ -363,11 +363,11 @@ namespace velveTo.Forms
             {
                 imageList_large.Images.RemoveAt(i);
             }
-            foreach (ListViewItem lv in lv_bookmark.Items)
+            foreach (ListViewItem lvi in lv_bookmark.Items)
             {
-                if (lv.Tag.GetType() == typeof(MemBookmark))
+                if (lvi.Tag.GetType() == typeof(MemBookmark))
                 {
-                    lv.ImageIndex = 1;
+                    lvi.ImageIndex = 1;
                 }
             }
             foreach (Thread thd in m_thdSub_getWebThumbnails)
@@ -408,20 +408,20 @@ namespace velveTo.Forms
         {
             if (currentSearchEngine != null && txt_wordToSearch.Text.Trim() != "" && e.KeyCode == Keys.Enter)
             {
-                String searchWord = currentSearchEngine._preurl + txt_wordToSearch.Text.Trim();
+                String searchUrl = currentSearchEngine._preurl + txt_wordToSearch.Text.Trim();
                 switch (Configuration.myDefaultBrowser)
                 {
                     case Browser_type.IE:
-                        XMUtils.Utils.APIWrapper.WinExec(Configuration.IEExePath + " " + quoteCommandLineArgument(searchWord), 5);
+                        XMUtils.Utils.APIWrapper.WinExec(Configuration.IEExePath + " " + quoteCommandLineArgument(searchUrl), 5);
                         break;
                     case Browser_type.Firefox:
-                        XMUtils.Utils.APIWrapper.WinExec(Configuration.FFExePath + " " + quoteCommandLineArgument(searchWord), 5);
+                        XMUtils.Utils.APIWrapper.WinExec(Configuration.FFExePath + " " + quoteCommandLineArgument(searchUrl), 5);
                         break;
                     case Browser_type.Chrome:
-                        XMUtils.Utils.APIWrapper.WinExec(Configuration.chromeExePath + " " + quoteCommandLineArgument(searchWord), 5);
+                        XMUtils.Utils.APIWrapper.WinExec(Configuration.chromeExePath + " " + quoteCommandLineArgument(searchUrl), 5);
                         break;
                     default:
-                        Process.Start(searchWord);
+                        Process.Start(searchUrl);
                         break;
                 }
                 return;
@@ -465,11 +465,11 @@ namespace velveTo.Forms
         {
             // The first selected bookmark decides between sharing and unsharing; selected folders are skipped.
             MemBookmark mbk = null;
-            foreach (ListViewItem lv in lv_bookmark.SelectedItems)
+            foreach (ListViewItem lvi in lv_bookmark.SelectedItems)
             {
-                if (lv.Tag.GetType() == typeof(MemBookmark))
+                if (lvi.Tag.GetType() == typeof(MemBookmark))
                 {
-                    mbk = (MemBookmark)lv.Tag;
+                    mbk = (MemBookmark)lvi.Tag;
                     break;
                 }
             }
@@ -480,23 +480,23 @@ namespace velveTo.Forms
             }
             if (mbk._data.share == 0)
             {
-                foreach (ListViewItem lv in lv_bookmark.SelectedItems)
+                foreach (ListViewItem lvi in lv_bookmark.SelectedItems)
                 {
-                    if (lv.Tag.GetType() == typeof(MemBookmark))
+                    if (lvi.Tag.GetType() == typeof(MemBookmark))
                     {
-                        MemUtil.shareBookmark((MemBookmark)lv.Tag, 1);
-                        lv.ImageIndex = 2;
+                        MemUtil.shareBookmark((MemBookmark)lvi.Tag, 1);
+                        lvi.ImageIndex = 2;
                     }
                 }
             }
             else if (mbk._data.share == 1)
             {
-                foreach (ListViewItem lv in lv_bookmark.SelectedItems)
+                foreach (ListViewItem lvi in lv_bookmark.SelectedItems)
                 {
-                    if (lv.Tag.GetType() == typeof(MemBookmark))
+                    if (lvi.Tag.GetType() == typeof(MemBookmark))
                     {
-                        MemUtil.shareBookmark((MemBookmark)lv.Tag, 0);
-                        lv.ImageIndex = 1;
+                        MemUtil.shareBookmark((MemBookmark)lvi.Tag, 0);
+                        lvi.ImageIndex = 1;
                     }
                 }
             }
@@ -510,16 +510,16 @@ namespace velveTo.Forms
                 return;
             }
             lv_friendSharedBookmark.Items.Clear();
-            ListViewItem lv;
+            ListViewItem lvi;
             foreach (Bookmark bookmark in bookmarks)
             {
-                lv = new ListViewItem(bookmark.name);
-                lv.SubItems.Add(bookmark.url);
-                lv.SubItems.Add(bookmark.remark);
-                lv.ToolTipText = bookmark.name + bookmark.url;
-                lv.Tag = bookmark;
-                lv.ImageIndex = 1;
-                lv_friendSharedBookmark.Items.Add(lv);
+                lvi = new ListViewItem(bookmark.name);
+                lvi.SubItems.Add(bookmark.url);
+                lvi.SubItems.Add(bookmark.remark);
+                lvi.ToolTipText = bookmark.name + bookmark.url;
+                lvi.Tag = bookmark;
+                lvi.ImageIndex = 1;
+                lv_friendSharedBookmark.Items.Add(lvi);
             }
         }
 
@@ -529,8 +529,8 @@ namespace velveTo.Forms
             {
                 return;
             }
-            ListViewItem lv = lv_friendSharedBookmark.SelectedItems[0];
-            Bookmark bookmark = (Bookmark)lv.Tag;
+            ListViewItem lvi = lv_friendSharedBookmark.SelectedItems[0];
+            Bookmark bookmark = (Bookmark)lvi.Tag;
 
             switch (Configuration.myDefaultBrowser)
             {
@@ -659,8 +659,8 @@ namespace velveTo.Forms
             {
                 return;
             }
-            ListViewItem lv = lv_rss.SelectedItems[0];
-            XmlNode item = (XmlNode)lv.Tag;
+            ListViewItem lvi = lv_rss.SelectedItems[0];
+            XmlNode item = (XmlNode)lvi.Tag;
             string link = XmlUtil.getNodeValue(item, "link");
             switch (Configuration.myDefaultBrowser)
             {
