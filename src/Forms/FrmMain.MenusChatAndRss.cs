@@ -347,8 +347,7 @@ namespace velveTo.Forms
                 frmChat.txt_history.SelectionStart = frmChat.txt_history.TextLength;
                 // The header line uses a bold font in orange-red with a small indent; the message
                 // body that follows is black with a deeper indent of 20.
-                Font fontH1 = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
-                frmChat.txt_history.SelectionFont = fontH1;
+                frmChat.txt_history.SelectionFont = new Font("NSimSun", 9, FontStyle.Bold, GraphicsUnit.Point, 134);
                 frmChat.txt_history.SelectionColor = Color.OrangeRed;
                 frmChat.txt_history.SelectionIndent = 5;
                 // The header names the sender: the friend, or the user for a message sent from
@@ -441,16 +440,16 @@ namespace velveTo.Forms
         /// <returns></returns>
         private bool isRssNodeBelongToPrivate(TreeNode node)
         {
-            TreeNode test_node, private_rss_nodes;
+            TreeNode test_node, private_rss_root;
             // Walks up the parent chain until it reaches the private root, so any group or channel
             // at any depth under Nodes[0] counts as private. Offline Nodes[0] is the public root
             // (tag 1), so nothing counts as private.
-            private_rss_nodes = tv_rss.Nodes[0];
+            private_rss_root = tv_rss.Nodes[0];
 
             test_node = node;
             while (test_node != null)
             {
-                if (test_node == private_rss_nodes && private_rss_nodes.Tag.Equals(0))
+                if (test_node == private_rss_root && private_rss_root.Tag.Equals(0))
                     return true;
                 else
                     test_node = test_node.Parent;
@@ -558,13 +557,13 @@ namespace velveTo.Forms
         {
 
             TreeNode curNode = this.tv_rss.SelectedNode;
-            TreeNode private_rss_nodes = this.tv_rss.Nodes[0];
+            TreeNode private_rss_root = this.tv_rss.Nodes[0];
             
             // Only nodes inside the private tree can be deleted, and the private root itself is
             // protected.
             if (curNode == null ||
                 !isRssNodeBelongToPrivate(this.tv_rss.SelectedNode) ||
-                curNode == private_rss_nodes)
+                curNode == private_rss_root)
                 return;
 
             if (curNode.Tag.GetType() == typeof(obbeRa.Rss))
@@ -602,13 +601,11 @@ namespace velveTo.Forms
                     RssGroup myrssgroup = (RssGroup)curNode.Tag;
                     try
                     {
-                        Rss srss;
                         // Deleting a group clears the local file of every channel under it; the
                         // server call deletes only by group id.
                         foreach (TreeNode tn in curNode.Nodes)
                         {
-                            srss = (obbeRa.Rss)tn.Tag;
-                            MemRss.delLocalFile(srss);
+                            MemRss.delLocalFile((obbeRa.Rss)tn.Tag);
                         }
                         Program.getProxy().delRssGroupAsync(myrssgroup.id, Program.key, new object());
                     }
@@ -717,9 +714,9 @@ namespace velveTo.Forms
                 this.txt_channelName.Text = crss.name;
 
 
-                Thread_loadRssData thread1 = new Thread_loadRssData(curNode);
+                Thread_loadRssData rssLoader = new Thread_loadRssData(curNode);
 
-                MiscUtil.startThread(this.m_thdSub_loadRssData, thread1.run);
+                MiscUtil.startThread(this.m_thdSub_loadRssData, rssLoader.run);
             }
             else
                 this.txt_channelName.Text = curNode.Text;
@@ -808,16 +805,13 @@ namespace velveTo.Forms
             // Each feed item carries its XML node in Tag; marking the "opened" child and saving
             // the MemRss held in txt_channelName.Tag persists the read state locally.
             XmlNode node = (XmlNode)currentItem.Tag;
-            XmlNode node2 = node.SelectSingleNode("opened");
-            node2.InnerText = "True";
+            node.SelectSingleNode("opened").InnerText = "True";
 
-            MemRss mymemrss = (MemRss)this.txt_channelName.Tag;
-            mymemrss.saveToLocal();
+            ((MemRss)this.txt_channelName.Tag).saveToLocal();
             currentItem.Font = this.regularFont;
             currentItem.ImageIndex = 12;//已读图标
 
-            string html = MiscUtil.generateHtmlBodyByChannelItem(node);
-            this.displayHtmlInBrowser(this.wb_rss, html);
+            this.displayHtmlInBrowser(this.wb_rss, MiscUtil.generateHtmlBodyByChannelItem(node));
 
         }
 
@@ -1003,10 +997,10 @@ namespace velveTo.Forms
             // Restarts the remote communication and local message threads; needReconnect stops
             // them first, so they do not run twice.
             this.notifyIcon.Icon = this.m_IconOnline;
-            Thread_commWithRemote t1 = new Thread_commWithRemote();
-            this.m_thdSub_commWithRemote = MiscUtil.startThread(this.m_thdSub_commWithRemote, t1.run);
-            Thread_processLocalMsg t2 = new Thread_processLocalMsg();
-            this.m_thdSub_processLocalMsg = MiscUtil.startThread(this.m_thdSub_processLocalMsg, t2.run);
+            Thread_commWithRemote commWithRemote = new Thread_commWithRemote();
+            this.m_thdSub_commWithRemote = MiscUtil.startThread(this.m_thdSub_commWithRemote, commWithRemote.run);
+            Thread_processLocalMsg processLocalMsg = new Thread_processLocalMsg();
+            this.m_thdSub_processLocalMsg = MiscUtil.startThread(this.m_thdSub_processLocalMsg, processLocalMsg.run);
         }
 
         public delegate void forcedDisconnectHandler(velveTo.Enum.DisconnectReason reason);
