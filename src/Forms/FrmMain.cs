@@ -315,20 +315,20 @@ namespace velveTo.Forms
                     fgNode.SelectedImageIndex = 0;//显示快捷面板图标
                     fgNode.Tag = fg;
                     this.tv_friends.Nodes.Add(fgNode);
-                    foreach (FriendInfo friendInfo in fg.friendInfos)
+                    foreach (FriendInfo info in fg.friendInfos)
                     {
-                        if (friendInfo.friend != null) {
-                            string userdesc = friendInfo.remark;
-                            if (friendInfo.friend.status.Trim() != "") {
-                                userdesc += "(" + friendInfo.friend.status.Trim() + ")";
+                        if (info.friend != null) {
+                            string userdesc = info.remark;
+                            if (info.friend.status.Trim() != "") {
+                                userdesc += "(" + info.friend.status.Trim() + ")";
                             }
                             System.Windows.Forms.TreeNode friendNode = new System.Windows.Forms.TreeNode(userdesc);
-                            friendNode.Tag = friendInfo;
+                            friendNode.Tag = info;
                             friendNode.ImageIndex = 2;        //显示个人图标
                             friendNode.SelectedImageIndex = 2;//显示个人图标
                             fgNode.Nodes.Add(friendNode);
-                            BufferManager.UniqueInstance.friendInfos.Add(friendInfo);
-                            BufferManager.UniqueInstance.bufferUser(friendInfo.friend);
+                            BufferManager.UniqueInstance.friendInfos.Add(info);
+                            BufferManager.UniqueInstance.bufferUser(info.friend);
                         }
                     }
                 }
